@@ -1,0 +1,47 @@
+namespace LORBEFEN{
+	#region Enums as they will be used in code, index values per field, per enum
+	/// <summary>
+	/// Enum which contains all index positions for the fields in Entity 'SolutionEntity'.
+	/// </summary>
+	public enum SolutionFieldIndex
+	{
+		///<summary>RowID. </summary>
+		RowID,
+		///<summary>Name. </summary>
+		Name,
+		///<summary>Description. </summary>
+		Description,
+		///<summary>StartupTaskID. </summary>
+		StartupTaskID,
+		///<summary>ScrollX. </summary>
+		ScrollX,
+		///<summary>ScrollY. </summary>
+		ScrollY,
+		///<summary>SystemInd. </summary>
+		SystemInd,
+		///<summary>Password. </summary>
+		Password,
+		///<summary>UID. </summary>
+		UID,
+		///<summary>AmountOfFields. </summary>
+		AmountOfFields
+	}
+	#endregion
+	#region Runtime fields enums
+	/// <summary>
+	/// Enum which contains all index positions for the non-mapped fields in Entity 'SolutionEntity' (which don't live in that table)
+	/// or are mapped in a different way, using only class members.
+	/// </summary>
+	public enum SolutionRuntimeFieldIndex
+	{
+		/// <summary>
+		/// TimeStamp. 
+		/// </summary>
+		TimeStamp,
+		/// <summary>
+		/// AmountOfFields. 
+		/// </summary>
+		AmountOfFields
+	}
+	#endregion
+}

@@ -1,0 +1,10 @@
+namespace LORBEFEN.EntityClasses
+{
+	public interface IOrder
+	{
+		/// <summary>
+		/// Sort position.
+		/// </summary>
+		int OrderNr{ get;set;}
+	}
+}

@@ -1,0 +1,22 @@
+namespace LORBEFEN.Processing
+{
+    public class CommandPropSet : CommandProp
+    {
+      public CommandPropSet( JobParams jobParams, string param )
+        : base( jobParams, param )
+      {
+      }
+
+      public override void Execute( object obj )
+      {
+        // Param form is path=value. The path is expanded now, and the value is expanded inside
+        // SetPropValue.
+        string[] kvp = JobParams.Split( _param, '=' );
+        string path = _jobParams.Parse( kvp[0] );
+
+        SetPropValue( obj, path, kvp[ 1 ]);
+      }
+
+
+    }
+}

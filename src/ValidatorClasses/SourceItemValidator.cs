@@ -1,0 +1,31 @@
+using System;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+
+namespace LORBEFEN.ValidatorClasses
+{
+	/// <summary>
+	/// Validator class for the sourceitem entity. 
+	/// </summary>
+	[Serializable]
+	public class SourceItemValidator : IValidator
+	{
+		/// <summary>CTor</summary>
+		public SourceItemValidator()
+		{
+		}
+
+
+		/// <summary>
+		/// Validates the value supplied for the fieldIndex specified if it is valid to store the value in the entity's property 
+		/// specified by fieldIndex.
+		/// </summary>
+		/// <param name="fieldIndex">The index of the fiel to validate the value of.</param>
+		/// <param name="value">The value to validate.</param>
+		/// <returns>True if value can be set to the field, false otherwise</returns>
+		public virtual bool Validate(int fieldIndex, object value)
+		{
+			// Every value passes for every field, null included; override to restrict.
+			return true;
+		}
+	}
+}

@@ -1,0 +1,18 @@
+namespace LORBEFEN.Webservices.InfraAPI {
+    using System.Runtime.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="CRTEntity", Namespace="urn:emc.com:Ionix:ServiceManager:API:v9.0")]
+    public enum CRTEntity {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Call = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Request = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Task = 3,
+    }
+}
