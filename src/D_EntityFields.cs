@@ -1,31 +1,5 @@
 namespace LORBEFEN{
 	#region Enums as they will be used in code, index values per field, per enum
-	/// <summary>
-	/// Enum which contains all index positions for the fields in Entity 'SolutionEntity'.
-	/// </summary>
-	public enum SolutionFieldIndex
-	{
-		///<summary>RowID. </summary>
-		RowID,
-		///<summary>Name. </summary>
-		Name,
-		///<summary>Description. </summary>
-		Description,
-		///<summary>StartupTaskID. </summary>
-		StartupTaskID,
-		///<summary>ScrollX. </summary>
-		ScrollX,
-		///<summary>ScrollY. </summary>
-		ScrollY,
-		///<summary>SystemInd. </summary>
-		SystemInd,
-		///<summary>Password. </summary>
-		Password,
-		///<summary>UID. </summary>
-		UID,
-		///<summary>AmountOfFields. </summary>
-		AmountOfFields
-	}
 	#endregion
 	#region Runtime fields enums
 	/// <summary>

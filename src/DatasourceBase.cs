@@ -7,13 +7,11 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
 using LORBEFEN.CodeLibrary;
-using LORBEFEN.CodeLibrary.IO;
-using LORBEFEN.CodeLibrary.SQLBuilder;
+using static LORBEFEN.CodeLibrary.SQLBuilder;
 using LORBEFEN.Core;
 using LORBEFEN.EntityClasses;
 using SYVIVO.Common;
 using SYVIVO.Trace;
-using qx.core;
 using qx.interfaces;
 using qx.license;
 
@@ -407,6 +405,11 @@ namespace LORBEFEN
         }
 
         return Catalog.FindDSSource(name, owner);
+      }
+
+      /// <summary>Finds a source by name in any owner, DefaultSearchOwner first.</summary>
+      public DSSource FindDSSource(string name) {
+        return FindDSSource(name, null);
       }
 
       public virtual void PreFormatSourceSQL(FormatContext ctx) { }

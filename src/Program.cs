@@ -8,6 +8,7 @@ namespace LORBEFEN
 	{
 		public static int Main(string[] args)
 		{
+			LORBEFEN.Core.Settings.LoadSettings();
 			Performer.args = args;
 			Performer.ProcessScheduler((msg, type) => Console.WriteLine(type + ": " + msg));
 			return Performer.exitCode;

@@ -37,6 +37,9 @@ namespace LORBEFEN.CodeLibrary
 
         public bool Include = true;
 
+        /// <summary>A column without a known length; strings become nvarchar(max).</summary>
+        public ColumnInfo(string name, Type type) : this(name, type, -1) { }
+
         public ColumnInfo(string name, Type type, int length)
         {
             Name = name;

@@ -12,7 +12,6 @@ using ActiveUp.Net.Mail;
 using MAPIEx;
 using Address = ActiveUp.Net.Mail.Address;
 using System.Data.OleDb;
-using LORBEFEN.StandardLibrary.Collection;
 
 namespace LORBEFEN.CodeLibrary
 {

@@ -71,7 +71,7 @@ namespace LORBEFEN.DaoClasses
 					// The predicate has no explicit value, so it compares against the current
 					// value of the ActiveDirectorySourceId field in fields. The key must therefore
 					// be set in the fields object, or the update targets the wrong row or no row.
-					updateFilter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fields[(int)ActiveDirectorySourceFieldIndex.ActiveDirectorySourceId], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal));
+					updateFilter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fields[(int)ActiveDirectorySourceFieldIndex.RowID], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal));
 
 			// The result is true only when at least one row matched the key and was updated.
 			return this.CreateAndRunUpdateQuery(fields, containingTransaction, updateFilter) > 0;
@@ -104,7 +104,7 @@ namespace LORBEFEN.DaoClasses
 			SD.LLBLGen.Pro.ORMSupportClasses.IPredicateExpression filter = new SD.LLBLGen.Pro.ORMSupportClasses.PredicateExpression();
 			// This is the same primary key match as the single-filter overload, taken from the key
 			// value held in fields.
-			filter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fields[(int)ActiveDirectorySourceFieldIndex.ActiveDirectorySourceId], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal));
+			filter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fields[(int)ActiveDirectorySourceFieldIndex.RowID], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal));
 			// The caller's restriction is added alongside the key match, so a row is updated only
 			// when it has that key and also meets the restriction.
 			filter.Add(updateRestriction);
@@ -129,7 +129,7 @@ namespace LORBEFEN.DaoClasses
 			fieldsToFetch.State = SD.LLBLGen.Pro.ORMSupportClasses.EntityState.Fetched;
 			
 			SD.LLBLGen.Pro.ORMSupportClasses.IPredicateExpression filter = new SD.LLBLGen.Pro.ORMSupportClasses.PredicateExpression();
-			filter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fieldsToFetch[(int)ActiveDirectorySourceFieldIndex.ActiveDirectorySourceId], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal, rowID));
+			filter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fieldsToFetch[(int)ActiveDirectorySourceFieldIndex.RowID], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal, rowID));
 			this.CreateAndRunSingleInstanceRetrievalQuery(fieldsToFetch, containingTransaction, filter);
 			return fieldsToFetch;
 		}
@@ -151,7 +151,7 @@ namespace LORBEFEN.DaoClasses
 			SD.LLBLGen.Pro.ORMSupportClasses.IPredicateExpression deleteFilter = new SD.LLBLGen.Pro.ORMSupportClasses.PredicateExpression();
 					// The key match takes its value from the ActiveDirectorySourceId held in
 					// fields, so that field must carry the key of the row to delete.
-					deleteFilter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fields[(int)ActiveDirectorySourceFieldIndex.ActiveDirectorySourceId], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal));
+					deleteFilter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fields[(int)ActiveDirectorySourceFieldIndex.RowID], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal));
 
 			if(deleteRestriction != null)
 			{
@@ -161,7 +161,7 @@ namespace LORBEFEN.DaoClasses
 			}
 			// The result is true only when at least one row was removed. A key with no matching
 			// row yields false, not an exception.
-			return this.CreateAndRunDeleteQuery(fields[(int)ActiveDirectorySourceFieldIndex.ActiveDirectorySourceId], containingTransaction, deleteFilter) > 0;
+			return this.CreateAndRunDeleteQuery(fields[(int)ActiveDirectorySourceFieldIndex.RowID], containingTransaction, deleteFilter) > 0;
 		}
 
 
@@ -303,7 +303,7 @@ namespace LORBEFEN.DaoClasses
 			// When taskInstance is null the filter is empty, so the delete is not limited to one
 			// task's rows.
 			SD.LLBLGen.Pro.ORMSupportClasses.IPredicateExpression deleteFilter = this.CreateFilterUsingForeignKeys(taskInstance, fields);
-			return CreateAndRunDeleteQuery(fields[(int)ActiveDirectorySourceFieldIndex.ActiveDirectorySourceId], containingTransaction, deleteFilter);
+			return CreateAndRunDeleteQuery(fields[(int)ActiveDirectorySourceFieldIndex.RowID], containingTransaction, deleteFilter);
 		}
 
 		/// <summary>
@@ -318,7 +318,7 @@ namespace LORBEFEN.DaoClasses
 			SD.LLBLGen.Pro.ORMSupportClasses.IEntityFields fields = LORBEFEN.FactoryClasses.EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityType.ActiveDirectorySourceEntity);
 			// The filter is passed through unchanged, so its conditions alone decide which rows
 			// are deleted.
-			return CreateAndRunDeleteQuery(fields[(int)ActiveDirectorySourceFieldIndex.ActiveDirectorySourceId], containingTransaction, deleteFilter);
+			return CreateAndRunDeleteQuery(fields[(int)ActiveDirectorySourceFieldIndex.RowID], containingTransaction, deleteFilter);
 		}
 
 		/// <summary>
@@ -334,7 +334,7 @@ namespace LORBEFEN.DaoClasses
 			SD.LLBLGen.Pro.ORMSupportClasses.IRelationCollection relations)
 		{
 			SD.LLBLGen.Pro.ORMSupportClasses.IEntityFields fields = LORBEFEN.FactoryClasses.EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityType.ActiveDirectorySourceEntity);
-			return CreateAndRunDeleteQuery(fields[(int)ActiveDirectorySourceFieldIndex.ActiveDirectorySourceId], containingTransaction, deleteFilter, relations);
+			return CreateAndRunDeleteQuery(fields[(int)ActiveDirectorySourceFieldIndex.RowID], containingTransaction, deleteFilter, relations);
 		}
 
 		/// <summary>
@@ -615,7 +615,7 @@ namespace LORBEFEN.DaoClasses
 			{
 				// Rows belong to a task when their TaskId equals the task's RowID. For example, a
 				// task with RowID 42 selects the rows where TaskId = 42.
-				selectFilter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fieldsToReturn[(int)ActiveDirectorySourceFieldIndex.TaskId], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal, taskInstance.RowID));
+				selectFilter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fieldsToReturn[(int)ActiveDirectorySourceFieldIndex.TaskID], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal, taskInstance.RowID));
 			}
 			return selectFilter;
 		}

@@ -165,7 +165,7 @@ namespace LORBEFEN.DaoClasses
 			IPredicateExpression filter = new PredicateExpression();
 			// Both the functoid ID and the parameter code must match. If several rows match, the
 			// single-row retrieval fills the fields from only one of them.
-			filter.Add(new FieldCompareValuePredicate(fieldsToFetch[(int)ParamValueFunctoidFieldIndex.UCFunctoidID], ComparisonOperator.Equal, functoidID));
+			filter.Add(new FieldCompareValuePredicate(fieldsToFetch[(int)ParamValueFunctoidFieldIndex.FunctoidID], ComparisonOperator.Equal, functoidID));
 			filter.Add(new FieldCompareValuePredicate(fieldsToFetch[(int)ParamValueFunctoidFieldIndex.ParamCode], ComparisonOperator.Equal, paramCode));
 
 			// Unlike FetchParamValueFunctoid, the state is not set to Fetched here before the
@@ -510,14 +510,14 @@ namespace LORBEFEN.DaoClasses
 				// Filtering on the foreign key value taken from the related entity's RowID means
 				// no join to the functoid table is needed. A null instance adds no predicate, so
 				// passing null for both yields an empty expression.
-				bucketToReturn.Add(new FieldCompareValuePredicate(fieldsToReturn[(int)LORBEFEN.ParamValueFunctoidFieldIndex.UCFunctoidID], ComparisonOperator.Equal, functoidInstance.RowID));
+				bucketToReturn.Add(new FieldCompareValuePredicate(fieldsToReturn[(int)LORBEFEN.ParamValueFunctoidFieldIndex.FunctoidID], ComparisonOperator.Equal, functoidInstance.RowID));
 			}
 			if(valueFunctoidInstance != null)
 			{
 				// The value-supplying functoid is matched through the ParamValue column, not a
 				// separate key column, so this filter compares ParamValue against that functoid's
 				// RowID.
-				bucketToReturn.Add(new FieldCompareValuePredicate(fieldsToReturn[(int)LORBEFEN.ParamValueFunctoidFieldIndex.ParamValue], ComparisonOperator.Equal, valueFunctoidInstance.RowID));
+				bucketToReturn.Add(new FieldCompareValuePredicate(fieldsToReturn[(int)LORBEFEN.ParamValueFunctoidFieldIndex.ValueFunctoidID], ComparisonOperator.Equal, valueFunctoidInstance.RowID));
 			}
 			return bucketToReturn;
 		}

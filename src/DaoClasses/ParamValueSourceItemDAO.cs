@@ -199,8 +199,8 @@ namespace LORBEFEN.DaoClasses
 			IPredicateExpression selectFilter = new PredicateExpression();
 			// Both predicates are ANDed. Together they match the unique index on FunctoidID and
 			// ParamCode, so at most one row can qualify.
-			selectFilter.Add(new FieldCompareValuePredicate(fieldsToFetch[(int)EntityFieldsCore.FunctoidID], ComparisonOperator.Equal, functoidID));
-			selectFilter.Add(new FieldCompareValuePredicate(fieldsToFetch[(int)EntityFieldsCore.ParamCode], ComparisonOperator.Equal, paramCode));
+			selectFilter.Add(new FieldCompareValuePredicate(fieldsToFetch[(int)ParamValueSourceItemFieldIndex.FunctoidID], ComparisonOperator.Equal, functoidID));
+			selectFilter.Add(new FieldCompareValuePredicate(fieldsToFetch[(int)ParamValueSourceItemFieldIndex.ParamCode], ComparisonOperator.Equal, paramCode));
 
 			// Create the IRetrievalQuery instance which will retrieve the entity. This DAO method opens a connection automatically
 			this.CreateAndRunSingleInstanceRetrievalQuery(fieldsToFetch, containingTransaction, selectFilter);
@@ -655,13 +655,13 @@ namespace LORBEFEN.DaoClasses
             {
                 // The comparison uses the RowID of the Functoid instance. That instance must
                 // already carry its key, or no rows match.
-                selectFilter.Add(new FieldCompareValuePredicate(fieldsReturned[(int)EntityFieldsCore.FunctoidID], ComparisonOperator.Equal, functoidInstance.RowID));
+                selectFilter.Add(new FieldCompareValuePredicate(fieldsReturned[(int)ParamValueSourceItemFieldIndex.FunctoidID], ComparisonOperator.Equal, functoidInstance.RowID));
             }
             if(sourceItemInstance != null)
             {
                 // The comparison uses the RowID of the SourceItem instance, ANDed with the
                 // Functoid predicate when both instances are given.
-                selectFilter.Add(new FieldCompareValuePredicate(fieldsReturned[(int)EntityFieldsCore.SourceItemID], ComparisonOperator.Equal, sourceItemInstance.RowID));
+                selectFilter.Add(new FieldCompareValuePredicate(fieldsReturned[(int)ParamValueSourceItemFieldIndex.SourceItemID], ComparisonOperator.Equal, sourceItemInstance.RowID));
             }
 			return selectFilter;
 		}

@@ -60,7 +60,7 @@ namespace LORBEFEN.DaoClasses
 			SD.LLBLGen.Pro.ORMSupportClasses.IPredicateExpression filter = new SD.LLBLGen.Pro.ORMSupportClasses.PredicateExpression();
 			// No value is passed to this predicate, so it compares against the TID value held in
 			// fields. That makes the update target exactly the row whose key the fields carry.
-			filter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fields[(int)ScheduleLogFieldIndex.TID], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal));
+			filter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fields[(int)ScheduleLogFieldIndex.RowID], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal));
 			return ((int)CreateAndRunUpdateQuery(fields, containingTransaction, filter) > 0);
 		}
 	
@@ -85,7 +85,7 @@ namespace LORBEFEN.DaoClasses
 			}
 
 			SD.LLBLGen.Pro.ORMSupportClasses.IPredicateExpression filter = new SD.LLBLGen.Pro.ORMSupportClasses.PredicateExpression();
-			filter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fields[(int)ScheduleLogFieldIndex.TID], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal));
+			filter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fields[(int)ScheduleLogFieldIndex.RowID], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal));
 			// The restriction is combined with the key filter, so a row whose values no longer
 			// match the restriction is not updated and the method returns false. This is how
 			// optimistic locking reports a conflict to the caller.
@@ -108,7 +108,7 @@ namespace LORBEFEN.DaoClasses
 			SD.LLBLGen.Pro.ORMSupportClasses.IPredicateExpression filter = new SD.LLBLGen.Pro.ORMSupportClasses.PredicateExpression();
 			// This filter compares TID with rowID, which makes it a single-row lookup by key. For
 			// example, rowID 42 yields a WHERE clause of TID = 42.
-			filter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fieldsToFetch[(int)ScheduleLogFieldIndex.TID], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal,rowID));
+			filter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fieldsToFetch[(int)ScheduleLogFieldIndex.RowID], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal,rowID));
 			CreateAndRunSingleInstanceRetrievalQuery(fieldsToFetch, containingTransaction, filter);
 			return fieldsToFetch;
 		}
@@ -129,7 +129,7 @@ namespace LORBEFEN.DaoClasses
 			SD.LLBLGen.Pro.ORMSupportClasses.IPredicateExpression filter = new SD.LLBLGen.Pro.ORMSupportClasses.PredicateExpression();
 			// As in the update methods, the key value is taken from fields. The row deleted is the
 			// one whose TID matches the value those fields hold.
-			filter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fields[(int)ScheduleLogFieldIndex.TID], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal));
+			filter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fields[(int)ScheduleLogFieldIndex.RowID], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal));
 			// A null restriction leaves the filter as a plain key match, and the delete proceeds
 			// on the key alone.
 			if(deleteRestriction != null)
@@ -141,7 +141,7 @@ namespace LORBEFEN.DaoClasses
 			}
 			// The TID field identifies the target table of the delete. The filter built above
 			// decides which rows are removed.
-			return ((int)CreateAndRunDeleteQuery(fields[(int)ScheduleLogFieldIndex.TID], containingTransaction, filter) > 0);
+			return ((int)CreateAndRunDeleteQuery(fields[(int)ScheduleLogFieldIndex.RowID], containingTransaction, filter) > 0);
 		}
 	
 
@@ -222,7 +222,7 @@ namespace LORBEFEN.DaoClasses
 			SD.LLBLGen.Pro.ORMSupportClasses.IEntityFields fieldsInTarget = LORBEFEN.FactoryClasses.EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityType.ScheduleLogEntity);		
 			// The TID field is used only to name the target table. deleteFilter alone chooses the
 			// rows, and the method returns how many the server removed.
-			return CreateAndRunDeleteQuery(fieldsInTarget[(int)ScheduleLogFieldIndex.TID], containingTransaction, deleteFilter);
+			return CreateAndRunDeleteQuery(fieldsInTarget[(int)ScheduleLogFieldIndex.RowID], containingTransaction, deleteFilter);
 		}
 		
 
@@ -236,7 +236,7 @@ namespace LORBEFEN.DaoClasses
 			SD.LLBLGen.Pro.ORMSupportClasses.IEntityFields fieldsInTarget = LORBEFEN.FactoryClasses.EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityType.ScheduleLogEntity);		
 			// The relations allow deleteFilter to refer to fields of related entities. TID again
 			// serves only to name the target table of the delete.
-			return CreateAndRunDeleteQuery(fieldsInTarget[(int)ScheduleLogFieldIndex.TID], containingTransaction, deleteFilter, relations);
+			return CreateAndRunDeleteQuery(fieldsInTarget[(int)ScheduleLogFieldIndex.RowID], containingTransaction, deleteFilter, relations);
 		}
 
 

@@ -382,11 +382,11 @@ namespace LORBEFEN.DaoClasses
 		    SD.LLBLGen.Pro.ORMSupportClasses.IPredicateExpression filter = new SD.LLBLGen.Pro.ORMSupportClasses.PredicateExpression();
 			if(customSourceInstance!=null)
 			{
-				filter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fieldsToReturn[(int)SourceFieldIndex.CustomSourceId], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal, customSourceInstance.RowID));
+				filter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fieldsToReturn[(int)SourceFieldIndex.CustomSourceID], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal, customSourceInstance.RowID));
 			}
 			if(diagramInstance!=null)
 			{
-				filter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fieldsToReturn[(int)SourceFieldIndex.DiagramId], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal, diagramInstance.RowID));
+				filter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fieldsToReturn[(int)SourceFieldIndex.DiagramID], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal, diagramInstance.RowID));
 			}
 			return filter;
 		}

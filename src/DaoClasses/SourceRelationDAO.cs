@@ -580,14 +580,14 @@ namespace LORBEFEN.DaoClasses
 			{
 				// The parent item's RowID is matched against the Source column, so a relation
 				// whose Source is 5 is found by passing the item with RowID 5 as parent.
-				filter.Add(new FieldCompareValuePredicate(fieldsToReturn[(int)SourceRelationFieldIndex.Source], ComparisonOperator.Equal, parentInstance.RowID ));
+				filter.Add(new FieldCompareValuePredicate(fieldsToReturn[(int)SourceRelationFieldIndex.Source1], ComparisonOperator.Equal, parentInstance.RowID ));
 			}
 			if(childInstance!=null)
 			{
 				// The child item's RowID is matched against the Target column. Each non-null
 				// instance adds its condition with AND, so passing parent 5 and child 9 matches
 				// only rows with Source 5 and Target 9.
-				filter.Add(new FieldCompareValuePredicate(fieldsToReturn[(int)SourceRelationFieldIndex.Target], ComparisonOperator.Equal, childInstance.RowID ));
+				filter.Add(new FieldCompareValuePredicate(fieldsToReturn[(int)SourceRelationFieldIndex.Source2], ComparisonOperator.Equal, childInstance.RowID ));
 			}
 			if(sourceSourceInstance!=null)
 			{

@@ -7,6 +7,7 @@ namespace LORBEFEN.Datasource
     {
         public AmSource(string name, string owner, Catalog catalog) : base (name, owner, catalog)
         {
+            Fields = new Fields(); // filled by AssetManager.GetSources
         }
         public string SqlTable
         {

@@ -4,13 +4,12 @@ using System.Text;
 using System.Data;
 using LORBEFEN.EntityClasses;
 using LORBEFEN.CodeLibrary;
-using LORBEFEN.Datasource.Common;
 using LORBEFEN.Core;
 using System.Data.OleDb;
 using LORBEFEN.HelperClasses;
 using System.Reflection;
 using System.Linq;
-using LORBEFEN.CodeLibrary.SQLBuilder;
+using static LORBEFEN.CodeLibrary.SQLBuilder;
 using System.Data.SqlClient;
 
 namespace LORBEFEN.Datasource

@@ -5,7 +5,7 @@ using LORBEFEN.Processing;
 using LORBEFEN.EntityClasses;
 using System.Data.SqlClient;
 using System.Data;
-using LORBEFEN.Processing.StatisticsFactory;
+using static LORBEFEN.Processing.StatisticsFactory;
 
 namespace LORBEFEN.Datasource
 {

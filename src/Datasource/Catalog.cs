@@ -2,17 +2,11 @@ using System;
 using System.Collections;
 using System.Data;
 using System.ServiceModel;
-using Microsoft.Web.Services3;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SYVIVO.Trace.Common;
 using LORBEFEN.CodeLibrary;
 using LORBEFEN.EntityClasses;
 using LORBEFEN.Processing;
-using LORBEFEN.EntityClasses.FactoryClasses;
 using LORBEFEN.Core;
-using ICM.KernelLibrary;
-using ICM.HelperClass;
-using SYVIVO.WSTypes;
 using SYVIVO.Common;
 using System.Collections.Generic;
 
@@ -185,6 +179,11 @@ namespace LORBEFEN.Datasource
             return GetAllSources().FindSource(name, owner);
         }
 
+        public DSSource FindDSSource(string name)
+        {
+            return FindDSSource(name, null);
+        }
+
         public Sources GetAllSources()
         {
             return GetAllSources(false);
@@ -297,6 +296,11 @@ namespace LORBEFEN.Datasource
         /// <summary>
         /// The type column is DataType when present, otherwise Type; the result is sorted.
         /// </summary>
+        public Fields FieldObjects(DataTable table, DSSource source)
+        {
+            return FieldObjects(table, source, 0);
+        }
+
         public virtual Fields FieldObjects(DataTable table, DSSource source, int nameIdx)
         {
             Fields fields = new Fields();

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
-using SYVIVO.Trace.Common;
 using System.IO;
 using LORBEFEN.CodeLibrary;
 

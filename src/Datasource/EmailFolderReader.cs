@@ -1,7 +1,6 @@
 using ActiveUp.Net.Mail;
 using LORBEFEN.Datasource.Connector;
 using LORBEFEN.Processing;
-using SYVIVO.Trace.Common;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -75,7 +74,7 @@ namespace LORBEFEN.Datasource
         }
 
 
-        public System.Collections.Generic.IEnumerable<object> EmailMessageWalker(IcmMailMessage clientMessage)
+        public System.Collections.Generic.IEnumerable<object> EmailMessageWalker(LorbefenMailMessage clientMessage)
         {
             yield return BlockTags.StartStructure;
 
@@ -87,7 +86,7 @@ namespace LORBEFEN.Datasource
             yield return BlockTags.EndStructure;
         }
 
-        private System.Collections.Generic.IEnumerable<object> InternalEmailMessageWalker(IcmMailMessage mail)
+        private System.Collections.Generic.IEnumerable<object> InternalEmailMessageWalker(LorbefenMailMessage mail)
         {
             ActiveUp.Net.Mail.Message message = mail.Message;
             

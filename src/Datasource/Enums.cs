@@ -42,7 +42,7 @@ namespace LORBEFEN.Datasource
 	enum BlockTags { None=0, StartArray=0x80, EndArray=0x81, StartStructure=0x90, EndStructure=0x91 }
 	//============================================================================
 
-	public enum BoolOperator { None, And=0x1, Or=0x2, Xor=0x3, AndNot=0x4, OrNot=0x5, XorNot=0x6, Not=0x7 }
+	public enum BoolOperator { None, And=0x1, Or=0x2, Xor=0x3, AndNot=0x4, OrNot=0x5, XorNot=0x6, Not=0x7, Nand=0x8, Nor=0x9 }
 	//============================================================================
 
 	public enum UnaryOperator { None, IsNull, NotIsNull, Not }

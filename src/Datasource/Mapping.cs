@@ -201,7 +201,7 @@ namespace LORBEFEN.Datasource
             if (languageCol != null)
                                         {
                 q.AddCompositeCondition("comp1");
-                q.AddJoinCondition("lbl", "lal_lbl_oid", "atr", "atr_lbl_oid", "comp1");
+                q.AddJoinCondition("lbl", "lal_lbl_oid", "atr", "atr_lbl_oid", "comp1", BoolOperator.None);
 
                 var la = _ds.GetLanguageCode;
                 q.AddJoinCondition("lbl", languageCol, Operator.Equals, la, "comp1", BoolOperator.And);
@@ -226,12 +226,12 @@ namespace LORBEFEN.Datasource
             q.AddCompositeCondition("a");
             // Group "a" keeps attributes of this external entity that have a name; group "b" is
             // ANDed into it and keeps attributes whose atr_dependent is NULL or "0".
-            q.AddWhereCondition("rea", "rea_ree_oid", Operator.Equals, _ree_oid, "a");
+            q.AddWhereCondition("rea", "rea_ree_oid", Operator.Equals, _ree_oid, "a", BoolOperator.None);
             q.AddWhereCondition("rea", "rea_name", UnaryOperator.NotIsNull, "a", BoolOperator.And);
 
             q.AddCompositeCondition("b", "a", BoolOperator.And);
             
-            q.AddWhereCondition("atr", "atr_dependent", UnaryOperator.IsNull, "b");
+            q.AddWhereCondition("atr", "atr_dependent", UnaryOperator.IsNull, "b", BoolOperator.None);
             q.AddWhereCondition("atr", "atr_dependent", Operator.Equals, "0", "b", BoolOperator.Or);
             
             q.AddConditionToWhere("a");

@@ -52,7 +52,7 @@ namespace LORBEFEN.Datasource
                     string password = this.GetConnectionOption("Password");
                     string defaultDb = this.GetConnectionOption("DefaultSchema");
 
-                    string connectionString = new ConnectionStringHelper().Assign(driver, 512, server, port, username, password).SafeConnectionString();
+                    string connectionString = new ConnectionStringHelper().Assign(new { Driver = driver, Option = 512, Server = server, Port = port, User = username, Password = password }).SafeConnectionString();
 
                     return connectionString;
                 }
@@ -73,7 +73,7 @@ namespace LORBEFEN.Datasource
             {
                 // Strips OLE DB-only keywords so SqlClient accepts the string; ";;" is collapsed
                 // after the removals.
-                return DataSourceEntity.ImportConnection(-1).ConnectionString
+                return LORBEFEN.EntityClasses.DataSourceEntity.ImportConnection(-1).ConnectionString
                     .Replace("Provider=SQLOLEDB.1;", "")
                     .Replace("NullKeys=0", "")
                     .Replace("NullKeys=1", "")

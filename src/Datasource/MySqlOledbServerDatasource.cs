@@ -63,7 +63,7 @@ namespace LORBEFEN.Datasource
 				// string without user credentials.
 				if (GetConnectionOption("Integrated Security") != "") 
 				{
-					string connectionString = new ConnectionStringHelper().Assign(this.Provider, location, "yes").SafeConnectionString();
+					string connectionString = new ConnectionStringHelper().Assign(new { Provider = this.Provider, Location = location, Trusted_Connection = "yes" }).SafeConnectionString();
 					return string.Format("'{0}'", connectionString);
 				}
 				else
@@ -73,7 +73,7 @@ namespace LORBEFEN.Datasource
 					string userId = GetConnectionOption("User ID");
 					string defaultDb = GetConnectionOption("DefaultSchema");
 
-					string connectionString = new ConnectionStringHelper().Assign(defaultDb, userId, password, location).SafeConnectionString();
+					string connectionString = new ConnectionStringHelper().Assign(new { Data__Source = defaultDb, User__Id = userId, Password = password, Location = location }).SafeConnectionString();
 
 					return string.Format("'{0}'", connectionString);
 				}

@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Reflection;
 using LORBEFEN.CodeLibrary;
-using ICM.Contexts;
 using LORBEFEN.Core;
 using LORBEFEN.EntityClasses;
 using LORBEFEN.Processing;
@@ -368,15 +367,15 @@ namespace LORBEFEN.Datasource
 				// SSPI.
 				if( ! intSec )
 				{
-					csb.Assign( provider, "False", user, password, server );
+					csb.Assign( new { Provider = provider, Persist__Security__Info = "False", User__ID = user, Password = password, Data__Source = server } );
 				}
 				else
 				{
-					csb.Assign( provider, "SSPI", "False", server );
+					csb.Assign( new { Provider = provider, Integrated__Security = "SSPI", Persist__Security__Info = "False", Data__Source = server } );
 				}
 				if( encrypt == true )
 				{
-					csb.Append( "yes", trustServerCertificate ? "yes" : "no");
+					csb.Append( new { Encrypt = "yes", TrustServerCertificate = trustServerCertificate ? "yes" : "no" } );
 				}
 
 				SqlConnection conn = new SqlConnection(DataSourceEntity.SqlClientImportConnectionString(csb.SafeConnectionString()));

@@ -18,8 +18,8 @@ namespace LORBEFEN.Datasource
 
         private string GetConnectionString()
         {
-            return new ConnectionStringHelper().Assign(Options["data source"], Options["User ID"],
-                Options["Password"]).SafeConnectionString();
+            return new ConnectionStringHelper().Assign(new { Data__Source = Options["data source"], User__ID = Options["User ID"],
+                Password = Options["Password"] }).SafeConnectionString();
         }
 
         internal OracleConnection GetConnection()

@@ -8,40 +8,22 @@ using System.Data.OleDb;
 using System.Data;
 using System.Linq;
 
-using Microsoft.Web.Services3.Security;
-using Microsoft.Web.Services3.Design;
-using Microsoft.Web.Services3.Security.Tokens;
 using System.Xml.XPath;
 
 using qx.license;
-using Base.Data;
-using Base.Aspects;
-using Base.Enums;
-using Base.Model.ModelBase;
 using LORBEFEN.Core;
-using ICM.SourcePersistence;
 using LORBEFEN.EntityClasses;
 using LORBEFEN.HelperClasses;
 using LORBEFEN.Processing;
-using LORBEFEN.CodeLibrary.Mapping;
-using LORBEFEN.CodeLibrary.SQLBuilder;
+using static LORBEFEN.CodeLibrary.SQLBuilder;
 
-using qx.core;
 using SYVIVO.Common;
-using SYVIVO.Model.Finance;
-using SYVIVO.Model.Core;
-using SYVIVO.Model.Finance.Planon;
-using SYVIVO.Common.Process.Planon;
-using SYVIVO.Model.Extensions.Planon;
-using SYVIVO.Model.Planon;
-using SYVIVO.Model.Finance.Services;
 
 using F = System.IO.File;
 using D = System.Data;
 using TM = System.Timers.Timer;
 
 using LORBEFEN.Webservices;
-using LORBEFEN.CodeLibrary.Syncronisation;
 using System.Collections.Concurrent;
 using LORBEFEN.Webservices.Planon;
 
@@ -517,11 +499,11 @@ namespace LORBEFEN.Datasource {
         {
             return sourceItem.Name;
         }
-        public override string FormatSQL(LORBEFEN.CodeLibrary.SQLBuilder.Query query, FormatContext ctx = null) {
+        public override string FormatSQL(LORBEFEN.Datasource.Query query, FormatContext ctx = null) {
             if (query.From.Origin == cObjectSpace)
             {
                 PlanonSource objectSpace = _sources[cEntities].FindSourceByCustomID(cObjectSpace) as PlanonSource;
-                LORBEFEN.CodeLibrary.SQLBuilder.Query objectspaceQuery = new LORBEFEN.CodeLibrary.SQLBuilder.Query();
+                LORBEFEN.Datasource.Query objectspaceQuery = new LORBEFEN.Datasource.Query();
                 objectspaceQuery.Select = new Select(objectspaceQuery);
                 From from = new From(objectspaceQuery, new Table(objectspaceQuery, "Objecten"));
                 Join join = new Join(objectspaceQuery, from, JoinType.Inner, new Table(objectspaceQuery, "Ruimten"));

@@ -792,7 +792,7 @@ namespace LORBEFEN.Datasource
     const string filterRegexp = @"(AND|OR|XOR|NOT|LIKE)|(\""[^\""]*\"")|(\'[^\']*\')|((IN|EXISTS|ANY|SOME|ALL|<>|=|>|<|>=|<=)(\s|\n)*\([^\)]*\))|(?<field>[a-zA-Z_][a-zA-Z0-9_\-]*)|(\[(?<field>[^\]]*)\])";
     static System.Text.RegularExpressions.Regex _regex = new System.Text.RegularExpressions.Regex(filterRegexp, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 #pragma warning restore IDE1006 // Naming Styles
-    public CustomCondition(Query query, string filter, SourceField[] sourceFields): base(query)
+    public CustomCondition(Query query, string filter, params SourceField[] sourceFields): base(query)
     {
       Filter = filter;
       SourceFields = sourceFields;

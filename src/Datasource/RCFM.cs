@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using SYVIVO.Trace.Common;
 using System.Runtime.InteropServices;
 
 namespace LORBEFEN.Datasource

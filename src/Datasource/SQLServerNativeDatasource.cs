@@ -51,7 +51,7 @@ namespace LORBEFEN.Datasource
 				// Any non-empty Integrated Security value selects Windows authentication.
 				if (GetConnectionOption("Integrated Security") != "")	// we are using windows authentication
 				{
-					builder.Assign( Provider, server, "yes");
+					builder.Assign( new { Provider = Provider, Server = server, Trusted_Connection = "yes" } );
 
 					if (GetConnectionOption("Encrypt") == "True")
 					{

@@ -10,8 +10,7 @@ using LORBEFEN;
 using LORBEFEN.EntityClasses;
 using LORBEFEN.RelationClasses;
 
-using LORBEFEN.CodeLibrary.SQLBuilder;
-using LORBEFEN.Common;
+using static LORBEFEN.CodeLibrary.SQLBuilder;
 
 namespace LORBEFEN.Datasource
 {

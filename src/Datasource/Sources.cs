@@ -29,6 +29,11 @@ namespace LORBEFEN.Datasource
             return null;
 		}
 
+        public DSSource FindSource(string name)
+        {
+            return FindSource(name, null);
+        }
+
         public DSSource FindSourceID(int id)
         {
             foreach (DSSource source in this)

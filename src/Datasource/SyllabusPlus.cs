@@ -13,7 +13,6 @@ using LORBEFEN.Processing;
 using SP.Model;
 using System.Data.OleDb;
 using LORBEFEN.Core;
-using ICM.KernelLibrary;
 using qx.license;
 
 namespace LORBEFEN.Datasource {
@@ -60,7 +59,7 @@ namespace LORBEFEN.Datasource {
             List<SyllabusPlus> sps = new List<SyllabusPlus>();
 
             foreach (DataSourceEntity datasourceEntity in DataSourceEntity.DataSources) {
-                if (datasourceEntity.DataSourceType == (int)DataSources.SyllabusPlus) {
+                if (datasourceEntity.DataSourceType == (int)DataSourceType.SyllabusPlus) {
                     try {
                         // Sources that fail to build are skipped silently.
                         SyllabusPlus act = datasourceEntity.CreateDatasource() as SyllabusPlus;

@@ -12,7 +12,6 @@ using System.Web.Services;
 using LORBEFEN.EntityClasses;
 using LORBEFEN.HelperClasses;
 using qx;
-using qx.res;
 using LORBEFEN;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 

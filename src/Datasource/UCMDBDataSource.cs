@@ -124,7 +124,7 @@ namespace LORBEFEN.Datasource
         private Dictionary<string, int> GetSourceItemCols(SourceEntity se, AttributeAttrType attrType)
         {
             Dictionary<string, int> cols = new Dictionary<string, int>();
-            foreach (SourceItemEntity sie in se.SelectedSourceItems())
+            foreach (SourceItemEntity sie in se.SelectedSourceItems(null))
             {
                 // FindField must return an MDField. If the field is missing, the cast gives null
                 // and this line throws.

@@ -1,5 +1,5 @@
+using System;
 using LORBEFEN.EntityClasses;
-using LORBEFEN.CodeLibrary.DataSource;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 
 namespace LORBEFEN.Datasource

@@ -407,7 +407,7 @@ namespace LORBEFEN.EntityClasses
 		/// <param name="rowID">the PK value to use to fetch this ExportFieldSelection</param>
 		private bool Fetch(System.Int32 rowID)
 		{
-			bool wasSuccesful =  LORBEFEN.FactoryClasses.DAOFactory.CreateExportFieldSelectionDAO().FetchExportFieldSelection(this.Fields, this.Transaction, rowID);
+			LORBEFEN.FactoryClasses.DAOFactory.CreateExportFieldSelectionDAO().FetchExportFieldSelection(this.Fields, this.Transaction, rowID);
 			bool threwException = false;
 			// The result depends on the field set's state after the DAO call. It is true only when
 			// that state is Fetched, and only then is IsNew cleared.

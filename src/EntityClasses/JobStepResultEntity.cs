@@ -1,6 +1,6 @@
 namespace LORBEFEN.EntityClasses
 {
-    using FactoryClasses;
+    using LORBEFEN.FactoryClasses;
     using LORBEFEN.ValidatorClasses;
     using SD.LLBLGen.Pro.ORMSupportClasses;
     using System;

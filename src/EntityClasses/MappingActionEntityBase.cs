@@ -657,7 +657,7 @@ namespace LORBEFEN.EntityClasses
 		{
 			// __LLBLGENPRO_USER_CODE_REGION_START AuthorizeFetch
 			// __LLBLGENPRO_USER_CODE_REGION_END
-			bool wasSuccesful = LORBEFEN.FactoryClasses.DAOFactory.CreateMappingActionDAO().FetchMappingAction(this.Fields, base.Transaction, rowID);
+			LORBEFEN.FactoryClasses.DAOFactory.CreateMappingActionDAO().FetchMappingAction(this.Fields, base.Transaction, rowID);
 
 			bool fetchResult = false;
 			// Success is decided by the field state after the call, not by the DAO's return value.

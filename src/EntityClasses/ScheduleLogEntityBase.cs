@@ -344,7 +344,7 @@ namespace LORBEFEN.EntityClasses
 		/// <summary> Determines whether the field which is mapped onto the fieldIndex specified is NULL, or if it has no value assigned. </summary>
 		/// <param name="fieldIndex">Index of the field as in ScheduleLogFieldIndex enum.</param>
 		/// <returns>true if the original fieldvalue for the specified fieldIndex is null, false otherwise</returns>
-		public bool TestOriginalFieldValueForNull(LORBEFEN.EntityClasses.ScheduleLogFieldIndex fieldIndex)
+		public bool TestOriginalFieldValueForNull(LORBEFEN.ScheduleLogFieldIndex fieldIndex)
 		{
 			return ((SD.LLBLGen.Pro.ORMSupportClasses.IEntityFieldCore)this.Fields[(int)fieldIndex]).IsNull;
 		}
@@ -595,7 +595,7 @@ namespace LORBEFEN.EntityClasses
 
 			// A fresh fields object marks every field as unset. The property getters throw
 			// ORMFieldIsNullException until a value is assigned.
-			this.Fields = LORBEFEN.FactoryClasses.EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityClasses.EntityType.ScheduleLogEntity);
+			this.Fields = LORBEFEN.FactoryClasses.EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityType.ScheduleLogEntity);
 			this.IsNew=true;
 
 			this.EntityFactoryToUse = entityFactoryToUse;
@@ -614,7 +614,7 @@ namespace LORBEFEN.EntityClasses
 			InitClassMembers(propertyDescriptorFactoryToUse, entityFactoryToUse);
 
 			// Init Custom stuff
-			this.Fields = LORBEFEN.FactoryClasses.EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityClasses.EntityType.ScheduleLogEntity);
+			this.Fields = LORBEFEN.FactoryClasses.EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityType.ScheduleLogEntity);
 
 			// Fetch data
 			bool wasSuccesful = Fetch(rowID);

@@ -174,6 +174,17 @@ namespace LORBEFEN.EntityClasses
             }
         }
 
+        /// <summary>What the job does when this step fails, as the exposed ErrorHandlingType (stored value - 1).</summary>
+        public enum ErrorTypeOptions
+        {
+            Stop = 0,
+            Resume = 1,
+            RetryOnce = 2,
+            RetryForever = 3,
+            RunOtherStepOnce = 4,
+            Redirect = 5
+        }
+
         public override int ErrorHandlingType
         {
             get

@@ -35,6 +35,11 @@ namespace LORBEFEN.EntityClasses
 		private static Hashtable m_DataSources = new Hashtable();
 
 		#region Standard Constructors
+		//  DO NOT DELETE THIS CONSTRUCTOR, AS IT IS USED BY THE CODE!
+		/// <summary>
+		/// Creates an empty new entity; the rowID constructor fetches instead and stays new when
+		/// the row is missing.
+		/// </summary>
 		public SolutionEntity() : this(new PropertyDescriptorFactory(), new SolutionEntityFactory())
 		{
 		}

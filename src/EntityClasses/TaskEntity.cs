@@ -6,7 +6,6 @@ namespace LORBEFEN.EntityClasses
     using System.Reflection;
     using System.Runtime.Serialization;
 
-    using Newtonsoft.Json;
     using qx;
     using qx.license;
 
@@ -14,7 +13,6 @@ namespace LORBEFEN.EntityClasses
 
     using global::LORBEFEN.Core;
     using global::LORBEFEN.ValidatorClasses;
-    using global::ICM.DatabaseSpecific;
     using global::LORBEFEN.FactoryClasses;
     using global::LORBEFEN.HelperClasses;
     using global::LORBEFEN.RelationClasses;

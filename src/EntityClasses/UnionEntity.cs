@@ -2,12 +2,9 @@ using System;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.QuerySpec;
-using SD.LLBLGen.Pro.QuerySpec.Adapter;
 using LORBEFEN.FactoryClasses;
 using LORBEFEN.RelationClasses;
 using LORBEFEN.HelperClasses;
-using ICM.DatabaseSpecific;
 using LORBEFEN.ValidatorClasses;
 
 namespace LORBEFEN.EntityClasses

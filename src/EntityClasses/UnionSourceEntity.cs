@@ -2,12 +2,9 @@ using System;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.QuerySpec;
-using SD.LLBLGen.Pro.QuerySpec.Adapter;
 using LORBEFEN.FactoryClasses;
 using LORBEFEN.RelationClasses;
 using LORBEFEN.HelperClasses;
-using ICM.DatabaseSpecific;
 using LORBEFEN.ValidatorClasses;
 
 namespace LORBEFEN.EntityClasses
@@ -83,7 +80,7 @@ namespace LORBEFEN.EntityClasses
 		/// only a leading one. With a prefix of "X_", "X_IMPORTED_Orders" becomes "Orders". A Name
 		/// without that text comes back unchanged, and a null Name throws NullReferenceException.
 		/// </summary>
-		public string DisplayName => Name.Replace(S4.Core.Configuration.Prefix.Value + "IMPORTED_", "");
+		public string DisplayName => Name.Replace(System.Prefix.Value + "IMPORTED_", "");
 	  
 		#endregion
 	}

@@ -8,7 +8,6 @@ using System.Runtime.Serialization;
 using System.Data;
 using LORBEFEN.FactoryClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SD.LLBLGen.Pro.ORMSupportClasses.FactoryClasses;
 
 using LORBEFEN.HelperClasses;
 using LORBEFEN.DaoClasses;

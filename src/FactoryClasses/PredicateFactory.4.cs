@@ -929,5 +929,24 @@ namespace LORBEFEN.FactoryClasses
 			// overload. A boxed bool goes to the overload without negate and becomes one value.
 			return new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareRangePredicate(EntityFieldFactory.Create(indexOfField), negate, values);
 		}
+
+		/// <summary>Creates a new FieldLikePredicate instance using the Field instance specified by IndexOfField</summary>
+		/// <param name="indexOfField">The index of the field.</param>
+		/// <param name="pattern">The pattern.</param>
+		/// <returns></returns>
+		public static SD.LLBLGen.Pro.ORMSupportClasses.FieldLikePredicate Like(ScheduleJobFieldIndex indexOfField, string pattern)
+		{
+			return new SD.LLBLGen.Pro.ORMSupportClasses.FieldLikePredicate(EntityFieldFactory.Create(indexOfField), pattern);
+		}
+
+		/// <summary>Creates a new FieldLikePredicate instance using the Field instance specified by IndexOfField</summary>
+		/// <param name="indexOfField">The index of the field.</param>
+		/// <param name="pattern">The pattern.</param>
+		/// <param name="negate">Flag to produce the negated predicate</param>
+		/// <returns></returns>
+		public static SD.LLBLGen.Pro.ORMSupportClasses.FieldLikePredicate Like(ScheduleJobFieldIndex indexOfField, string pattern, bool negate)
+		{
+			return new SD.LLBLGen.Pro.ORMSupportClasses.FieldLikePredicate(EntityFieldFactory.Create(indexOfField), pattern, negate);
+		}
 	}
 }

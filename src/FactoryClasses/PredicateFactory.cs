@@ -949,6 +949,36 @@ namespace LORBEFEN.FactoryClasses
 			return new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareNullPredicate(EntityFieldFactory.Create(indexOfField), negate);
 		}
 
+		/// <summary>Creates a new FieldCompareValuePredicate instance with the specified values</summary>
+		/// <param name="indexOfField">The field index of the field which has to be compared to a value</param>
+		/// <param name="operatorToUse">The operator to use </param>
+		/// <param name="value">The value.</param>
+		/// <returns>the new FieldCompareValuePredicate</returns>
+		public static SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate CompareValue(LORBEFEN.ScheduleJobFieldIndex indexOfField, SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator operatorToUse, object value)
+		{
+			return new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(EntityFieldFactory.Create(indexOfField), operatorToUse, value);
+		}
+
+		/// <summary>Creates a new FieldCompareValuePredicate instance with the specified values</summary>
+		/// <param name="indexOfField">The field index of the field which has to be compared to a value</param>
+		/// <param name="operatorToUse">The operator to use </param>
+		/// <param name="value">The value.</param>
+		/// <returns>the new FieldCompareValuePredicate</returns>
+		public static SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate CompareValue(LORBEFEN.ScheduleLogFieldIndex indexOfField, SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator operatorToUse, object value)
+		{
+			return new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(EntityFieldFactory.Create(indexOfField), operatorToUse, value);
+		}
+
+		/// <summary>Creates a new FieldCompareValuePredicate instance with the specified values</summary>
+		/// <param name="indexOfField">The field index of the field which has to be compared to a value</param>
+		/// <param name="operatorToUse">The operator to use </param>
+		/// <param name="value">The value.</param>
+		/// <returns>the new FieldCompareValuePredicate</returns>
+		public static SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate CompareValue(LORBEFEN.ScheduleLogItemFieldIndex indexOfField, SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator operatorToUse, object value)
+		{
+			return new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(EntityFieldFactory.Create(indexOfField), operatorToUse, value);
+		}
+
 		#region Included code
 
 		#endregion

@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Threading;
 using System.Collections.Specialized;
-using SYVIVO.Trace.Common;
 using LORBEFEN.EntityClasses;
 using LORBEFEN.Core;
 using LORBEFEN.HelperClasses;

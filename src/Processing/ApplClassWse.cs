@@ -17,9 +17,7 @@ using Microsoft.Web.Services3;
 using SYVIVO.Common;
 using System.ServiceModel.Configuration;
 using System.Linq;
-using HP.ICM;
 using LORBEFEN;
-using SYVIVO.Common.WS;
 
 namespace LORBEFEN.Processing
 {

@@ -12,20 +12,19 @@ using SYVIVO.Trace;
 
 using qx;
 using qx.license;
-using SYVIVO.Model;
 using LORBEFEN;
 using LORBEFEN.EntityClasses;
 using LORBEFEN.Datasource;
-using LORBEFEN.Datasource.StateMachines;
-using SD.LLBLGen.Pro.ORMSupportClasses.NET11;
 using System.Data;
 
 
 
 namespace LORBEFEN.Processing {
 	[ModuleRequireLicense(ModuleType.AssetManager, LicenseType.ImportExport)]
-    [ICMModule(ICMModuleID.AssetManager, "AssetManager")]
+    [LORBEFENModule(ICMModuleID.AssetManager, "AssetManager")]
 	public class AssetManagerConsolidation : ConsolidationServiceBase, IConsolidationService, IMappingMetaService {
+		public LORBEFEN.EntityClasses.TaskEntity TargetTask { get { return null; } }
+		public System.Collections.Hashtable TargetPrimaryKeys { get { return null; } }
 
 		#region ctor & private
 
@@ -124,7 +123,7 @@ namespace LORBEFEN.Processing {
                 // where the condition is NULL (unknown) count as not matching, so they are deleted
                 // too. The filter text goes into the statement unchanged.
                 var sql = string.Format("DELETE [{0}{1}] WHERE NOT (case when ({2}) then 1 else 0 end) = 1", Prefix.Value, targetName, targetFilter);
-                this.Job.ExecuteDirectNQ(DataSourceEntity.ImportConnection(-1), sql, true);
+                Job.ExecuteDirectNQ(DataSourceEntity.ImportConnection(-1), sql, true);
             }
         }
 		public override List<MandatoryFieldEntry> MandatoryFields {

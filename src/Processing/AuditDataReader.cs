@@ -32,9 +32,13 @@ namespace LORBEFEN.Processing
 
         public override bool Read()
         {
-            if (_rowIndex >= _audits.Count)
+            // A wake-up can find the queue already drained; wait again until rows come or the
+            // drain after Stop has run.
+            while (_rowIndex >= _audits.Count)
             {
+                bool last = _done;
                 GetAudits();
+                if (last) break;
             }
             if (_audits.Count > 0)
             {

@@ -106,7 +106,7 @@ namespace LORBEFEN.Processing
             }
             catch (Exception indexException)
             {
-                Log.w(indexException.Message);
+                d.w(indexException.Message);
                 throw;
             }
 
@@ -1609,7 +1609,7 @@ namespace LORBEFEN.Processing
                     Service.TheContext[StatisticsKey.Source] = task.Mapping.Source;
                     Service.TheContext[StatisticsKey.Target] = task.Mapping.Target;
                     Service.TheContext[StatisticsKey.Options] = Service.Mappings.Options;
-                    string module = ICMModuleAttribute.GetModuleName(Service);
+                    string module = LORBEFENModuleAttribute.GetModuleName(Service);
                     if (module == null)
                     {
                         module = Service.GetType().Name;

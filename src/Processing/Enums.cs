@@ -34,6 +34,7 @@ namespace LORBEFEN.Processing
 		/// The default - will be onchanged value if minimizetargetchanges is true
 		/// </summary>
 		None = 0,
+		Empty = None,
 
 		/// <summary>
 		/// Each flag has its own bit, and combined states below are bitwise ORs of them.

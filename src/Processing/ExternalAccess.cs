@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using LORBEFEN.Datasource;
 using System.IO;
-using ICM.Trace;
 #region UsingDirectives2 file
 
 using LORBEFEN.EntityClasses;

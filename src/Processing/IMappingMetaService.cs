@@ -2,7 +2,6 @@ namespace LORBEFEN.Processing {
   using System.Collections.Generic;
   using System.Collections;
   using LORBEFEN.EntityClasses;
-  using Base.Model;
 
   /// <summary>
   /// Describes one source-to-target mapping; the Check methods return a string, so callers test the

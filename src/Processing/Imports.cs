@@ -26,7 +26,6 @@ namespace LORBEFEN.Processing
 	using LORBEFEN.Datasource.Connector;
 	using LORBEFEN.EntityClasses;
 	using LORBEFEN.HelperClasses;
-	using LORBEFEN.InterfaceClasses;
 	using LORBEFEN.Processing.Streaming;
 	using LORBEFEN.Webservices;
 	using LORBEFEN.Webservices.UCMDB;
@@ -1010,7 +1009,7 @@ namespace LORBEFEN.Processing
 				using (SqlBulkCopy bulkCopy = new SqlBulkCopy(DataSourceEntity.SqlClientImportConnectionString(null), SqlBulkCopyOptions.TableLock))
 				{
 					// Set the timeout
-					bulkCopy.BulkCopyTimeout = Settings.GetSqlTimeOut_LORBEFEN_DATA;
+					bulkCopy.BulkCopyTimeout = Settings.GetSqlTimeOut_ICM_DATA;
 
 					int i = 0;
 					while (i < selectedItems.Count)
@@ -1128,7 +1127,7 @@ namespace LORBEFEN.Processing
 								using (SqlBulkCopy bulkCopy = new SqlBulkCopy(DataSourceEntity.SqlClientImportConnectionString(null), SqlBulkCopyOptions.TableLock))
 								{
 									// Set the timeout
-									bulkCopy.BulkCopyTimeout = Settings.GetSqlTimeOut_LORBEFEN_DATA;
+									bulkCopy.BulkCopyTimeout = Settings.GetSqlTimeOut_ICM_DATA;
 
 									int i1 = 0;
 									while (i1 < selectedItems.Count)
@@ -1183,7 +1182,7 @@ namespace LORBEFEN.Processing
 									using (SqlBulkCopy bulkCopy = new SqlBulkCopy(DataSourceEntity.SqlClientImportConnectionString(null), SqlBulkCopyOptions.TableLock))
 									{
 										// Set the timeout
-										bulkCopy.BulkCopyTimeout = Settings.GetSqlTimeOut_LORBEFEN_DATA;
+										bulkCopy.BulkCopyTimeout = Settings.GetSqlTimeOut_ICM_DATA;
 
 										int i = 0;
 										while (i < selectedItems.Count)
@@ -1232,7 +1231,7 @@ namespace LORBEFEN.Processing
 						bulkCopy.ColumnMappings.Add(i++, ci.Name);
 
 					bulkCopy.DestinationTableName = string.Format("[{0}]", temptableName);
-					bulkCopy.BulkCopyTimeout = Settings.GetSqlTimeOut_LORBEFEN_DATA;
+					bulkCopy.BulkCopyTimeout = Settings.GetSqlTimeOut_ICM_DATA;
 					bulkCopy.WriteToServer((IDataReader)extReader);
 				}
 
@@ -1611,7 +1610,7 @@ namespace LORBEFEN.Processing
 							using (SqlBulkCopy bulkCopy = new SqlBulkCopy(DataSourceEntity.SqlClientImportConnectionString(null), SqlBulkCopyOptions.TableLock))
 							{
 								// Set the timeout
-								bulkCopy.BulkCopyTimeout = Settings.GetSqlTimeOut_LORBEFEN_DATA;
+								bulkCopy.BulkCopyTimeout = Settings.GetSqlTimeOut_ICM_DATA;
 
 								int i = 1;
 								foreach (DataColumn col in dataTable.Columns)
@@ -1792,7 +1791,7 @@ namespace LORBEFEN.Processing
 				string dropTable = SQLBuilder.DropObject(new SQLBuilder(null).PF + target, "table");
 				Job.ExecuteDirectNQ(olecon, dropTable, true);
 
-				DSTable targetDSSource = amds.FindDSSource(((Table)query.From.Supplier).Name, null) as DSTable;
+				AmSource targetDSSource = amds.FindDSSource(((Table)query.From.Supplier).Name, null) as AmSource;
 				string newQuery = amds.FormatSQL(query, true, (SQLBuilder.FormatContext)null, mapping);
 
 				// When the General.DBCCTRACEONHack setting is true, trace flag 7311 is turned on
@@ -1894,7 +1893,7 @@ namespace LORBEFEN.Processing
 						sourceConnection.Open();
 
 						SqlCommand sourceCommand = new SqlCommand(newQuery, sourceConnection);
-						sourceCommand.CommandTimeout = Settings.GetSqlTimeOut_LORBEFEN_DATA;
+						sourceCommand.CommandTimeout = Settings.GetSqlTimeOut_ICM_DATA;
 
 						using (IBulkWriter targetWriter = new SqlBulkWriter(dstConnectionString, tablePrefix + target))
 						{
@@ -2605,7 +2604,7 @@ namespace LORBEFEN.Processing
 				oleparams[i++] = new OleDbParameter(p.Name, p.Data);
 			}
 
-			OleDbHelper.ExecuteNonQuery(DataSourceEntity.ImportConnection(-1), procedureName, CommandType.StoredProcedure, Settings.GetSqlTimeOut_LORBEFEN_DATA, oleparams, true);
+			OleDbHelper.ExecuteNonQuery(DataSourceEntity.ImportConnection(-1), procedureName, CommandType.StoredProcedure, Settings.GetSqlTimeOut_ICM_DATA, oleparams, true);
 		}
 		#endregion
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Net;
-using Microsoft.Web.Services3;
 using LORBEFEN.Webservices.InfraAPI;
 using System.ServiceModel;
 using System.Data.OleDb;
@@ -11,7 +10,6 @@ using System.Data;
 using LORBEFEN.EntityClasses;
 using LORBEFEN.Datasource;
 using LORBEFEN.Datasource.Connector;
-using Task = LORBEFEN.CodeLibrary.Task;
 using SYVIVO.Common;
 using qx.license;
 using System.Text;
@@ -26,7 +24,7 @@ namespace LORBEFEN.Processing
   /// Infra 8 Landscape interface object class
   /// </summary>
   [ModuleRequireLicense(qx.license.ModuleType.VirtualSourceAcquisition, LicenseType.Session)]
-  [LORBEFEN.ICMModule(LORBEFEN.AppModule.Infra, "Infra")]
+  [LORBEFEN.Processing.LORBEFENModule(LORBEFEN.Processing.ICMModuleID.Infra, "Infra")]
   public class InfraVSM : MappingMetaEngine, IMappingMetaService
   {
     public const string cObjectAttach = "ObjectAttach";

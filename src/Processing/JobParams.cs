@@ -1,6 +1,5 @@
 namespace LORBEFEN.Processing
 {
-    using LORBEFEN.Connect.API.Services;
     using System;
     using System.Collections;
     using System.IO;

@@ -17,6 +17,11 @@ namespace LORBEFEN.Processing
             ModuleName = moduleName;
         }
 
+        public LORBEFENModuleAttribute(ICMModuleID typeID, string name)
+            : this((int)typeID, name)
+        {
+        }
+
         public LORBEFENModuleAttribute(int typeID, string name)
         {
             TypeID = typeID;

@@ -403,9 +403,9 @@ namespace LORBEFEN.Processing
             {
                 // Both TypeID and Name need an ICMModuleAttribute placed directly on the concrete
                 // type, since inherited attributes are not searched.
-                object[] a = this.GetType().GetCustomAttributes(typeof(ICMModuleAttribute), false);
+                object[] a = this.GetType().GetCustomAttributes(typeof(LORBEFENModuleAttribute), false);
                 if (a.Length == 0) { throw new Exception("Consolidation has no ConsolidationAttribute"); }
-                return ((ICMModuleAttribute)a[0]).TypeID;
+                return ((LORBEFENModuleAttribute)a[0]).TypeID;
             }
         }
 
@@ -416,9 +416,9 @@ namespace LORBEFEN.Processing
         {
             get
             {
-                object[] a = this.GetType().GetCustomAttributes(typeof(ICMModuleAttribute), false);
+                object[] a = this.GetType().GetCustomAttributes(typeof(LORBEFENModuleAttribute), false);
                 if (a.Length == 0) { throw new Exception("Consolidation has no ConsolidationAttribute"); }
-                return ((ICMModuleAttribute)a[0]).Name;
+                return ((LORBEFENModuleAttribute)a[0]).Name;
             }
         }
        

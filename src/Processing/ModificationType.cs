@@ -10,6 +10,7 @@ namespace LORBEFEN.Processing {
     Update = 0x01,
     Insert = 0x02,
     Delete = 0x04,
-    All = 0x07
+    All = 0x07,
+    Unknown = None
   }
 }

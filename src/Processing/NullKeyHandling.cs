@@ -5,6 +5,7 @@ namespace LORBEFEN.Processing {
   public enum NullKeyHandling {
     DontMove,
     MoveIfAny,
-    MoveIfAll
+    MoveIfAll,
+    Ignore = DontMove
   }
 }

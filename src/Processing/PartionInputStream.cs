@@ -5,12 +5,9 @@ using System.Threading;
 using System.Data;
 using System.Data.Sql;
 
-using SYVIVO.Trace.Common;
 using LORBEFEN.EntityClasses;
-using ICM.SystemInformation;
 using LORBEFEN.Datasource;
 using System.Data.OleDb;
-using LORBEFEN.Datasource.ADO;
 namespace LORBEFEN.Processing
 {
     /// <summary>

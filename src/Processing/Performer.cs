@@ -22,7 +22,6 @@ using LORBEFEN.Processing.Consolidation;
 
 namespace LORBEFEN.Processing
 {
-	public delegate void LogFunc(string msg, LogType type);
 
 	public class Performer : IJobParams
 	{

@@ -10,7 +10,6 @@ using LORBEFEN.CollectionClasses;
 using System.Threading;
 using System.Reflection;
 using LORBEFEN.Core;
-using ICM.BaseModularity;
 
 namespace LORBEFEN.Processing
 {

@@ -14,6 +14,7 @@ namespace LORBEFEN.Processing {
     /// </summary>
     AskUser = 0,
     ForceRecurse = 1,
-    ForceNoRecurse = 2
+    ForceNoRecurse = 2,
+    None = AskUser, ParentAlwaysYes = ForceRecurse, Silent = ForceRecurse
   }
 }

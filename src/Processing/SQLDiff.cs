@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using LORBEFEN.CodeLibrary;
-using ICM.FormLibrary;
 using SD.LLBLGen.Pro.DQE.SqlServer;
 using LORBEFEN.EntityClasses;
 using LORBEFEN.CollectionClasses;
@@ -11,7 +10,7 @@ using LORBEFEN.HelperClasses;
 using LORBEFEN.Datasource;
 using System.Collections;
 using LORBEFEN.FactoryClasses;
-using Prefix = SYVIVO.Common.Registry.Settings.General.BackOffice.IcmPrefix;
+using Prefix = System.Prefix;
 
 namespace LORBEFEN.Processing
 {

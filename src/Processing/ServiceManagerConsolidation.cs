@@ -8,7 +8,6 @@ using qx.license;
 using System.Collections;
 using System.Xml;
 using System.Xml.XPath;
-using ICM.WebServices;
 using LORBEFEN.Datasource;
 using LORBEFEN.EntityClasses;
 using System.IO;
@@ -19,9 +18,11 @@ namespace LORBEFEN.Processing
 {
 	#region ServiceManagerConsolidation
 	[ModuleRequireLicense(ModuleType.consolidation, LicenseType.serviceManager)]
-	[ICMModule(LORBEFEN.ICM_CONSOLIDATIONSYSTEM.ServiceManager, "ServiceManager")]
+	[LORBEFENModule(ICMModuleID.ServiceManager, "ServiceManager")]
 	public class ServiceManagerConsolidation : ConsolidationServiceBase, IConsolidationService, IMappingMetaService, IExtendedMappingService
 	{
+		public LORBEFEN.EntityClasses.TaskEntity TargetTask { get { return null; } }
+		public System.Collections.Hashtable TargetPrimaryKeys { get { return null; } }
 		private LORBEFEN.Datasource.ServiceManager _sms;
 		
 		private LORBEFEN.Datasource.ServiceManager SMS
@@ -150,7 +151,7 @@ namespace LORBEFEN.Processing
                         if (targetFilter != String.Empty && !isServerFilter)
                         {
                                 string deleteNq = string.Format("DELETE [{0}{1}] WHERE NOT (case when ({2}) then 1 else 0 end) = 1",
-                                        LORBEFEN.Prefix.Value, target_name, targetFilter);
+                                        System.Prefix.Value, target_name, targetFilter);
                                 Job.ExecuteDirectNQ(LORBEFEN.EntityClasses.DataSourceEntity.ImportConnection(-1), deleteNq, true);
                         }
                 }

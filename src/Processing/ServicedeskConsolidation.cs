@@ -14,7 +14,7 @@ using SYVIVO.Common;
 namespace LORBEFEN.Processing
 {
     [qx.license.ModuleRequireLicense(qx.license.ModuleType.ServiceDesk, qx.license.LicenseType.Full)]
-    [ICMModule(1, "ServiceDesk")]
+    [LORBEFENModule(1, "ServiceDesk")]
     public class ServiceDeskConsolidation : ConsolidationServiceBase, IConsolidationService, IMappingMetaService, LORBEFEN.Core.IAuditFailList
     {
         #region CIM XML constants

@@ -4,11 +4,7 @@ namespace LORBEFEN.Processing {
   using LORBEFEN.HelperClasses;
   using LORBEFEN.FactoryClasses;
   using LORBEFEN.EntityClasses;
-  using ICM.Conversion;
-  using ReflectionCach;
 
-  using Base.Model;
-  using ProgressReporter;
 
   /// <summary>
   /// The StatisticsKey enum describes all columns of the Statistics table

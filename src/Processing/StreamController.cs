@@ -5,11 +5,7 @@ using System.Data.SqlClient;
 
 using LORBEFEN.EntityClasses;
 using LORBEFEN.Datasource;
-using ICM.Xml;
-using SYVIVO.Trace.Common;
-using ICM.SystemInformation;
 using LORBEFEN.CodeLibrary;
-using Microsoft.Web.Services3.Messaging;
 namespace LORBEFEN.Processing
 {
     /// <summary>

@@ -14,9 +14,11 @@ using System.ServiceModel;
 namespace LORBEFEN.Processing
 {
     [ModuleRequireLicense(ModuleType.SyllabusPlus, LicenseType.Online)]
-    [ICMModule((int)ConsolidationForwardType.SyllabusPlus, "SyllabusPlus")]
+    [LORBEFENModule(ICMModuleID.SyllabusPlus, "SyllabusPlus")]
     public class SyllabusPlusConsolidation : ConsolidationServiceBase, IConsolidationService, IMappingMetaService
     {
+        public LORBEFEN.EntityClasses.TaskEntity TargetTask { get { return null; } }
+        public System.Collections.Hashtable TargetPrimaryKeys { get { return null; } }
         private const string cSeparator = "--------------";
         private SyllabusPlus _syl;
         Dictionary<string, int> nameToValueIndex;

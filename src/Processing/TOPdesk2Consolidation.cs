@@ -18,7 +18,7 @@ using qx.license;
 namespace LORBEFEN.Processing
 {
   [ModuleRequireLicense(ModuleType.Enterprise, LicenseType.Server)]
-  [ICMModule(ProjectType.TOPdesk2, "TOPdesk2")]
+  [LORBEFENModule(ICMModuleID.TOPdesk2, "TOPdesk2")]
   public class TOPdesk2Consolidation: ConsolidationServiceBase, IConsolidationService, IMappingMetaService, LORBEFEN.Processing.Consolidation.ITDDeleteLinks
   {
     protected Dictionary<string, List<Tuple<string, string>>> _xmlFields;

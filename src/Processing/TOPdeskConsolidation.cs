@@ -8,7 +8,6 @@ using System.Linq;
 using LORBEFEN.Core;
 using LORBEFEN.Datasource;
 using LORBEFEN.Processing.Consolidation;
-using ICM.Trace;
 using LORBEFEN.EntityClasses;
 using LORBEFEN.CodeLibrary;
 using qx.license;
@@ -17,7 +16,7 @@ using SYVIVO.Common;
 namespace LORBEFEN.Processing
 {
     [ModuleRequireLicense(ModuleType.IKM0, LicenseType.Import)]
-    [ICMModule((int)ProgressEntryType.TopDeskImport, "TOPdesk")]
+    [LORBEFENModule(ICMModuleID.TOPdesk, "TOPdesk")]
     public class TOPdeskConsolidation : ConsolidationServiceBase, IConsolidationService, IMappingMetaService, ITDDeleteLinks
     {
         #region vars

@@ -4,11 +4,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
-using ICM.Common;
-using ICM.Connect;
 using LORBEFEN.Core;
 using LORBEFEN.Datasource;
-using ICM.Trace;
 using qx.license;
 using SimpleImpersonation;
 
@@ -21,7 +18,7 @@ using LORBEFEN.EntityClasses;
 namespace LORBEFEN.Processing
 {
     [ModuleRequireLicense(ModuleType.Table, LicenseType.UserGroupModule)]
-    [ICMModule(ConsolidationTarget.Table, "Table")]
+    [LORBEFENModule(ICMModuleID.Table, "Table")]
     public class TableConsolidation : ConsolidationServiceBase, IConsolidationService, IMappingMetaService
     {
         public DiagramEntity _targetDiagram = null;
@@ -31,7 +28,7 @@ namespace LORBEFEN.Processing
         private System.Collections.Hashtable _fixNullHT = new System.Collections.Hashtable();
 
         //----------------------------------------------------------------------------------
-        public TableConsolidation(LORBEFEN.Core.Context context) : base(context)
+        public TableConsolidation(Context context) : base(context)
         {
         }
 
@@ -209,7 +206,7 @@ namespace LORBEFEN.Processing
                 }
                 catch (Exception e)
                 {
-                    DatasourceBase.WriteLog(LogType.Error, "An exception occurred during the truncate action:\r\n" + e.Message, "", "RetrieveDifferences", true);
+                    DatasourceBase.WriteLog(26, "An exception occurred during the truncate action:\r\n" + e.Message, "", "RetrieveDifferences", true);
                     throw;
                 }
                 finally

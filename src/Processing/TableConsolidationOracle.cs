@@ -14,7 +14,7 @@ using LORBEFEN.EntityClasses;
 namespace LORBEFEN.Processing
 {
     [ModuleRequireLicense(ModuleType.ICM, LicenseType.ViewOnly)]
-    [ICMModule(4, "TableOracle")]
+    [LORBEFENModule(4, "TableOracle")]
     public class TableConsolidationOracle : ConsolidationServiceBase, IConsolidationService, IMappingMetaService
     {
         #region member vars
@@ -454,7 +454,7 @@ namespace LORBEFEN.Processing
         #region non array bound methods
         public void ConsolidateInsert(ModificationType modification, ConsolidationActions actions, ConsolidateType consolidateType, ProgressEntryBase progressEntry)
         {
-            Datasource.DatasourceBase.WriteLog(48, "\r\nConsolidateInsert Start\r\n", "", "ICM.Processing.TableConsolidationOracle.ConsolidateInsert");
+            LORBEFEN.Datasource.DatasourceBase.WriteLog(48, "\r\nConsolidateInsert Start\r\n", "", "ICM.Processing.TableConsolidationOracle.ConsolidateInsert");
 
             List<string> targetColumns = TargetColumns;
             DataTable schema = GetTargetTableSchema();
@@ -514,7 +514,7 @@ namespace LORBEFEN.Processing
                         insertCommand.CommandTimeout = Core.Settings.GetSqlTimeOut_ICM_DATA;
                         insertCommand.CommandText = sqlInsert.ToString();
                         insertCommand.Transaction = transaction;
-                        Datasource.DatasourceBase.WriteLog(49, "\r\n" + sqlInsert.ToString() + "\r\n", "", "ICM.Processing.TableConsolidationOracle.ConsolidateInsert");
+                        LORBEFEN.Datasource.DatasourceBase.WriteLog(49, "\r\n" + sqlInsert.ToString() + "\r\n", "", "ICM.Processing.TableConsolidationOracle.ConsolidateInsert");
 
                         for (int i = 0; i < actions.Count; i++)
                         {
@@ -569,7 +569,7 @@ namespace LORBEFEN.Processing
 
         public void ConsolidateUpdate(ModificationType modification, ConsolidationActions actions, ConsolidateType consolidateType, ProgressEntryBase progressEntry)
         {
-            Datasource.DatasourceBase.WriteLog(50, "\r\nConsolidateUpdate Start\r\n", "", "ICM.Processing.TableConsolidationOracle.ConsolidateInsert");
+            LORBEFEN.Datasource.DatasourceBase.WriteLog(50, "\r\nConsolidateUpdate Start\r\n", "", "ICM.Processing.TableConsolidationOracle.ConsolidateInsert");
 
             List<string> targetColumns = TargetColumns;
             DataTable schema = GetTargetTableSchema();
@@ -652,7 +652,7 @@ namespace LORBEFEN.Processing
                         updateCommand.CommandTimeout = Core.Settings.GetSqlTimeOut_ICM_DATA;
                         updateCommand.CommandText = sqlUpdate.ToString();
                         updateCommand.Transaction = transaction;
-                        Datasource.DatasourceBase.WriteLog(51, "\r\n" + sqlUpdate.ToString() + "\r\n", "", "ICM.Processing.TableConsolidationOracle.ConsolidateUpdate");
+                        LORBEFEN.Datasource.DatasourceBase.WriteLog(51, "\r\n" + sqlUpdate.ToString() + "\r\n", "", "ICM.Processing.TableConsolidationOracle.ConsolidateUpdate");
 
                         for (int i = 0; i < actions.Count; i++)
                         {
@@ -729,7 +729,7 @@ namespace LORBEFEN.Processing
 
         public void ConsolidateDelete(ModificationType modification, ConsolidationActions actions, ConsolidateType consolidateType, ProgressEntryBase progressEntry)
         {
-            Datasource.DatasourceBase.WriteLog(52, "\r\nConsolidateDelete Start\r\n", "", "ICM.Processing.TableConsolidationOracle.ConsolidateDelete");
+            LORBEFEN.Datasource.DatasourceBase.WriteLog(52, "\r\nConsolidateDelete Start\r\n", "", "ICM.Processing.TableConsolidationOracle.ConsolidateDelete");
 
             List<string> targetColumns = TargetColumns;
             DataTable schema = GetTargetTableSchema();
@@ -783,7 +783,7 @@ namespace LORBEFEN.Processing
                         deleteCommand.CommandTimeout = Core.Settings.GetSqlTimeOut_ICM_DATA;
                         deleteCommand.CommandText = sqlDelete.ToString();
                         deleteCommand.Transaction = transaction;
-                        Datasource.DatasourceBase.WriteLog(53, "\r\n" + sqlDelete.ToString() + "\r\n", "", "ICM.Processing.TableConsolidationOracle.ConsolidateDelete");
+                        LORBEFEN.Datasource.DatasourceBase.WriteLog(53, "\r\n" + sqlDelete.ToString() + "\r\n", "", "ICM.Processing.TableConsolidationOracle.ConsolidateDelete");
 
                         for (int i = 0; i < actions.Count; i++)
                         {
@@ -1098,7 +1098,7 @@ namespace LORBEFEN.Processing
                 }
                 catch (Exception ex)
                 {
-                    Datasource.DatasourceBase.WriteLog(26, "An exception occurred during the truncate action:\r\n" + ex.Message, "", "TrancateTargetTable", true);
+                    LORBEFEN.Datasource.DatasourceBase.WriteLog(26, "An exception occurred during the truncate action:\r\n" + ex.Message, "", "TrancateTargetTable", true);
                 }
             }
         }

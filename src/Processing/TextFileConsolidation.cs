@@ -13,7 +13,7 @@ using System.Data.SqlClient;
 namespace LORBEFEN.Processing
 {
 	[qx.license.ModuleRequireLicenseAttribute(qx.license.ModuleType.TextFile, qx.license.LicenseType.Truntime)]
-	[ICMModule(ImportSourceType.TextFile, "TextFile")]
+	[LORBEFENModule(ICMModuleID.TextFile, "TextFile")]
 	public class TextFileConsolidation : ConsolidationServiceBase, IConsolidationService, IMappingMetaService
   {
     #region Private variables
@@ -39,7 +39,7 @@ namespace LORBEFEN.Processing
     private ArrayList changedRows = new ArrayList();
     #endregion
 
-    public TextFileConsolidation(LORBEFEN.Core.Context context) : base(context) {}
+    public TextFileConsolidation(Context context) : base(context) {}
 
     #region public methods
     public bool SupportTargetFilter { get { return false; } }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Microsoft.Web.Services3;
 using SYVIVO.Common;
 using System.Net;
 

@@ -10,11 +10,12 @@ using LORBEFEN.CodeLibrary;
 using LORBEFEN.Webservices.UCMDB;
 using LORBEFEN.Datasource;
 using LORBEFEN.Webservices;
+using Relation = LORBEFEN.Webservices.UCMDB.Relation;
 
 namespace LORBEFEN.Processing
 {
     [qx.license.ModuleRequireLicenseAttribute(qx.license.ModuleType.UCMDB, qx.license.LicenseType.Standard)]
-    [ICMModule(5, "UCMDB")]
+    [LORBEFENModule(5, "UCMDB")]
     public class uCMDBConsolidation : ConsolidationServiceBase, IConsolidationService, IMappingMetaService
     {
         private LORBEFEN.Datasource.UCMDBDataSource _md = null;
@@ -44,7 +45,7 @@ namespace LORBEFEN.Processing
         /// constructor
         /// </summary>
         /// <param name="context"></param>
-        public uCMDBConsolidation(LORBEFEN.EntityClasses.Context context)
+        public uCMDBConsolidation(Context context)
             : base(context)
         {
         }
@@ -155,7 +156,7 @@ namespace LORBEFEN.Processing
         /// <summary>
         /// get the mandatory fields
         /// </summary>
-        public override List<LORBEFEN.MandatoryFieldEntry> MandatoryFields
+        public override List<LORBEFEN.Processing.MandatoryFieldEntry> MandatoryFields
         {
             get
             {

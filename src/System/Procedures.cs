@@ -215,7 +215,7 @@ namespace System
 		/// so "a = 'x'" becomes "a = N'x'". With fixLiteralInLiteral, a doubled quote that opens a
 		/// nested literal also gets an N: 'select ''x''' becomes N'select N''x'''.
 		/// </summary>
-		public static string PrefixQuoted(string inputString, bool fixLiteralInLiteral)
+		public static string PrefixQuoted(this string inputString, bool fixLiteralInLiteral)
 		{
 			char[] array = inputString.ToCharArray();
 			char[] array2 = new char[(int)(array.Length * 1.3) + 2];
@@ -354,7 +354,7 @@ delete ScheduleLog where Start < DATEADD(d, @days, getdate()) and JobID = @jobID
 			DateTime dateTime = DateTime.Now;
 			dateTime = dateTime.AddDays((double)(-(double)num));
 			IPredicateExpression predicateScheduleLog = new PredicateExpression(PredicateFactory.CompareValue(fieldIndex, op, dateTime.ToString(Settings.Setting("General.CultureInfo.DateTimeFormat.ShortDatePattern"))));
-			ScheduleLogItemFieldIndex fieldIndex2 = ScheduleLogItemFieldIndex.Start;
+			ScheduleLogItemFieldIndex fieldIndex2 = ScheduleLogItemFieldIndex.LogDate;
 			ComparisonOperator op2 = ComparisonOperator.LesserThan;
 			dateTime = DateTime.Now;
 			dateTime = dateTime.AddDays((double)(-(double)num));

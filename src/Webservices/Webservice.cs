@@ -1,5 +1,4 @@
 using System;
-using Microsoft.Web.Services3.Messaging;
 using System.Net;
 using LORBEFEN.Webservices.UCMDB;
 using System.Collections;
@@ -45,7 +44,7 @@ namespace LORBEFEN.Webservices
                      CustomBasic customBasic = new CustomBasic();
 
                     NetworkCredential Credential = new NetworkCredential(_user, _password);
-                  CredentialList Credentials = new CredentialList();
+                  CredentialCache Credentials = new CredentialCache();
 
                   _apiService = new WebProxy();
 

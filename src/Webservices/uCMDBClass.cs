@@ -7,9 +7,8 @@ using System.Web.Services;
 using System.Text.RegularExpressions;
 
 using SYVIVO.Common;
-using Microsoft.Web.Services3.Messaging;
 using LORBEFEN.Webservices.UCMDB;
-using LORBEFEN.Processing.uCMDBConsolidation;
+using static LORBEFEN.Processing.uCMDBConsolidation;
 namespace LORBEFEN.Webservices
 {
     /// <summary>
@@ -192,7 +191,7 @@ namespace LORBEFEN.Webservices
                 for (int i = 0; i < response.CreatedIDsMap.Length; i++)
                 {
 
-                    Createret created =    response.CreatedIDsMap[i];
+                    ClientIDToCmdbID created =    response.CreatedIDsMap[i];
                 }
             }
             catch 

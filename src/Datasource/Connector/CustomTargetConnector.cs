@@ -1,12 +1,7 @@
 using System;
 using System.ServiceModel;
 using System.ServiceModel.Description;
-using qx.core;
 using qx.license;
-using LORBEFEN.Common;
-using SYVIVO.Model.Olod;
-using SYVIVO.DataSource.Info;
-using LORBEFEN.ComponentProcessing.Common;
 
 namespace LORBEFEN.Datasource.Connector
 {

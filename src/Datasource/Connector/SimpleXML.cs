@@ -2,13 +2,9 @@ using System;
 using System.Xml;
 using System.Xml.Schema;
 using System.IO;
-using Newtonsoft.Json;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using LORBEFEN.Datasource.Definitions;
-using LORBEFEN.CodeLibrary.HelperClasses;
-using LORBEFEN.CodeLibrary.SQLBuilder;
-using LORBEFEN.Processing.SDExt;
+using static LORBEFEN.CodeLibrary.SQLBuilder;
 
 namespace LORBEFEN.Datasource.Connector
 {

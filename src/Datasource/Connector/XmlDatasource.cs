@@ -1,6 +1,5 @@
 using LORBEFEN.CodeLibrary;
 using LORBEFEN.Datasource.Connector;
-using LORBEFEN.Datasource.Definitions;
 using System;
 using qx.license;
 using System.IO;

@@ -1,7 +1,6 @@
 namespace LORBEFEN.Processing.Consolidation {
   using System;
   using System.Collections;
-  using ICM.Conversion;
 
   /// <summary>
   /// field1 and field2 name the link columns; progressEntry is optional.

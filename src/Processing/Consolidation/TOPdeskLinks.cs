@@ -1,7 +1,4 @@
 using LORBEFEN.Datasource;
-using ICM.Tables;
-using SYVIVO.Trace.Common;
-using SYVIVO.Xml;
 using SimpleImpersonation;
 using System;
 using System.Collections;
@@ -15,13 +12,8 @@ using LORBEFEN.EntityClasses;
 using LORBEFEN.Core;
 
 using LORBEFEN.Processing;
-using GemBox.Spreadsheet;
 using LORBEFEN.CodeLibrary;
-using LORBEFEN.Datasource.Common;
-using LORBEFEN.Datasource.StringService;
 using LORBEFEN.Datasource.TOPdeskClasses;
-using ICM.Parser;
-using Newtonsoft.Json.Linq;
 
 namespace LORBEFEN.Processing.Consolidation
 {

@@ -6,8 +6,6 @@ using LORBEFEN.Core;
 using System.Xml.XPath;
 using System.IO;
 using LORBEFEN.EntityClasses;
-using SYVIVO.Trace.Common;
-using ICM.SystemInformation;
 using LORBEFEN.CodeLibrary;
 using LORBEFEN.Datasource;
 

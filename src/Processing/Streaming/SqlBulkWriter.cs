@@ -3,15 +3,13 @@ using System.Collections.Generic;
 using LORBEFEN.Processing.Streaming.Meta;
 using System.Data.SqlClient;
 using System.Data;
-using SYVIVO.Trace.Common;
 using LORBEFEN.Core;
 using LORBEFEN.EntityClasses;
 using LORBEFEN.Processing.Consolidation;
 using LORBEFEN.CodeLibrary;
 using LORBEFEN.Datasource;
 using System.Data.SqlTypes;
-using ICM.SystemInformation;
-using LORBEFEN.Datasource.Common;
+using ColumnInfo = LORBEFEN.Processing.Streaming.Meta.ColumnInfo;
 
 namespace LORBEFEN.Processing.Streaming
 {

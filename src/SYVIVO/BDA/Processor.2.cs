@@ -1,6 +1,5 @@
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using SYVIVO.Common;
-using SYVIVO.Model;
 using System;
 using System.Collections.Generic;
 using System.DirectoryServices;

@@ -1,0 +1,285 @@
+using System;
+using System.Data;
+
+using SD.LLBLGen.Pro.ORMSupportClasses;
+using SD.LLBLGen.Pro.DQE.SqlServer;
+
+using LORBEFEN;
+using LORBEFEN.CollectionClasses;
+using LORBEFEN.EntityClasses;
+using LORBEFEN.FactoryClasses;
+using LORBEFEN.HelperClasses;
+using LORBEFEN.RelationClasses;
+
+namespace LORBEFEN.DaoClasses
+{
+	/// <summary>DAO class for the table 'CustomSource'. Contains all SQL querying and retrieval methods for the entity CustomSource.</summary>
+	public class CustomSourceDAO : DaoBase
+	{
+		/// <summary>The in-memory instances of CustomSource, merged with every multi-entity fetch.</summary>
+		public static CustomSourceCollection CustomSourceInstances = DbUtils.AddInstancesCollection(new CustomSourceCollection()) as CustomSourceCollection;
+
+		/// <summary>CTor</summary>
+		public CustomSourceDAO() : base()
+		{
+		}
+
+		/// <summary>Inserts a new CustomSource entity in the database using the passed in fields.</summary>
+		/// <param name="fields">Fields to insert.</param>
+		/// <param name="containingTransaction">The transaction the actions provided by this DAO have to be part of.</param>
+		/// <returns>true if succeeded, false otherwise.</returns>
+		public bool AddCustomSource(IEntityFields fields, ITransaction containingTransaction)
+		{
+			if(fields == null)
+			{
+				throw new ArgumentNullException("fields", "fields can't be null");
+			}
+			IActionQuery q = DynamicQueryEngine.CreateInsertDQ(fields, DbUtils.DetermineConnectionToUse(containingTransaction));
+			bool toReturn = (ExecuteActionQuery(q, containingTransaction) > 0);
+			if(toReturn)
+			{
+				q.ReflectOutputValuesInRelatedFields();
+			}
+			return toReturn;
+		}
+
+		/// <summary>Updates an existing CustomSource entity in the database using the field values passed.</summary>
+		public bool UpdateCustomSource(IEntityFields fields, ITransaction containingTransaction)
+		{
+			if(fields == null)
+			{
+				throw new ArgumentNullException("fields", "fields can't be null");
+			}
+			if(!fields.IsDirty)
+			{
+				return true;
+			}
+			IPredicateExpression filter = new PredicateExpression();
+			filter.Add(new FieldCompareValuePredicate(fields[0], ComparisonOperator.Equal));
+			return (CreateAndRunUpdateQuery(fields, containingTransaction, filter) > 0);
+		}
+
+		/// <summary>Updates an existing CustomSource entity in the database using the field values passed and the extra restriction.</summary>
+		public bool UpdateCustomSource(IEntityFields fields, ITransaction containingTransaction, IPredicate updateRestriction)
+		{
+			if(fields == null)
+			{
+				throw new ArgumentNullException("fields", "fields can't be null");
+			}
+			if(!fields.IsDirty)
+			{
+				return true;
+			}
+			IPredicateExpression filter = new PredicateExpression();
+			filter.Add(new FieldCompareValuePredicate(fields[0], ComparisonOperator.Equal));
+			if(updateRestriction != null)
+			{
+				filter.AddWithAnd(updateRestriction);
+			}
+			return (CreateAndRunUpdateQuery(fields, containingTransaction, filter) > 0);
+		}
+
+		/// <summary>Fetches the CustomSource with the PK value specified into the fields passed in.</summary>
+		/// <param name="rowID">PK value to match</param>
+		/// <returns>the passed in fields object, filled with the fetched values</returns>
+		public IEntityFields FetchCustomSource(IEntityFields fieldsToFetch, ITransaction containingTransaction, System.Int32 rowID)
+		{
+			fieldsToFetch.State = SD.LLBLGen.Pro.ORMSupportClasses.EntityState.New;
+			IPredicateExpression filter = new PredicateExpression();
+			filter.Add(new FieldCompareValuePredicate(fieldsToFetch[0], ComparisonOperator.Equal, rowID));
+			CreateAndRunSingleInstanceRetrievalQuery(fieldsToFetch, containingTransaction, filter);
+			return fieldsToFetch;
+		}
+
+		/// <summary>Deletes an existing CustomSource using the passed in fields and the optional deleteRestriction.</summary>
+		public bool DeleteCustomSource(IEntityFields fields, ITransaction containingTransaction, IPredicate deleteRestriction)
+		{
+			if(fields == null)
+			{
+				throw new ArgumentNullException("fields", "fields can't be null");
+			}
+			IPredicateExpression filter = new PredicateExpression();
+			filter.Add(new FieldCompareValuePredicate(fields[0], ComparisonOperator.Equal));
+			if(deleteRestriction != null)
+			{
+				filter.AddWithAnd(deleteRestriction);
+			}
+			return (CreateAndRunDeleteQuery(fields[0], containingTransaction, filter) > 0);
+		}
+
+		/// <summary>Retrieves in a collection the CustomSource entities which are related to the passed in instances, with the extra filter.</summary>
+		public bool GetMulti(ITransaction containingTransaction, IEntityCollection collectionToFill, long maxNumberOfItemsToReturn, ISortExpression sortClauses, IEntityFactory entityFactoryToUse, IValidator validatorToUse, IPredicateExpression filter, DataSourceEntityBase dataSourceInstance)
+		{
+			IEntityFields fieldsToReturn = EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityType.CustomSourceEntity);
+			IPredicateExpression selectFilter = CreateFilterUsingForeignKeys(dataSourceInstance, fieldsToReturn);
+			if(filter != null)
+			{
+				selectFilter.AddWithAnd(filter);
+			}
+			CreateAndRunMultiInstanceRetrievalQuery(fieldsToReturn, containingTransaction, collectionToFill, maxNumberOfItemsToReturn, sortClauses, entityFactoryToUse, selectFilter, validatorToUse);
+			return true;
+		}
+
+		/// <summary>Retrieves in a collection the CustomSource entities which are related to the Diagram instance passed in, over an m:n relation.</summary>
+		public bool GetMultiUsingDiagram(ITransaction containingTransaction, IEntityCollection collectionToFill, long maxNumberOfItemsToReturn, ISortExpression sortClauses, IEntityFactory entityFactoryToUse, IValidator validatorToUse, DiagramEntityBase diagramInstance)
+		{
+			IEntityFields fieldsToReturn = EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityType.CustomSourceEntity);
+			RelationCollection relations = new RelationCollection();
+			relations.Add(CustomSourceEntityBase.Relations.SourceEntityUsingCustomSourceID);
+			relations.Add(SourceEntityBase.Relations.DiagramEntityUsingDiagramID);
+			IPredicateExpression selectFilter = new PredicateExpression();
+			selectFilter.Add(new FieldCompareValuePredicate(diagramInstance.Fields[0], ComparisonOperator.Equal, diagramInstance.RowID));
+			CreateAndRunMultiInstanceRetrievalQuery(fieldsToReturn, containingTransaction, collectionToFill, maxNumberOfItemsToReturn, sortClauses, entityFactoryToUse, selectFilter, validatorToUse, relations);
+			return true;
+		}
+
+		/// <summary>Retrieves in a collection the CustomSource entities which are related to the Task instance passed in, over an m:n relation.</summary>
+		public bool GetMultiUsingTask(ITransaction containingTransaction, IEntityCollection collectionToFill, long maxNumberOfItemsToReturn, ISortExpression sortClauses, IEntityFactory entityFactoryToUse, IValidator validatorToUse, TaskEntityBase taskInstance)
+		{
+			IEntityFields fieldsToReturn = EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityType.CustomSourceEntity);
+			RelationCollection relations = new RelationCollection();
+			relations.Add(CustomSourceEntityBase.Relations.AttributesCustomSourceEntityUsingCustomSourceID);
+			relations.Add(AttributesCustomSourceEntityBase.Relations.TaskEntityUsingTaskID);
+			IPredicateExpression selectFilter = new PredicateExpression();
+			selectFilter.Add(new FieldCompareValuePredicate(taskInstance.Fields[0], ComparisonOperator.Equal, taskInstance.RowID));
+			CreateAndRunMultiInstanceRetrievalQuery(fieldsToReturn, containingTransaction, collectionToFill, maxNumberOfItemsToReturn, sortClauses, entityFactoryToUse, selectFilter, validatorToUse, relations);
+			return true;
+		}
+
+		/// <summary>Retrieves in a collection the CustomSource entities selected using the filter.</summary>
+		public bool GetMulti(ITransaction containingTransaction, IEntityCollection collectionToFill, long maxNumberOfItemsToReturn, ISortExpression sortClauses, IEntityFactory entityFactoryToUse, IValidator validatorToUse, IPredicate selectFilter)
+		{
+			IEntityFields fieldsToReturn = EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityType.CustomSourceEntity);
+			CreateAndRunMultiInstanceRetrievalQuery(fieldsToReturn, containingTransaction, collectionToFill, maxNumberOfItemsToReturn, sortClauses, entityFactoryToUse, selectFilter, validatorToUse);
+			return true;
+		}
+
+		/// <summary>Retrieves in a collection the CustomSource entities selected using the filter, joining the relations passed in.</summary>
+		public bool GetMulti(ITransaction containingTransaction, IEntityCollection collectionToFill, long maxNumberOfItemsToReturn, ISortExpression sortClauses, IEntityFactory entityFactoryToUse, IValidator validatorToUse, IPredicate selectFilter, IRelationCollection relations)
+		{
+			IEntityFields fieldsToReturn = EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityType.CustomSourceEntity);
+			CreateAndRunMultiInstanceRetrievalQuery(fieldsToReturn, containingTransaction, collectionToFill, maxNumberOfItemsToReturn, sortClauses, entityFactoryToUse, selectFilter, validatorToUse, relations);
+			return true;
+		}
+
+		/// <summary>Retrieves in a datatable which is not typed the CustomSource rows selected using the filter.</summary>
+		public DataTable GetMultiAsDataTable(long maxNumberOfItemsToReturn, ISortExpression sortClauses, IPredicate selectFilter)
+		{
+			IEntityFields fieldsToReturn = EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityType.CustomSourceEntity);
+			IRetrievalQuery q = DynamicQueryEngine.CreateSelectDQ(fieldsToReturn, DbUtils.CreateConnection(), selectFilter, maxNumberOfItemsToReturn, sortClauses, null);
+			return ExecuteMultiRowDataTableRetrievalQuery(q, DbUtils.CreateDataAdapter());
+		}
+
+		/// <summary>Retrieves in a datatable which is not typed the CustomSource rows selected using the filter, joining the relations passed in.</summary>
+		public DataTable GetMultiAsDataTable(long maxNumberOfItemsToReturn, ISortExpression sortClauses, IPredicate selectFilter, IRelationCollection relations)
+		{
+			IEntityFields fieldsToReturn = EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityType.CustomSourceEntity);
+			IRetrievalQuery q = DynamicQueryEngine.CreateSelectDQ(fieldsToReturn, DbUtils.CreateConnection(), selectFilter, maxNumberOfItemsToReturn, sortClauses, relations, false, null);
+			return ExecuteMultiRowDataTableRetrievalQuery(q, DbUtils.CreateDataAdapter());
+		}
+
+		/// <summary>Deletes the CustomSource entities which are related to the passed in instances.</summary>
+		public int DeleteMulti(ITransaction containingTransaction, DataSourceEntityBase dataSourceInstance)
+		{
+			IEntityFields fields = EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityType.CustomSourceEntity);
+			IPredicateExpression deleteFilter = CreateFilterUsingForeignKeys(dataSourceInstance, fields);
+			return CreateAndRunDeleteQuery(fields[0], containingTransaction, deleteFilter);
+		}
+
+		/// <summary>Deletes the CustomSource entities selected by the filter.</summary>
+		public int DeleteMulti(ITransaction containingTransaction, IPredicate deleteFilter)
+		{
+			IEntityFields fields = EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityType.CustomSourceEntity);
+			return CreateAndRunDeleteQuery(fields[0], containingTransaction, deleteFilter);
+		}
+
+		/// <summary>Deletes the CustomSource entities selected by the filter, joining the relations passed in.</summary>
+		public int DeleteMulti(ITransaction containingTransaction, IPredicate deleteFilter, IRelationCollection relations)
+		{
+			IEntityFields fields = EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityType.CustomSourceEntity);
+			IActionQuery q = DynamicQueryEngine.CreateDeleteDQ(fields[0], DbUtils.DetermineConnectionToUse(containingTransaction), deleteFilter, relations);
+			return ExecuteActionQuery(q, containingTransaction);
+		}
+
+		/// <summary>Updates the CustomSource entities which are related to the passed in instances with the changed values in fieldsWithNewValues.</summary>
+		public int UpdateMulti(IEntityFields fieldsWithNewValues, ITransaction containingTransaction, DataSourceEntityBase dataSourceInstance)
+		{
+			if(!fieldsWithNewValues.IsDirty)
+			{
+				return 0;
+			}
+			IEntityFields fields = EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityType.CustomSourceEntity);
+			IPredicateExpression updateFilter = CreateFilterUsingForeignKeys(dataSourceInstance, fields);
+			return CreateAndRunUpdateQuery(fieldsWithNewValues, containingTransaction, updateFilter);
+		}
+
+		/// <summary>Updates the CustomSource entities selected by the filter with the changed values in fieldsWithNewValues.</summary>
+		public int UpdateMulti(IEntityFields fieldsWithNewValues, ITransaction containingTransaction, IPredicate updateFilter)
+		{
+			if(!fieldsWithNewValues.IsDirty)
+			{
+				return 0;
+			}
+			return CreateAndRunUpdateQuery(fieldsWithNewValues, containingTransaction, updateFilter);
+		}
+
+		/// <summary>Updates the CustomSource entities selected by the filter, joining the relations passed in, with the changed values in fieldsWithNewValues.</summary>
+		public int UpdateMulti(IEntityFields fieldsWithNewValues, ITransaction containingTransaction, IPredicate updateFilter, IRelationCollection relations)
+		{
+			if(!fieldsWithNewValues.IsDirty)
+			{
+				return 0;
+			}
+			IActionQuery q = DynamicQueryEngine.CreateUpdateDQ(fieldsWithNewValues, DbUtils.DetermineConnectionToUse(containingTransaction), updateFilter, relations);
+			return ExecuteActionQuery(q, containingTransaction);
+		}
+
+		/// <summary>Deletes the CustomSource rows selected by deleteFilter.</summary>
+		private int CreateAndRunDeleteQuery(IEntityField fieldInTarget, ITransaction containingTransaction, IPredicate deleteFilter)
+		{
+			IActionQuery q = DynamicQueryEngine.CreateDeleteDQ(fieldInTarget, DbUtils.DetermineConnectionToUse(containingTransaction), deleteFilter);
+			return ExecuteActionQuery(q, containingTransaction);
+		}
+
+		/// <summary>Updates the CustomSource rows selected by updateFilter with the changed values in fields.</summary>
+		private int CreateAndRunUpdateQuery(IEntityFields fields, ITransaction containingTransaction, IPredicate updateFilter)
+		{
+			IActionQuery q = DynamicQueryEngine.CreateUpdateDQ(fields, DbUtils.DetermineConnectionToUse(containingTransaction), updateFilter);
+			return ExecuteActionQuery(q, containingTransaction);
+		}
+
+		/// <summary>Retrieves the CustomSource row selected by selectFilter into the fields passed in.</summary>
+		private void CreateAndRunSingleInstanceRetrievalQuery(IEntityFields fieldsToReturn, ITransaction containingTransaction, IPredicate selectFilter)
+		{
+			IRetrievalQuery q = DynamicQueryEngine.CreateSelectDQ(fieldsToReturn, DbUtils.DetermineConnectionToUse(containingTransaction), selectFilter, 0, null, null);
+			ExecuteSingleRowRetrievalQuery(q, containingTransaction, fieldsToReturn);
+		}
+
+		/// <summary>Retrieves the CustomSource entities selected by selectFilter into the collection and merges them with the in-memory instances.</summary>
+		private void CreateAndRunMultiInstanceRetrievalQuery(IEntityFields fieldsToReturn, ITransaction containingTransaction, IEntityCollection collectionToFill, long maxNumberOfItemsToReturn, ISortExpression sortClauses, IEntityFactory entityFactoryToUse, IPredicate selectFilter, IValidator validatorToUse)
+		{
+			IRetrievalQuery q = DynamicQueryEngine.CreateSelectDQ(fieldsToReturn, DbUtils.DetermineConnectionToUse(containingTransaction), selectFilter, maxNumberOfItemsToReturn, sortClauses, null);
+			ExecuteMultiRowRetrievalQuery(q, containingTransaction, entityFactoryToUse, collectionToFill, false, validatorToUse);
+			DbUtils.MergeInstancesCollection(CustomSourceInstances, (CustomSourceCollection)collectionToFill);
+		}
+
+		/// <summary>Retrieves the CustomSource entities selected by selectFilter, joining the relations passed in, into the collection and merges them with the in-memory instances.</summary>
+		private void CreateAndRunMultiInstanceRetrievalQuery(IEntityFields fieldsToReturn, ITransaction containingTransaction, IEntityCollection collectionToFill, long maxNumberOfItemsToReturn, ISortExpression sortClauses, IEntityFactory entityFactoryToUse, IPredicate selectFilter, IValidator validatorToUse, IRelationCollection relations)
+		{
+			IRetrievalQuery q = DynamicQueryEngine.CreateSelectDQ(fieldsToReturn, DbUtils.DetermineConnectionToUse(containingTransaction), selectFilter, maxNumberOfItemsToReturn, sortClauses, relations, true, null);
+			ExecuteMultiRowRetrievalQuery(q, containingTransaction, entityFactoryToUse, collectionToFill, false, validatorToUse);
+			DbUtils.MergeInstancesCollection(CustomSourceInstances, (CustomSourceCollection)collectionToFill);
+		}
+
+		/// <summary>Creates the filter on the foreign key fields of CustomSource for the instances passed in; a null instance adds no condition.</summary>
+		private IPredicateExpression CreateFilterUsingForeignKeys(DataSourceEntityBase dataSourceInstance, IEntityFields fieldsToReturn)
+		{
+			IPredicateExpression selectFilter = new PredicateExpression();
+			if(dataSourceInstance != null)
+			{
+				selectFilter.Add(new FieldCompareValuePredicate(fieldsToReturn[(int)CustomSourceFieldIndex.ConnectionID], ComparisonOperator.Equal, dataSourceInstance.RowID));
+			}
+			return selectFilter;
+		}
+	}
+}

@@ -1,0 +1,20 @@
+namespace LORBEFEN.Datasource
+{
+    /// <summary>
+    /// Kinds of data source as stored in DataSource.DataSourceType. Values that a DSCatalogInfo
+    /// attribute carries are equal to its id (Email 85, XML 82, SyllabusPlus 75); the others are
+    /// import kinds without a catalog class, numbered apart from the catalog ids.
+    /// </summary>
+    public enum DataSourceType : byte
+    {
+        Raw = 1,
+        ImportDatabase = 2,
+        MSExcelDAO = 13,
+        SyllabusPlus = 75,
+        CollectedData = 80,
+        XML = 82,
+        XMLDirectory = 83,
+        XMLDatabase = 84,
+        Email = 85,
+    }
+}

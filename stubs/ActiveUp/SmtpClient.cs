@@ -1,0 +1,72 @@
+// Replaces ActiveUp.Net.Mail (MailSystem.NET) SmtpClient: sends a Message, or tests that the server
+// takes a connection (and the login), handed to MailKit's SmtpClient.
+using System;
+using MailKit.Security;
+
+namespace ActiveUp.Net.Mail
+{
+    public static class SmtpClient
+    {
+        public static void Send(Message message, string server, int port)
+        {
+            Run(server, port, SecureSocketOptions.None, null, null, null, message);
+        }
+
+        /// <param name="mechanism">An ActiveUp.Net.Mail.SaslMechanism member: Login or CramMd5.</param>
+        public static void Send(Message message, string server, int port, string username, string password, Enum mechanism)
+        {
+            Run(server, port, SecureSocketOptions.None, username, password, mechanism, message);
+        }
+
+        public static void SendSsl(Message message, string server, int port)
+        {
+            Run(server, port, SecureSocketOptions.SslOnConnect, null, null, null, message);
+        }
+
+        public static void SendSsl(Message message, string server, int port, string username, string password, Enum mechanism)
+        {
+            Run(server, port, SecureSocketOptions.SslOnConnect, username, password, mechanism, message);
+        }
+
+        public static void TestNormal(string server, int port)
+        {
+            Run(server, port, SecureSocketOptions.None, null, null, null, null);
+        }
+
+        public static void TestNormal(string server, int port, string username, string password)
+        {
+            Run(server, port, SecureSocketOptions.None, username, password, null, null);
+        }
+
+        public static void TestSsl(string server, int port)
+        {
+            Run(server, port, SecureSocketOptions.SslOnConnect, null, null, null, null);
+        }
+
+        public static void TestSsl(string server, int port, string username, string password)
+        {
+            Run(server, port, SecureSocketOptions.SslOnConnect, username, password, null, null);
+        }
+
+        // Connects, logs in when a user is given, sends the message when there is one, and quits.
+        static void Run(string server, int port, SecureSocketOptions security, string username, string password, Enum mechanism, Message message)
+        {
+            using (var client = new MailKit.Net.Smtp.SmtpClient(Logger.CreateProtocolLogger()))
+            {
+                client.Connect(server, port, security);
+                if (username != null)
+                {
+                    if (mechanism != null && mechanism.ToString() == "CramMd5")
+                        client.Authenticate(new SaslMechanismCramMd5(username, password));
+                    else if (mechanism != null)
+                        client.Authenticate(new SaslMechanismLogin(username, password));
+                    else
+                        client.Authenticate(username, password);
+                }
+                if (message != null)
+                    client.Send(message.ToMime());
+                client.Disconnect(true);
+            }
+        }
+    }
+}
