@@ -190,7 +190,9 @@ namespace LORBEFEN.Datasource
             }
             Query real = CollectQuery(query.From.Name, names);
             real.Select.Distinct = query.Select.Distinct;
-            return DependsOn.FormatSQL(real, ctx);
+            // The SM database formats (and may split long columns of) the physical query.
+            return DependsOn.FormatSQL(real, ctx == null ? null
+                : new LORBEFEN.CodeLibrary.SQLBuilder.FormatContext { Builder = ctx.Builder, Source = ctx.Source, Query = real });
         }
 
         public override string GetPhysicalFieldName(SourceItemEntity sourceItem)

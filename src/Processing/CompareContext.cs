@@ -181,7 +181,7 @@ namespace LORBEFEN.Processing
 
         private static bool IsEmpty(object value)
         {
-            return value == null || value == DBNull.Value || (value is string && ((string)value).Trim().Length == 0);
+            return value == null || value == DBNull.Value || (value is string && ((string)value).Length == 0);
         }
 
         private object[] ReadRow(IDataReaderEx reader)

@@ -24,7 +24,7 @@ namespace LORBEFEN.Processing
   /// Infra 8 Landscape interface object class
   /// </summary>
   [ModuleRequireLicense(qx.license.ModuleType.VirtualSourceAcquisition, LicenseType.Session)]
-  [LORBEFEN.Processing.LORBEFENModule(LORBEFEN.Processing.ICMModuleID.Infra, "Infra")]
+  [LORBEFENModule(ICMModuleID.Infra, "Infra")]
   public class InfraVSM : MappingMetaEngine, IMappingMetaService
   {
     public const string cObjectAttach = "ObjectAttach";
@@ -133,7 +133,7 @@ namespace LORBEFEN.Processing
 
         LoginResponse loginRes = manager.Login(loginReq);
 
-        if (loginRes.Ret != RetCodeEnum.RC_OK) throw new Exception(loginRes.sMessage);
+        if (loginRes.Ret != APIReturn.API_SUCCESS) throw new Exception(loginRes.sMessage);
 
         sessionID = loginRes.sID;
       }

@@ -171,6 +171,10 @@ namespace LORBEFEN.Processing
 					object value = pair.Value;
 					if (value != null && !(value is string || value is DateTime || value is Guid || value is bool || value.GetType().IsPrimitive || value is decimal))
 						value = value.ToString();
+					// sql_variant holds at most 8000 bytes: nvarchar(4000)
+					string text = value as string;
+					if (text != null && text.Length > 4000)
+						value = text.Substring(0, 4000);
 					cmd = new SqlCommand("INSERT INTO AuditData (AuditID, [Key], Value) VALUES (@id, @key, @value)", conn, tran);
 					cmd.Parameters.AddWithValue("@id", auditID);
 					cmd.Parameters.AddWithValue("@key", pair.Key.ToString());

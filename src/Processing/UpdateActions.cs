@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Text;
+using LORBEFEN.CollectionClasses;
 using LORBEFEN.Core;
 using LORBEFEN.EntityClasses;
 
@@ -42,33 +43,35 @@ namespace LORBEFEN.Processing
             }
             if (persisted.Count == 0) return;
 
-            // The key value is built as in ConsolidationEngine.CheckPivot: the non-empty old
-            // (target) key values, each followed by '#'.
-            List<string> keyColumns = new List<string>();
-            for (int i = 0; i < service.Mappings.MappingLink.Count; i++)
-            {
-                MappingLinkEntity link = service.Mappings.MappingLink[i];
-                if (!link.DisplayOnly && link.IsKey) keyColumns.Add("[T" + i + "]");
-            }
-            if (keyColumns.Count == 0) return;
-
+            // Each row of the UPDATE table gets its key value as ConsolidationEngine.CheckPivot
+            // builds it: the non-empty old (target) key values of its pivot, each followed by '#'.
+            MappingLinkCollection links = service.Mappings.MappingLink;
             using (SqlConnection conn = DataSourceEntity.SqlClientImportConnection)
             {
-                SqlCommand rows = new SqlCommand(string.Format("IF OBJECT_ID(N'[{0}]', N'U') IS NOT NULL SELECT ICM_RowID, {1} FROM [{0}]", service.UpdateTableName, string.Join(", ", keyColumns.ToArray())), conn);
+                SqlCommand rows = new SqlCommand(string.Format("IF OBJECT_ID(N'[{0}]', N'U') IS NOT NULL SELECT * FROM [{0}]", service.UpdateTableName), conn);
                 using (SqlDataReader rdr = rows.ExecuteReader())
                 {
+                    string[] names = new string[rdr.FieldCount];
+                    for (int i = 0; i < names.Length; i++) names[i] = rdr.GetName(i);
+                    PivotProvider provider = new PivotProvider(service.Mappings, names);
+                    int idOrd = rdr.FieldCount > 0 ? rdr.GetOrdinal("ICM_RowID") : -1;
                     while (rdr.Read())
                     {
+                        object[] row = new object[rdr.FieldCount];
+                        rdr.GetValues(row);
+                        Pivot pivot = provider.CreatePivot(row, null);
                         StringBuilder key = new StringBuilder();
-                        for (int i = 1; i < rdr.FieldCount; i++)
+                        for (int i = 0; i < links.Count; i++)
                         {
-                            string part = rdr.IsDBNull(i) ? string.Empty : Convert.ToString(rdr.GetValue(i));
-                            if (part != string.Empty) key.Append(part).Append('#');
+                            if (!links[i].DisplayOnly && links[i].IsKey && pivot.OldValues[i] != string.Empty)
+                            {
+                                key.Append(pivot.OldValues[i]).Append('#');
+                            }
                         }
                         UpdateAction action;
                         if (persisted.TryGetValue(key.ToString(), out action))
                         {
-                            _actions[Convert.ToInt32(rdr.GetValue(0))] = action;
+                            _actions[(int)row[idOrd]] = action;
                         }
                     }
                 }

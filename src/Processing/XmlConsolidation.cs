@@ -149,7 +149,8 @@ namespace LORBEFEN.Processing
                 for (int j = 0; j < MappingLinks.Count; j++)
                 {
                     MappingLinkEntity link = MappingLinks[j];
-                    if (link.DisplayOnly) continue;
+                    // With ignoreEmpty an empty value is left out, so its element is not written.
+                    if (link.DisplayOnly || (_ignoreEmpty && string.IsNullOrEmpty(pivot.NewValues[j]))) continue;
                     // An update writes its changed and export-only fields; an insert writes all.
                     if (modification == ModificationType.Insert || pivot.GetChanged(j) || link.ExportOnly || link.IsKey)
                     {

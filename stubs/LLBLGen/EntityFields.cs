@@ -76,11 +76,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			IsChanged = false;
 		}
 
-		public IEntityField Clone()
-		{
-			return (IEntityField)MemberwiseClone();
-		}
-
 		public override string ToString()
 		{
 			return Name + "=" + (_currentValue ?? "NULL");
@@ -120,15 +115,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		public int Count { get { return _fields.Length; } }
 		public EntityState State { get; set; }
 		public bool IsDirty { get; set; }
-
-		public IEntityFields Clone()
-		{
-			EntityFields toReturn = new EntityFields(_fields.Length);
-			for(int i = 0; i < _fields.Length; i++) { toReturn._fields[i] = _fields[i] == null ? null : _fields[i].Clone(); }
-			toReturn.State = State;
-			toReturn.IsDirty = IsDirty;
-			return toReturn;
-		}
 
 		/// <summary>Makes the current values the database values and clears all change flags.</summary>
 		internal void AcceptChanges()

@@ -42,7 +42,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 	public interface IEntityField : IEntityFieldCore, IFieldPersistenceInfo
 	{
-		IEntityField Clone();
 	}
 
 	public interface IEntityFields : IEnumerable
@@ -52,7 +51,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		int Count { get; }
 		EntityState State { get; set; }
 		bool IsDirty { get; set; }
-		IEntityFields Clone();
 	}
 
 	public interface ITransactionalElement
