@@ -10,7 +10,6 @@ using LORBEFEN.CodeLibrary;
 using static LORBEFEN.CodeLibrary.SQLBuilder;
 using LORBEFEN.Core;
 using LORBEFEN.EntityClasses;
-using SYVIVO.Common;
 using SYVIVO.Trace;
 using qx.interfaces;
 using qx.license;

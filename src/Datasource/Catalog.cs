@@ -7,7 +7,6 @@ using LORBEFEN.CodeLibrary;
 using LORBEFEN.EntityClasses;
 using LORBEFEN.Processing;
 using LORBEFEN.Core;
-using SYVIVO.Common;
 using System.Collections.Generic;
 
 namespace LORBEFEN.Datasource

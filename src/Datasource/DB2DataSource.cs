@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using LORBEFEN.EntityClasses;
 using LORBEFEN.CodeLibrary;
-using SYVIVO.TraceNamespace;
 
 namespace LORBEFEN.Datasource
 {

@@ -1,4 +1,3 @@
-using qx.license;
 
 namespace LORBEFEN.Datasource
 {

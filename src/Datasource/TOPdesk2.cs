@@ -11,7 +11,6 @@ using System.Web.Services;
 
 using LORBEFEN.EntityClasses;
 using LORBEFEN.HelperClasses;
-using qx;
 using LORBEFEN;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 

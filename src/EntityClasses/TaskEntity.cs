@@ -6,7 +6,6 @@ namespace LORBEFEN.EntityClasses
     using System.Reflection;
     using System.Runtime.Serialization;
 
-    using qx;
     using qx.license;
 
     using SD.LLBLGen.Pro.ORMSupportClasses;

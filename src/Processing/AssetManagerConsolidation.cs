@@ -8,9 +8,7 @@ using System;
 
 using System.Collections;
 using System.Collections.Generic;
-using SYVIVO.Trace;
 
-using qx;
 using qx.license;
 using LORBEFEN;
 using LORBEFEN.EntityClasses;

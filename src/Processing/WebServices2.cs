@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SYVIVO.Common;
 using System.Net;
 
 namespace LORBEFEN.Processing

@@ -20,12 +20,12 @@ namespace ActiveUp.Net.Mail
 
         public static void SendSsl(Message message, string server, int port)
         {
-            Run(server, port, SecureSocketOptions.SslOnConnect, null, null, null, message);
+            Run(server, port, Ssl(port), null, null, null, message);
         }
 
         public static void SendSsl(Message message, string server, int port, string username, string password, Enum mechanism)
         {
-            Run(server, port, SecureSocketOptions.SslOnConnect, username, password, mechanism, message);
+            Run(server, port, Ssl(port), username, password, mechanism, message);
         }
 
         public static void TestNormal(string server, int port)
@@ -40,12 +40,18 @@ namespace ActiveUp.Net.Mail
 
         public static void TestSsl(string server, int port)
         {
-            Run(server, port, SecureSocketOptions.SslOnConnect, null, null, null, null);
+            Run(server, port, Ssl(port), null, null, null, null);
         }
 
         public static void TestSsl(string server, int port, string username, string password)
         {
-            Run(server, port, SecureSocketOptions.SslOnConnect, username, password, null, null);
+            Run(server, port, Ssl(port), username, password, null, null);
+        }
+
+        // SSL: implicit TLS on port 465 (and the default port), STARTTLS (required) on any other port such as 587.
+        static SecureSocketOptions Ssl(int port)
+        {
+            return port == 465 || port == 0 ? SecureSocketOptions.SslOnConnect : SecureSocketOptions.StartTls;
         }
 
         // Connects, logs in when a user is given, sends the message when there is one, and quits.

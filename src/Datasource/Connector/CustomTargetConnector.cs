@@ -1,7 +1,6 @@
 using System;
 using System.ServiceModel;
 using System.ServiceModel.Description;
-using qx.license;
 
 namespace LORBEFEN.Datasource.Connector
 {

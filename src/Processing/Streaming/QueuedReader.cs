@@ -1,5 +1,4 @@
 using LORBEFEN.Processing.Streaming.Meta;
-using SYVIVO.Common;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -1,5 +1,4 @@
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SYVIVO.Common;
 using System;
 using System.Collections.Generic;
 using System.DirectoryServices;

@@ -1,5 +1,4 @@
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using SYVIVO.Common;
 using System;
 using System.DirectoryServices;
 using System.Runtime.CompilerServices;
