@@ -211,7 +211,7 @@ public class Versioning
 				}
 			}
 
-			File.WriteAllLines(sPath + "\\icm.exe.config", fs);
+			File.WriteAllLines(Path.Combine(sPath, "ICM.exe.config"), fs);
 		}
 
 		catch 
@@ -455,7 +455,7 @@ where o.xtype = 'U' and u.name <> 'dbo'
 					File.Move(basePath + "\\icm.exe.config", basePath + "\\icm.exe.config_old");
 
 				string encrypted = Encryption.EncryptAsHex(mainConnectionString);
-				StreamWriter writer = File.CreateText(basePath + "\\icm.exe.config");
+				StreamWriter writer = File.CreateText(Path.Combine(basePath, "ICM.exe.config"));
 				// The new file holds only the encrypted main connection string; every other
 				// appSettings value now comes from the Setting table.
 				writer.WriteLine("<?xml version=\"1.0\"?>\r\n<configuration>\r\n<appSettings>\r\n<add key=\"Main.ConnectionString.Encrypted\" value=\"{0}\"/>\r\n</appSettings>\r\n</configuration>\r\n", encrypted);

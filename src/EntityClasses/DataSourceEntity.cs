@@ -42,8 +42,10 @@ namespace LORBEFEN.EntityClasses
 
         private static void GetDataSources()
         {
-            _dataSources = new LORBEFEN.CollectionClasses.DataSourceCollection();
-            _dataSources.GetMulti(null);
+            // Cached only once fetched: a failed fetch must not leave an empty list behind.
+            var dataSources = new LORBEFEN.CollectionClasses.DataSourceCollection();
+            dataSources.GetMulti(null);
+            _dataSources = dataSources;
             _dataSourcesDict = new Dictionary<string, DataSourceEntity>();
             var dsIDs = LORBEFEN.Datasource.DatasourceBase.GetDatasourceIds;
             for (int i = _dataSources.Count-1; i >= 0; i--)

@@ -169,9 +169,8 @@ namespace LORBEFEN.Processing
 				cur += step;
 				if (max != -1 && cur>max)
 				{
-					// Set one step below start so the return yields start. Example: start 1, step
-					// 2, max 5 gives 1, 3, 5, 1.
-					cur = start - step;
+					// Wraps back to start. Example: start 1, step 2, max 5 gives 1, 3, 5, 1.
+					cur = start;
 				}
 				return cur.ToString();
 			}

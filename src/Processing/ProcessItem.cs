@@ -206,7 +206,8 @@ namespace LORBEFEN.Processing
             running = true;
             if (IsParallel)
             {
-                foreach (ProcessItem item in _items)
+                // A copy: an item that exits at once (an empty group) leaves _items while this runs.
+                foreach (ProcessItem item in new ArrayList(_items))
                 {
                     item.Start();
                 }

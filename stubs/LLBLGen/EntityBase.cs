@@ -96,7 +96,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		public bool ParticipatesInTransaction { get { return _transaction != null; } }
 
-		/// <summary>Current value of the field; an entity out of sync after a save is refetched first.</summary>
+		/// <summary>Current value of the field; an entity out of sync after a save is refetched first.
+		/// A NULL field reads as its type's default value (callers test for null or empty; IsNull tells NULL apart).</summary>
 		public object GetCurrentFieldValue(int fieldIndex)
 		{
 			if(_fields.State == EntityState.OutOfSync && !_isNew && !_isRefetching && !IsSerializing && !IsDeserializing)
@@ -105,7 +106,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				try { Refetch(); }
 				finally { _isRefetching = false; }
 			}
-			return _fields[fieldIndex].CurrentValue;
+			IEntityField field = _fields[fieldIndex];
+			return field.IsNull ? field.TypeDefaultValue : field.CurrentValue;
 		}
 
 		/// <summary>Sets the field's value after the validator accepts it; marks field and entity changed. False when refused.</summary>

@@ -38,6 +38,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		object DbValue { get; set; }
 		bool IsNull { get; }
 		bool IsChanged { get; set; }
+		object TypeDefaultValue { get; }
 	}
 
 	public interface IEntityField : IEntityFieldCore, IFieldPersistenceInfo

@@ -1,0 +1,249 @@
+using System;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using LORBEFEN.CodeLibrary;
+using LORBEFEN.Core;
+using LORBEFEN.Datasource;
+using LORBEFEN.EntityClasses;
+using LORBEFEN.ImportExport;
+using LORBEFEN.Processing;
+using LORBEFEN.HelperClasses;
+using qx.license;
+using Xunit;
+using IE = LORBEFEN.ImportExport.ImportExport;
+
+namespace ICM.Tests
+{
+	/// <summary>Solution, admin and design-time jobs (21-26) and the logs (28-29), up to the repository or the licence check.</summary>
+	public class AdminTests
+	{
+		/// <summary>An export file as Export writes it: header, optional password seed, one table's columns.</summary>
+		static string WriteEtl(int magic = 558711625, char kind = 'B', int version = 4, byte[] seed = null, string type = "Solution", string table = "Solution")
+		{
+			string file = Path.Combine(Path.GetTempPath(), "icm-" + Guid.NewGuid().ToString("n") + ".etl");
+			var w = new Writer(file);
+			w.WriteInteger(magic);
+			w.WriteChar(kind);
+			w.WriteInteger(version);
+			if (version >= 4)
+			{
+				w.WriteByte((byte)(seed == null ? 0 : 1));
+				if (seed != null) w.WriteBytes(seed);
+			}
+			w.WriteLong(DateTime.Now.ToFileTimeUtc());
+			w.WriteString("2.4.1821.1");
+			w.WriteString(type);
+			w.WriteString("Sales");
+			w.WriteInteger(7);
+			w.WriteString(table);
+			w.WriteInteger(1);
+			w.WriteString(table);
+			w.WriteInteger(2);
+			w.WriteString("name");              // file order differs from the database order
+			w.WriteByte(231);
+			w.WriteString("RowID");
+			w.WriteByte(56);
+			w.Close();
+			return file;
+		}
+
+		[Fact]
+		public void SolutionImportReadsHeaderSeedAndSchemaThenReachesTheRepository()
+		{
+			byte[] seed = Enumerable.Range(0, 80).Select(i => (byte)i).ToArray();
+			string file = WriteEtl(seed: seed);
+			try
+			{
+				var ie = new IE(file);
+				Assert.Equal("Sales", ie.ObjectName());
+
+				// the schema as Initialize reads it from the repository
+				var table = new ExportTable(ie, "Solution");
+				new ExportField(table, "RowID") { Autonumber = true };
+				new ExportField(table, "Name");
+				new ExportField(table, "Obsolete");
+				ie.Connection = DbUtils.CreateConnection();
+
+				byte[] given = null;
+				Assert.ThrowsAny<SqlException>(() => ie.Import(s => { given = s; return true; }));
+				Assert.Equal(seed, given);
+				Assert.Equal(new[] { "Name", "RowID" }, table.Fields.Cast<ExportField>().Select(f => f.Name));
+				Assert.Equal(231, ((ExportField)table.Fields[0]).xtype);
+
+				Assert.ThrowsAny<SqlException>(() => new IE(file).Initialize());
+			}
+			finally { File.Delete(file); }
+		}
+
+		[Fact]
+		public void SolutionImportRefusesForeignFilesAndRestoresTheCulture()
+		{
+			var culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			string[] files =
+			{
+				WriteEtl(magic: 1), WriteEtl(kind: 'X'), WriteEtl(version: 5), WriteEtl(version: 3), WriteEtl(table: "Nonexistent"),
+			};
+			try
+			{
+				Func<int, string> import = i => Assert.ThrowsAny<Exception>(() => new IE(files[i]).Import(s => { Assert.Null(s); return i != 3; })).Message;
+				Assert.Equal("Specified file is not an ETL file", import(0));
+				Assert.Equal("Specified file is not an ETL binary file", import(1));
+				Assert.Equal("Specified file is not compatible with this version of ETL", import(2));
+				Assert.Equal("Import failed", import(3));  // the password callback refuses
+				Assert.Contains("Table Nonexistent does not exist", import(4));
+				Assert.Equal("de-DE", Thread.CurrentThread.CurrentCulture.Name);
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = culture;
+				foreach (var f in files) File.Delete(f);
+			}
+		}
+
+		[Fact]
+		public void DatabaseVersionCheckWithoutRepositoryIsNotUpToDate()
+		{
+			Assert.False(Versioning.IsDatabaseUp2date(out string version));
+			Assert.Equal("2.0.0.0", version);
+		}
+
+		/// <summary>Runs in a separate AppDomain whose program folder is a temp copy, so the real config stays untouched.</summary>
+		[Fact]
+		public void EncryptConnectionStringRewritesTheConfigFile()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "icm-" + Guid.NewGuid().ToString("n"));
+			Directory.CreateDirectory(dir);
+			AppDomain domain = null;
+			try
+			{
+				foreach (var f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+					if (f.EndsWith(".dll") || f.EndsWith(".exe"))
+						File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+				string cs = "Data Source=db1;Initial Catalog=ICM;User ID=icm;Password=s3cret";
+				string config = Path.Combine(dir, "ICM.exe.config");
+				File.WriteAllLines(config, new[]
+				{
+					"<configuration><appSettings>",
+					"<!-- <add key=\"Main.ConnectionString\" value=\"old\" /> -->",
+					"  <add key=\"Main.ConnectionString\" value=\"" + cs + "\" />",
+					"</appSettings></configuration>",
+				});
+				domain = AppDomain.CreateDomain("encrypt", null, new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = config });
+				domain.DoCallBack(() => new Versioning().EncryptConnectionString());
+
+				string[] lines = File.ReadAllLines(config);
+				Assert.Equal("<!-- <add key=\"Main.ConnectionString\" value=\"old\" /> -->", lines[1]);
+				var encrypted = System.Xml.Linq.XElement.Parse(lines[2]);
+				Assert.Equal("Main.ConnectionString.Encrypted", (string)encrypted.Attribute("key"));
+				Assert.Equal(cs, SYVIVO.Common.Encryption.DecryptAsHex((string)encrypted.Attribute("value")));
+			}
+			finally
+			{
+				if (domain != null) AppDomain.Unload(domain);
+				Directory.Delete(dir, true);
+			}
+		}
+
+		[Fact]
+		public void PreviewNamesTheStageThatFailed()
+		{
+			OleDbConnection con = null;  // Mono has no OLE DB: its OleDbConnection constructor throws
+			var e = Assert.ThrowsAny<Exception>(() => new PreviewJob(con, "select 1 into T1", "select * from T1", "drop table T1").Execute());
+			Assert.StartsWith("PreviewJob: CleanUp1", e.Message);
+			e = Assert.ThrowsAny<Exception>(() => new PreviewJob(con, "select 1 into T1", "select * from T1", null).Execute());
+			Assert.StartsWith("PreviewJob: RawImport", e.Message);
+			e = Assert.ThrowsAny<Exception>(() => new PreviewJob(con, null, "select 1", null).Execute(false));
+			Assert.StartsWith("PreviewJob: PreviewQuery", e.Message);
+		}
+
+		[Fact]
+		public void CleanupTempTablesReachesTheRepositoryForTheStagingSource()
+		{
+			Assert.ThrowsAny<SqlException>(() => Procedures.CleanupTempTablesAndViews());
+		}
+
+		[Fact]
+		public void DataSourceTestConnectionIsRefusedByTheLicence()
+		{
+			var ds = new DataSourceEntity { Name = "CRM", DataSourceType = 100, ConnectionString = "Data Source=db1;Initial Catalog=CRM" };
+			ds.RowID = 12;
+			Assert.Throws<NotLicensedException>(() => ds.GetDatasource());
+			Assert.Equal("", new DataSourceEntity { DataSourceType = 40 }.LicenseInfo);
+		}
+
+		class FeedBack : IImportFeedBack
+		{
+			public Exception Error;
+			public void Start() { }
+			public void SetMaxValue(int max) { }
+			public void NewValue(int value) { }
+			public void ProcessCompleted() { }
+			public void ProcessCanceled() { }
+			public void UnexpectedError(Exception exception) { Error = exception; }
+			public void AddText(string text) { }
+		}
+
+		[Fact]
+		public void ServiceDeskImportReportsAMissingClientToTheFeedBack()
+		{
+			string cwd = Environment.CurrentDirectory;
+			var fb = new FeedBack();
+			new ServiceDesk().StartImport("map.xml", "data.txt", "log", fb, null);
+			Assert.NotNull(fb.Error);
+			Assert.Equal(cwd, Environment.CurrentDirectory);
+		}
+
+		[Fact]
+		public void DebugErrorLogAppendsOnlyInDebugLogMode()
+		{
+			string log = Path.Combine(Path.GetTempPath(), "ICM", "ICM.log");
+			string msg = "probe " + Guid.NewGuid();
+			bool was = RunMode.DebugLog, existed = File.Exists(log);
+			try
+			{
+				RunMode.DebugLog = false;
+				Procedures.DebugErrorLog(msg + " off");
+				RunMode.DebugLog = true;
+				Procedures.DebugErrorLog(msg);
+			}
+			finally { RunMode.DebugLog = was; }
+			string text = File.ReadAllText(log);
+			if (!existed) File.Delete(log);
+			Assert.Contains(": " + msg, text);
+			Assert.DoesNotContain(msg + " off", text);
+
+			// every id the callers pass has a trace point (no log file without DEBUG.SQL_LOG_ON)
+			foreach (int id in Enum.GetValues(typeof(EventLogId)).Cast<int>().Concat(new[] { 0, StatusCode.AttachmentFileMissing }))
+			{
+				DatasourceBase.WriteLog(id, "select 1", "pw", "test", true);
+				DatasourceBase.WriteLog(id, "select 1", "pw", "test", "SQL");
+			}
+		}
+
+		class Log : ImportLog
+		{
+			public string Text = "";
+			public void Add(string msg) { Text += msg; }
+			public void AddLine(string msg) { Text += msg + "\n"; }
+		}
+
+		[Fact]
+		public void ImportLogGoesToTheGivenLogAndIsANoOpOnItself()
+		{
+			var log = new Log();
+			var imports = new Imports(new TaskEntity(), log, null);
+			imports.Add("a");
+			imports.AddLine("b");
+			Assert.Equal("ab\n", log.Text);
+
+			var own = new Imports(new TaskEntity(), null);
+			own.Add("a");
+			own.AddLine("b");
+		}
+	}
+}

@@ -1,0 +1,345 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.IO;
+using System.Xml;
+using LORBEFEN.Datasource;
+using LORBEFEN.Processing.DataWriter;
+using LORBEFEN.CollectionClasses;
+using LORBEFEN.EntityClasses;
+using LORBEFEN.Processing;
+using Xunit;
+
+namespace ICM.Tests
+{
+	/// <summary>Consolidation into a target (job 19): the step dispatch and the streamed compare.</summary>
+	public class ConsolidationTests
+	{
+		/// <summary>A task with one consolidation task, loaded the way entities are read from XML (no repository).</summary>
+		private static TaskEntity TaskWithConsolidation(string classname)
+		{
+			TaskEntity probe = new TaskEntity();
+			int index = -1;
+			ArrayList collections = probe.GetMemberEntityCollections();
+			for (int i = 0; i < collections.Count; i++)
+			{
+				if (collections[i] is ConsolidationTaskCollection) index = i;
+			}
+			XmlDocument doc = new XmlDocument();
+			doc.LoadXml(string.Format("<TaskEntity IsNew='false'><ClassName>{0}</ClassName><Name>T1</Name>" +
+				"<_MemberCollection index='{1}'><ConsolidationTaskEntity IsNew='false'><Options>datasource=Persons</Options></ConsolidationTaskEntity></_MemberCollection></TaskEntity>", classname, index));
+			TaskEntity task = new TaskEntity();
+			task.ReadXml(doc.DocumentElement);
+			return task;
+		}
+
+		[Fact]
+		public void ConsolidationStepIsRefusedAtTheLicenceForEveryTargetKind()
+		{
+			var kinds = new Dictionary<string, string>
+			{
+				{ "consolidation", "TableConsolidation" }, { "oracleconsolidation", "TableConsolidationOracle" },
+				{ "textfileconsolidation", "TextFileConsolidation" }, { "topdeskconsolidation", "TOPdeskConsolidation" },
+				{ "topdesk2consolidation", "TOPdesk2Consolidation" }, { "topdeskapiconsolidation", "TOPdeskAPIConsolidation" },
+				{ "servicedeskconsolidation", "ServiceDeskConsolidation" }, { "ucmdbconsolidation", "uCMDBConsolidation" },
+				{ "servicemanagerconsolidation", "ServiceManagerConsolidation" }, { "assetmanagerconsolidation", "AssetManagerConsolidation" },
+				{ "syllabusplusconsolidation", "SyllabusPlusConsolidation" }, { "xmlconsolidation", "XmlConsolidation" },
+				{ "planonconsolidation", "PlanonConsolidation" },
+			};
+			var performer = new Performer(new Context(false));
+			foreach (var kind in kinds)
+			{
+				// As Performer.ExecuteStep finds the step method: Perform_<ClassName.ToLower()>(step, task).
+				MethodInfo mi = typeof(Performer).GetMethod("Perform_" + kind.Key, new[] { typeof(ScheduleStepEntity), typeof(TaskEntity) });
+				Assert.NotNull(mi);
+				var step = new ScheduleStepEntity { Options = "Automatic=true,InsertItems=true" };
+				var e = Assert.Throws<TargetInvocationException>(() => mi.Invoke(performer, new object[] { step, TaskWithConsolidation(kind.Key) }));
+				var refused = Assert.IsType<qx.license.NotLicensedException>(e.InnerException);
+				Assert.Equal(qx.license.LicenseType.Runtime, refused.LicenseType);
+				Assert.StartsWith(kind.Value + " ", refused.Message);
+			}
+
+			// Without any consolidation option (and no relations) the step does nothing, so it is not refused.
+			var idle = new ScheduleStepEntity { Options = "Attributes=true,LogOnly=true" };
+			performer.Perform_consolidation(idle, TaskWithConsolidation("consolidation"));
+		}
+
+		[Fact]
+		public void RelationStepIsRefusedAtTheLicence()
+		{
+			// Job 20: attributes off, relations on; each relation pass creates its service, which checks the licence.
+			var performer = new Performer(new Context(false));
+			var kinds = new Dictionary<string, string>
+			{
+				{ "assetmanagerconsolidation", "AssetManagerConsolidation" }, { "syllabusplusconsolidation", "SyllabusPlusConsolidation" },
+				{ "topdeskapiconsolidation", "TOPdeskAPIConsolidation" },
+			};
+			foreach (var kind in kinds)
+			{
+				var step = new ScheduleStepEntity { Options = "Attributes=false,Relations=true,UnrelateItems=true" };
+				MethodInfo mi = typeof(Performer).GetMethod("Perform_" + kind.Key, new[] { typeof(ScheduleStepEntity), typeof(TaskEntity) });
+				var e = Assert.Throws<TargetInvocationException>(() => mi.Invoke(performer, new object[] { step, TaskWithConsolidation(kind.Key) }));
+				Assert.StartsWith(kind.Value + " ", Assert.IsType<qx.license.NotLicensedException>(e.InnerException).Message);
+			}
+		}
+
+		// ---- CompareContext: the merge of the sorted source and target reads (ConsolidationEngine.ProcessInputs) ----
+
+		private static IDataReaderEx Reader(string[] columns, params object[][] rows)
+		{
+			var table = new DataTable();
+			for (int c = 0; c < columns.Length; c++)
+			{
+				Type type = typeof(object);
+				foreach (object[] r in rows)
+				{
+					if (r[c] != null && r[c] != DBNull.Value) { type = r[c].GetType(); break; }
+				}
+				table.Columns.Add(columns[c], type);
+			}
+			foreach (object[] r in rows)
+			{
+				object[] values = new object[r.Length];
+				for (int c = 0; c < r.Length; c++) values[c] = r[c] ?? DBNull.Value;
+				table.Rows.Add(values);
+			}
+			return new DataReaderEx(table.CreateDataReader());
+		}
+
+		private static object[] Row(params object[] values) { return values; }
+
+		private static string S(object value) { return Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture); }
+
+		/// <summary>Runs the compare loop as ProcessInputs does and tells what became of each row (first column named).</summary>
+		private static string Merge(IDataReaderEx source, IDataReaderEx target, int keys, FieldCompareOptions options,
+			NullKeyHandling nullKeys = NullKeyHandling.DontMove, string decimalSeparator = ".", int[] manSource = null, int[] manOrElseTarget = null)
+		{
+			int[] key = new int[keys];
+			var opts = new FieldCompareOptions[keys];
+			for (int i = 0; i < keys; i++) { key[i] = i; opts[i] = options; }
+			var ctx = new CompareContext(source, target, key, key, opts, nullKeys, decimalSeparator, new Context(false),
+				manSource ?? new int[0], manOrElseTarget ?? new int[0]);
+			var result = new List<string>();
+			int guard = 0;
+			while (ctx.SourceOrTargetAvailable && guard++ < 100)
+			{
+				CompareResult compare = ctx.CompareKeys();
+				bool empty = ctx.CheckMandatory(ctx.MandatorySource, ctx.SourceValues, null)
+					|| ctx.CheckMandatory(ctx.MandatorySourceOrElseTarget, ctx.SourceValues, ctx.TargetValues);
+				switch (compare)
+				{
+					case CompareResult.Insert:
+						result.Add((empty ? "E" : "I") + S(ctx.SourceValues[0]));
+						ctx.AdvanceSource();
+						break;
+					case CompareResult.Update:
+					case CompareResult.UpdateKeepSource:
+						result.Add((empty ? "E" : "U") + S(ctx.SourceValues[0]) + "=" + S(ctx.TargetValues[0]));
+						if (compare == CompareResult.Update) ctx.AdvanceSource();
+						ctx.AdvanceTarget();
+						break;
+					case CompareResult.Delete:
+						result.Add("D" + S(ctx.TargetValues[0]));
+						ctx.AdvanceTarget();
+						break;
+					case CompareResult.SourceDupEx:
+					case CompareResult.SourceNullKeyEx:
+						result.Add((compare == CompareResult.SourceDupEx ? "X" : "N") + S(ctx.SourceValues[0]));
+						ctx.AdvanceSource();
+						break;
+					case CompareResult.SkipTarget:
+						result.Add("S" + S(ctx.TargetValues[0]));
+						ctx.AdvanceTarget();
+						break;
+					default:
+						throw new InvalidOperationException(compare.ToString());
+				}
+			}
+			return string.Join(" ", result);
+		}
+
+		[Fact]
+		public void StreamedCompareClassifiesInsertsUpdatesDeletesAndDuplicates()
+		{
+			// Keys sorted as the engine's ORDER BY: upper-cased, ordinal.
+			var source = Reader(new[] { "K", "V" }, Row("a", "1"), Row("b", "2"), Row("B", "dup"), Row("d", "4"), Row("e", "5"));
+			var target = Reader(new[] { "K", "V" }, Row("B", "x"), Row("C", "x"), Row("D", "x"), Row("d", "y"));
+			Assert.Equal("Ia Ub=B XB DC Ud=D Ud=d Ie", Merge(source, target, 1, FieldCompareOptions.None));
+
+			// Case-sensitive: "A" and "a" differ and sort ordinally; guids still compare upper-cased; CR LF equals CR.
+			Guid g = Guid.NewGuid();
+			source = Reader(new[] { "K" }, Row("A"), Row("b"));
+			target = Reader(new[] { "K" }, Row("a"), Row("b"));
+			Assert.Equal("IA Da Ub=b", Merge(source, target, 1, FieldCompareOptions.CaseSensitive));
+			source = Reader(new[] { "K" }, Row(g));
+			target = Reader(new[] { "K" }, Row(g.ToString().ToLowerInvariant()));
+			Assert.Equal("U" + g + "=" + g.ToString().ToLowerInvariant(), Merge(source, target, 1, FieldCompareOptions.CaseSensitive));
+			source = Reader(new[] { "K" }, Row("x\r\ny"));
+			target = Reader(new[] { "K" }, Row("x\ry"));
+			Assert.StartsWith("U", Merge(source, target, 1, FieldCompareOptions.NewLineCorrection));
+		}
+
+		[Fact]
+		public void NullKeysAreMovedAsTheDataSourceOptionSays()
+		{
+			Func<IDataReaderEx> source = () => Reader(new[] { "K", "K2" }, Row(null, 1), Row("", 2), Row("a", null), Row("b", 3));
+			Func<IDataReaderEx> target = () => Reader(new[] { "K", "K2" }, Row(null, null), Row("b", 3));
+			var asNull = FieldCompareOptions.TreatEmptyAsNull;
+
+			// Any null key column: source row to the exceptions, target row skipped ("" counts as null here).
+			Assert.Equal("N N Na S Ub=b", Merge(source(), target(), 2, asNull, NullKeyHandling.MoveIfAny));
+			// Only when all key columns are null: the (null, null) target row is skipped, the others compare.
+			Assert.Equal("S I I Ia Ub=b", Merge(source(), target(), 2, asNull, NullKeyHandling.MoveIfAll));
+			// Don't move: null keys sort first and are compared like values.
+			Assert.Equal("D I I Ia Ub=b", Merge(source(), target(), 2, asNull, NullKeyHandling.DontMove));
+		}
+
+		[Fact]
+		public void MandatoryFieldsAndDecimalSeparator()
+		{
+			// Field 1 must be filled by the source; field 2 by the source or else by the matched target row.
+			var source = Reader(new[] { "K", "M", "O" }, Row(1, "", "o"), Row(2, "m", ""), Row(3, "m", ""), Row(4, "m", ""));
+			var target = Reader(new[] { "K", "M", "O" }, Row(2, "t", "t"), Row(3, "t", ""));
+			Assert.Equal("E1 U2=2 E3=3 E4", Merge(source, target, 1, FieldCompareOptions.None, manSource: new[] { 1 }, manOrElseTarget: new[] { 2 }));
+
+			// Numbers compared with text keys are written with the server's decimal separator.
+			source = Reader(new[] { "K" }, Row(1.5m), Row(10));
+			target = Reader(new[] { "K" }, Row("1,5"), Row("10"));
+			Assert.Equal("U1.5=1,5 U10=10", Merge(source, target, 1, FieldCompareOptions.None, decimalSeparator: ","));
+			source = Reader(new[] { "K" }, Row(1.5m));
+			target = Reader(new[] { "K" }, Row("1,5"));
+			Assert.Equal("D1,5 I1.5", Merge(source, target, 1, FieldCompareOptions.None, decimalSeparator: "."));
+		}
+			// ---- SQLDiff: the SQL compare (the path of mappings without OptimizedCompare) ----
+
+		/// <summary>Answers the few service members that SQLDiff reads; the real services cannot be made without a licence.</summary>
+		private class ServiceProxy : System.Runtime.Remoting.Proxies.RealProxy
+		{
+			private readonly MappingEntity _mappings;
+			public ServiceProxy(MappingEntity mappings) : base(typeof(IConsolidationService)) { _mappings = mappings; }
+
+			public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage msg)
+			{
+				var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)msg;
+				object ret;
+				switch (call.MethodName)
+				{
+					case "get_Mappings": ret = _mappings; break;
+					case "get_ConsolidationPrefix": ret = "TB_"; break;
+					case "get_UpdateTableName": ret = "UPD"; break;
+					case "get_InsertTableName": ret = "INS"; break;
+					case "get_DeleteTableName": ret = "DEL"; break;
+					case "get_PrimaryKeyRequired": ret = false; break;
+					default: throw new NotSupportedException(call.MethodName);
+				}
+				return new System.Runtime.Remoting.Messaging.ReturnMessage(ret, null, 0, call.LogicalCallContext, call);
+			}
+		}
+
+		private static MappingEntity Mapping(params string[] links)
+		{
+			int index = -1;
+			ArrayList collections = new MappingEntity().GetMemberEntityCollections();
+			for (int i = 0; i < collections.Count; i++) if (collections[i] is MappingLinkCollection) index = i;
+			var xml = new System.Text.StringBuilder("<MappingEntity IsNew='false'><Source>Src</Source><Target>Tgt</Target><Options></Options><_MemberCollection index='" + index + "'>");
+			foreach (string link in links)
+			{
+				string[] p = link.Split(':');   // source:target:mappingType:options
+				xml.AppendFormat("<MappingLinkEntity IsNew='false'><SourceColumn>{0}</SourceColumn><TargetColumn>{1}</TargetColumn><MappingType>{2}</MappingType><Options>{3}</Options><ConditionalColumn></ConditionalColumn></MappingLinkEntity>", p[0], p[1], p[2], p.Length > 3 ? p[3] : "");
+			}
+			var doc = new XmlDocument();
+			doc.LoadXml(xml + "</_MemberCollection></MappingEntity>");
+			var mapping = new MappingEntity();
+			mapping.ReadXml(doc.DocumentElement);
+			return mapping;
+		}
+
+		[Fact]
+		public void SqlCompareSelectsUpdatesInsertsAndDeletesOnTheKeys()
+		{
+			// K is the key, V a plain column, D display only.
+			var service = (IConsolidationService)new ServiceProxy(Mapping("K:TK:3", "V:TV:0", "D:TD:6")).GetTransparentProxy();
+			var diff = new SQLDiff(service);
+			string update = diff.UpdateListSQL, insert = diff.InsertListSQL, delete = diff.DeleteListSQL;
+
+			Assert.Contains("SELECT A.[K] S0, B.[TK] T0, A.[V] S1, B.[TV] T1,  IDENTITY (int) AS ICM_RowID, (CAST(0 as int)) AS [__$ICM_Changed$] \r\nINTO [UPD]", update);
+			Assert.Contains("FROM [_0$IMPORTED_Src] A\r\nINNER MERGE JOIN [_0$IMPORTED_TB_Tgt] B ON A.ICM_KEY0 = B.ICM_KEY0 \r\nLEFT MERGE JOIN _0$_TMP T ON A.[K] = T.[K] \r\n", update);
+			Assert.Contains("SELECT A.[K] S0, A.[V] S1,  IDENTITY (int) AS ICM_RowID \r\nINTO [INS]", insert);
+			Assert.Contains("LEFT MERGE JOIN [_0$IMPORTED_TB_Tgt] B ON A.ICM_KEY0 = B.ICM_KEY0 \r\nLEFT JOIN _0$_TMP T ON A.[K] = T.[K] \r\n WHERE B.ICM_KEY0 IS NULL \r\n", insert);
+			Assert.Contains("SELECT A.[TK] T0, A.[TV] T1,  IDENTITY (int) AS ICM_RowID \r\nINTO [DEL]\r\nFROM [_0$IMPORTED_TB_Tgt] A\r\nLEFT JOIN [_0$IMPORTED_Src] B ON A.ICM_KEY0 = B.ICM_KEY0 \r\n", delete);
+			Assert.Contains("WHERE B.ICM_KEY0 IS NULL AND T.[K] IS NULL \r\n", delete);
+			foreach (string sql in new[] { update, insert, delete }) Assert.DoesNotContain("[D]", sql);
+
+			// Compared as is (no ICM_KEY column): the key columns join directly.
+			service = (IConsolidationService)new ServiceProxy(Mapping("K:TK:3:HandleAsIs=True")).GetTransparentProxy();
+			Assert.Contains("ON B.[K] = A.[TK] \r\n", new SQLDiff(service).DeleteListSQL);
+			Assert.Contains("ON A.[K] = B.[TK] \r\n", new SQLDiff(service).InsertListSQL);
+		}
+
+		// ---- XML consolidation's writer ----
+
+		private static HierarchicalField Field(string name, string type, HierarchicalField parent)
+		{
+			var f = new HierarchicalField(name) { PhysicalName = name.ToLowerInvariant(), FieldType = type, ParentField = parent };
+			if (parent != null) parent.ChildFields.Add(f);
+			return f;
+		}
+
+		private static string WriteXml(bool ignoreEmpty, bool preserveStructure, bool append, Dictionary<string, object> record)
+		{
+			var root = Field("Persons", "Structure", null);
+			var person = Field("Person", "Structure", root);
+			Field("Id", "Attribute", person);
+			Field("Name", "Element", person);
+			Field("Phone", "Element", person);
+			Field("Street", "Element", Field("Address", "Structure", person));
+			var source = new XmlSource("persons", "", null) { RootField = root };
+			var ms = new MemoryStream();
+			new XmlRecordWriter(ms, ignoreEmpty, preserveStructure, append).TranslateToXmlDocument(source, record);
+			return new StreamReader(new MemoryStream(ms.ToArray())).ReadToEnd();
+		}
+
+		[Fact]
+		public void XmlRecordWriterWritesARecordAlongTheFieldTree()
+		{
+			var record = new Dictionary<string, object> { { "Id", 7 }, { "Name", "A&B" } };
+			Assert.Equal("<?xml version=\"1.0\" encoding=\"utf-8\"?><persons><person id=\"7\"><name>A&amp;B</name><phone /><address><street /></address></person></persons>",
+				WriteXml(false, false, false, record));
+			// Ignoring empty fields: a container is kept only when a direct child is in the record; appending drops the declaration.
+			Assert.Equal("<persons><person id=\"7\"><name>A&amp;B</name></person></persons>", WriteXml(true, false, true, record));
+			// Preserving the structure keeps empty containers.
+			Assert.Equal("<persons><person id=\"7\"><name>A&amp;B</name><address /></person></persons>", WriteXml(true, true, true, record));
+		}
+
+		// ---- Audit (job 30): the rows the audit writer bulk-copies into AuditAttribute ----
+
+		[Fact]
+		public void AuditReaderHandsOnEveryBatchUnderItsAuditID()
+		{
+			var reader = new AuditDataReader(typeof(AuditAttributeEntity), 42, (int)LORBEFEN.AuditAttributeFieldIndex.AmountOfFields);
+			var producer = new System.Threading.Thread(() =>
+			{
+				for (int b = 0; b < 3; b++)
+				{
+					var batch = new List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity>();
+					for (int i = 0; i < 2; i++) batch.Add(new AuditAttributeEntity { Key = "k" + b, AttributeName = "a" + i, OldValue = "o", NewValue = "n" });
+					reader.AddAudits(batch);
+					System.Threading.Thread.Sleep(5);
+				}
+				reader.AddAudits(new List<SD.LLBLGen.Pro.ORMSupportClasses.IEntity>());
+				reader.Stop();
+			});
+			producer.Start();
+			var read = new List<string>();
+			while (reader.Read())
+			{
+				Assert.Equal(42, reader.GetValue((int)LORBEFEN.AuditAttributeFieldIndex.AuditID));
+				read.Add(reader.GetValue((int)LORBEFEN.AuditAttributeFieldIndex.Key) + "." + reader.GetValue((int)LORBEFEN.AuditAttributeFieldIndex.AttributeName));
+			}
+			producer.Join();
+			Assert.Equal("k0.a0 k0.a1 k1.a0 k1.a1 k2.a0 k2.a1", string.Join(" ", read));
+		}
+	}
+}

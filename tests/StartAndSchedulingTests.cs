@@ -1,0 +1,233 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using LORBEFEN;
+using LORBEFEN.Core;
+using LORBEFEN.EntityClasses;
+using LORBEFEN.Processing;
+using Xunit;
+
+namespace ICM.Tests
+{
+	/// <summary>The start, the scheduler, step dispatch, custom actions, job groups and the job log (jobs 1-8, 27).
+	/// No SQL Server is here: the repository is reached through ICM.exe.config and ends in SqlException.</summary>
+	public class StartAndSchedulingTests
+	{
+		/// <summary>Reaches the protected dispatch the way DoStep does.</summary>
+		class StepRunner : Performer
+		{
+			public StepRunner() : base(new Context(false)) { }
+			public void Run(ScheduleStepEntity step) { ExecuteStep(step); }
+		}
+
+		static ScheduleStepEntity ActionStep(CustomActionEntity.Actions type, string data, string pars)
+		{
+			var step = new ScheduleStepEntity { StepNr = 1, Name = "Action", JobID = 3, Options = "" };
+			step.CustomAction = new CustomActionEntity { ActionTypeID = (int)type, Data = data, Params = pars };
+			return step;
+		}
+
+		static Exception Inner(Action a)
+		{
+			return Assert.Throws<TargetInvocationException>(a).InnerException;
+		}
+
+		/// <summary>Runs a with the scheduler's statics saved and restored.</summary>
+		static void WithSchedulerState(Action a)
+		{
+			string[] args = Performer.args;
+			bool cancel = Performer.ForceCancel, close = Performer.ForceClose, job = Performer.LogJobDetails, stepDetails = Performer.LogStepDetails;
+			bool skip = DataSourceEntity.SkipCheckICM_DATA;
+			int exit = Performer.exitCode;
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			try { a(); }
+			finally
+			{
+				Performer.args = args; Performer.ForceCancel = cancel; Performer.ForceClose = close;
+				Performer.LogJobDetails = job; Performer.LogStepDetails = stepDetails; Performer.exitCode = exit;
+				DataSourceEntity.SkipCheckICM_DATA = skip;
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
+		}
+
+		[Fact]
+		public void ProgramEndsInSqlClientConnectionError()
+		{
+			string dir = Path.GetDirectoryName(typeof(Performer).Assembly.Location);
+			Assert.True(File.Exists(Path.Combine(dir, "ICM.exe.config")));
+			WithSchedulerState(() => Assert.Throws<SqlException>(() => Program.Main(new[] { "5" })));
+		}
+
+		[Fact]
+		public void SchedulerReadsFlagsAndStopsAtAnUnknownOne()
+		{
+			WithSchedulerState(() =>
+			{
+				Performer.args = new[] { "-forcecancel", "-bogus", "-forceclose" };
+				Performer.ProcessScheduler((m, t) => { });      // the error is caught and only written to the event log
+				Assert.True(Performer.ForceCancel);
+				Assert.False(Performer.ForceClose);
+			});
+		}
+
+		[Fact]
+		public void SchedulerStartCleansUpTheLogInTheRepository()
+		{
+			var settings = (Dictionary<string, string>)typeof(Settings)
+				.GetField("_settings", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			var saved = new Dictionary<string, string>(settings);
+			WithSchedulerState(() =>
+			{
+				try
+				{
+					Performer.args = new string[0];
+					settings["General.Scheduler.JobBasedLogCleanup"] = "False";
+					settings["General.Scheduler.CleanupPeriod"] = "-1";      // keeps every log: no delete
+					Performer.ProcessScheduler((m, t) => { });
+					settings["General.Scheduler.CleanupPeriod"] = "30";
+					Assert.Throws<SqlException>(() => Performer.ProcessScheduler((m, t) => { }));
+				}
+				finally
+				{
+					lock (settings) { settings.Clear(); foreach (var kv in saved) settings[kv.Key] = kv.Value; }
+				}
+			});
+		}
+
+		[Fact]
+		public void CustomActionStepsAreDispatchedByActionType()
+		{
+			var p = new StepRunner();
+			Assert.Contains("neither a task or custom action", Assert.Throws<Exception>(() => p.Run(new ScheduleStepEntity { StepNr = 1, Name = "Empty", JobID = 3, Options = "" })).Message);
+			Assert.Equal("Invalid typeName: SP", Assert.Throws<Exception>(() => p.Run(ActionStep(CustomActionEntity.Actions.SP, "", ""))).Message);
+
+			p.Run(ActionStep(CustomActionEntity.Actions.Cleanup, "abc", null));   // not a solution id: only logged
+			Exception cleanup = Inner(() => p.Run(ActionStep(CustomActionEntity.Actions.Cleanup, "12", null)));
+			Assert.StartsWith("Cannot execute cleanup of Solution \"12", cleanup.Message);
+			Assert.IsType<SqlException>(cleanup.InnerException);
+
+			Assert.IsType<SqlException>(Inner(() => p.Run(ActionStep(CustomActionEntity.Actions.SQL, "select 1", "ICM_DATA"))));
+		}
+
+		[Fact]
+		public void TaskStepAppliesParameterFilesBeforeDispatch()
+		{
+			string file = Path.GetTempFileName();
+			SolutionEntity savedSolution = Settings.Solution;
+			int savedID = Prefix.ID;
+			string savedRun = Prefix.RunID;
+			try
+			{
+				File.WriteAllLines(file, new[]
+				{
+					"var who=World",
+					"set Description=Hello @who@ from @!Name@",
+					"",
+					"replace Name Old New",
+					"set Password=Data Source=db1;User ID=sa",
+					"sysset runid=R@who@",
+					"comment lines with another word are skipped",
+				});
+				var solution = new SolutionEntity { RowID = 4, Name = "OldSol" };
+				var step = new ScheduleStepEntity { StepNr = 1, Name = "Union", JobID = 3, Options = "" };
+				step.Task = new TaskEntity { ClassName = "Union", Solution = solution };
+
+				var p = new StepRunner();
+				var pars = new ArrayList { file };
+				// Execute (job 2) keeps the parameter files, then reads the job from the repository.
+				Assert.Throws<SqlException>(() => p.Execute(3, ExecuteMode.Default, -1, null, pars, out string _));
+
+				// union runs only as a dependency of an import: a scheduled union step is refused.
+				Assert.Equal("Invalid classname: union", Assert.Throws<Exception>(() => p.Run(step)).Message);
+				Assert.Same(solution, Settings.Solution);
+				Assert.Equal(4, Prefix.ID);
+				Assert.Equal("Hello World from OldSol", solution.Description);
+				Assert.Equal("NewSol", solution.Name);
+				Assert.Equal("Data Source=db1;User ID=sa", solution.Password);
+				Assert.Equal("RWorld", Prefix.RunID);
+			}
+			finally
+			{
+				File.Delete(file);
+				Settings.Solution = savedSolution;
+				Prefix.ID = savedID;
+				Prefix.RunID = savedRun;
+			}
+		}
+
+		[Fact]
+		public void JobLogGoesToTheRepositoryBeforeTheScreen()
+		{
+			WithSchedulerState(() =>
+			{
+				var p = new Performer(new Context(false)) { LogEntity = new ScheduleLogEntity { RowID = 1 } };
+				var shown = new List<string>();
+				p.VisualLog += (m, t) => shown.Add(m);
+				Performer.LogJobDetails = false;
+				p.SimpleLog("job detail", LogType.Job);           // detail off: dropped
+				p.SimpleLog("step message", LogType.Performer);   // kept for the step summary only
+				Assert.Throws<SqlException>(() => p.SimpleLog("group", LogType.Group));
+				Assert.Empty(shown);
+			});
+		}
+
+		static ProcessJob ShellJob(ProcessGroup parent, string script, int errorType)
+		{
+			return new ProcessJob(parent, 1, "/bin/sh", "-c \"" + script + "\"", errorType);
+		}
+
+		static void RunGroup(ProcessGroup root)
+		{
+			var done = new ManualResetEventSlim();
+			root.Exited += (s, e) => done.Set();
+			root.Start();
+			Assert.True(done.Wait(4000));
+		}
+
+		[Fact]
+		public void JobGroupLoadsFromRepositoryAndStopsAfterAFailedJob()
+		{
+			Assert.Throws<SqlException>(() => new ProcessGroup(null, false).Load("Nightly"));
+
+			string marker = Path.Combine(Path.GetTempPath(), "icm-group-" + Guid.NewGuid().ToString("N"));
+			try
+			{
+				// Error handling 0: a job that exits with 1 aborts the rest of a sequential group.
+				var root = new ProcessGroup(null, false);
+				var failing = ShellJob(root, "exit 1", 0);
+				ShellJob(root, "echo > " + marker, 0);
+				var logs = new List<string>();
+				failing.Log += (s, m) => { lock (logs) logs.Add(m); };
+				RunGroup(root);
+				Assert.Equal(1, root.ExitCode);
+				Assert.False(File.Exists(marker));
+				Assert.Contains("JobFlow Aborted. Job Execution Failed", logs);
+
+				// Other error handling goes on with the next job.
+				root = new ProcessGroup(null, false);
+				ShellJob(root, "exit 1", 1);
+				ShellJob(root, "echo > " + marker, 0);
+				RunGroup(root);
+				Assert.Equal(0, root.ExitCode);
+				Assert.True(File.Exists(marker));
+				File.Delete(marker);
+
+				// A parallel group with an empty subgroup (it ends at once) still starts its jobs.
+				root = new ProcessGroup(null, true);
+				new ProcessGroup(root, false);
+				ShellJob(root, "echo > " + marker, 0);
+				RunGroup(root);
+				Assert.True(File.Exists(marker));
+			}
+			finally
+			{
+				File.Delete(marker);
+			}
+		}
+	}
+}

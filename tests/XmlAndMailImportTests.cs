@@ -1,0 +1,236 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using LORBEFEN;
+using LORBEFEN.Datasource;
+using LORBEFEN.EntityClasses;
+using LORBEFEN.Processing;
+using qx.license;
+using Xunit;
+
+namespace ICM.Tests
+{
+	/// <summary>Jobs 9, 11, 12, 14-17 and mail reading: diagrams and their dependencies, directories, BarcodeManager XML, Infra, e-mail, and the decoding of tree-shaped sources.</summary>
+	[Collection(ImportStepsCollection.Name)]
+	public class XmlAndMailImportTests
+	{
+		private static DataSourceEntity Source(int rowId, DataSourceType type)
+		{
+			var ds = ImportFixture.New<DataSourceEntity>(DataSourceFieldIndex.RowID, rowId, DataSourceFieldIndex.Name, "DS" + rowId,
+				DataSourceFieldIndex.DataSourceType, (int)type);
+			ds.ConnectionString = "Server=localhost";   // stored encrypted for some types
+			return ds;
+		}
+
+		private static TaskEntity DiagramTask(SolutionEntity solution, string name, DataSourceEntity ds, params string[] sourceNames)
+		{
+			var task = ImportFixture.Task(solution, name, "Diagram");
+			task.DataSource = ds;
+			var diagram = ImportFixture.New<DiagramEntity>();
+			diagram.Task = task;
+			foreach (string s in sourceNames)
+				ImportFixture.New<SourceEntity>(SourceFieldIndex.Name, s).Diagram = diagram;
+			return task;
+		}
+
+		[Fact]
+		public void DiagramStepImportsDependenciesFirstAndIsRefusedAtTheLicence()
+		{
+			var solution = ImportFixture.Solution();
+			var users = ImportFixture.Task(solution, "Users", "TextFile");
+			ImportFixture.New<CustomImportSourceEntity>().Task = users;
+			// A diagram over a mailbox (the e-mail reader) that reads the text file's staging table.
+			var report = DiagramTask(solution, "Report", Source(11, DataSourceType.Email), "_7$IMPORTED_Users");
+			Func<string, Exception> run = options =>
+				ImportFixture.Run(solution, () => new Performer(Context.Empty).Perform_diagram(ImportFixture.Step(options), report));
+
+			// Alone, the diagram stops at its data source, whose constructor checks the server licence.
+			var own = Assert.IsType<NotLicensedException>(run("Recursive=false"));
+			Assert.Equal(LicenseType.Server, own.LicenseType);
+			Assert.Contains("EmailDatasource", own.Message);
+
+			// Recursive, the text file it depends on comes first and is refused at its import licence.
+			var dep = Assert.IsType<NotLicensedException>(run("Recursive=true"));
+			Assert.Equal(LicenseType.Import, dep.LicenseType);
+			Assert.StartsWith("TextFile", dep.Message);
+
+			// MaxLevel=0 stops the walk before any dependency.
+			Assert.Equal(LicenseType.Server, Assert.IsType<NotLicensedException>(run("Recursive=true,MaxLevel=0")).LicenseType);
+		}
+
+		[Fact]
+		public void UnionIsImportedAfterTheTasksItCombines()
+		{
+			var solution = ImportFixture.Solution();
+			ImportFixture.New<CustomImportSourceEntity>().Task = ImportFixture.Task(solution, "Users", "TextFile");
+			var all = ImportFixture.Task(solution, "All", "Union");
+			var union = ImportFixture.New<UnionEntity>();
+			union.Task = all;
+			ImportFixture.New<UnionSourceEntity>(UnionSourceFieldIndex.Name, "_7$IMPORTED_Users").Union = union;
+			var report = DiagramTask(solution, "Report", null, "_7$IMPORTED_All");
+
+			// Report needs All, All needs Users: Users is imported (and refused) first.
+			var e = Assert.IsType<NotLicensedException>(ImportFixture.Run(solution,
+				() => new Performer(Context.Empty).Perform_diagram(ImportFixture.Step("Recursive=true"), report)));
+			Assert.StartsWith("TextFile", e.Message);
+			// One level deep, the union itself is the first.
+			e = Assert.IsType<NotLicensedException>(ImportFixture.Run(solution,
+				() => new Performer(Context.Empty).Perform_diagram(ImportFixture.Step("Recursive=true,MaxLevel=1"), report)));
+			Assert.StartsWith("Union", e.Message);
+		}
+
+		[Fact]
+		public void DiagramStepRejectsDiagramsThatDependOnEachOther()
+		{
+			var solution = ImportFixture.Solution();
+			DiagramTask(solution, "A", null, "_7$IMPORTED_B");
+			var b = DiagramTask(solution, "B", null, "_7$IMPORTED_A");
+
+			Exception e = ImportFixture.Run(solution, () => new Performer(Context.Empty).Perform_diagram(ImportFixture.Step("Recursive=true"), b));
+			Assert.Equal("Cyclic tasks detected, cannot import this task!", e.Message);
+		}
+
+		[Fact]
+		public void EmailStepIsRefusedAtTheEmailReaderLicence()
+		{
+			var solution = ImportFixture.Solution();
+			var mail = ImportFixture.Task(solution, "Mail", "Email");
+			var mapping = ImportFixture.New<MappingEntity>(MappingFieldIndex.Source, "Users", MappingFieldIndex.Target, "Mail");
+			var ct = ImportFixture.New<ConsolidationTaskEntity>();
+			ct.Task = mail;
+			ct.Mapping = mapping;
+
+			var e = Assert.IsType<NotLicensedException>(ImportFixture.Run(solution,
+				() => new Performer(Context.Empty).Perform_email(ImportFixture.Step("<none>"), mail)));
+			Assert.Equal(LicenseType.EmailReader, e.LicenseType);
+		}
+
+		[Fact]
+		public void InfraStepIsRefusedAtItsDataSource()
+		{
+			var callback = ServicePointManager.ServerCertificateValidationCallback;
+			try
+			{
+				var solution = ImportFixture.Solution();
+				var infra = ImportFixture.Task(solution, "Calls", "Infra");
+				infra.DataSource = Source(12, (DataSourceType)86);
+				var mapping = ImportFixture.New<MappingEntity>(MappingFieldIndex.Source, "Users", MappingFieldIndex.Target, "CreateCall");
+				var ct = ImportFixture.New<ConsolidationTaskEntity>();
+				ct.Task = infra;
+				ct.Mapping = mapping;
+
+				Exception e = ImportFixture.Run(solution, () => new Performer(Context.Empty).Perform_infra(ImportFixture.Step("<none>"), infra));
+				Assert.Equal("Only datasources of the type InfraDatasource are allowed", e.Message);
+				Assert.Throws<NotLicensedException>(() => infra.DataSource.GetDatasource());   // the cause the message hides
+			}
+			finally { ServicePointManager.ServerCertificateValidationCallback = callback; }
+		}
+
+		[Fact]
+		public void BarcodeManagerStepReadsTheXmlAndStopsAtStaging()
+		{
+			string dir = ImportFixture.TempDir();
+			try
+			{
+				string xml = Path.Combine(dir, "scan.xml");
+				File.WriteAllText(xml, "<servicedesk><created>2026-12-01</created><locations>" +
+					"<location id=\"L1\"><exp code=\"A\" res=\"1\"/><exp code=\"B\"/></location></locations></servicedesk>");
+				var solution = ImportFixture.Solution();
+				var task = ImportFixture.Task(solution, "Scans", "BarcodeManager");
+				var cis = ImportFixture.New<CustomImportSourceEntity>(CustomImportSourceFieldIndex.ImportReference, xml);
+				cis.Task = task;
+
+				ImportFixture.AssertStoppedAtStaging(ImportFixture.Run(solution,
+					() => new Performer(Context.Empty).Perform_barcodemanager(ImportFixture.Step("<none>"), task)));
+
+				// Without a file nothing is imported.
+				cis.ImportReference = "";
+				Assert.Equal("", new Imports(task, Context.Empty).ImportBarcodeManager(cis));
+			}
+			finally { Directory.Delete(dir, true); }
+		}
+
+		/// <summary>A loopback port nothing listens on: a directory server that is not there, refused at once.</summary>
+		private static int ClosedPort()
+		{
+			var listener = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			return port;
+		}
+
+		[Fact]
+		public void ActiveDirectoryStepSearchesTheDirectoryServer()
+		{
+			var solution = ImportFixture.Solution();
+			var task = ImportFixture.Task(solution, "People", "ActiveDirectory");
+			ImportFixture.New<ActiveDirectorySourceEntity>(ActiveDirectorySourceFieldIndex.Host, "127.0.0.1", ActiveDirectorySourceFieldIndex.Port, ClosedPort(),
+				ActiveDirectorySourceFieldIndex.DistinguishedName, "dc=example,dc=org", ActiveDirectorySourceFieldIndex.Filter, "(objectClass=person)",
+				ActiveDirectorySourceFieldIndex.UserName, "", ActiveDirectorySourceFieldIndex.Password, "", ActiveDirectorySourceFieldIndex.CustomLDAP, "",
+				ActiveDirectorySourceFieldIndex.SearchScope, (byte)2, ActiveDirectorySourceFieldIndex.PageSize, 0, ActiveDirectorySourceFieldIndex.MaxResult, 0,
+				ActiveDirectorySourceFieldIndex.SelectFields, "").Task = task;
+
+			Exception e = ImportFixture.Run(solution, () => new Performer(Context.Empty).Perform_activedirectory(ImportFixture.Step("<none>"), task));
+			Assert.Contains("System.DirectoryServices.DirectorySearcher", e.StackTrace);
+		}
+
+		[Fact]
+		public void LdapStepSkipsTheRootDseEntryAndSearchesTheOthers()
+		{
+			var solution = ImportFixture.Solution();
+			var task = ImportFixture.Task(solution, "People", "LDAP");
+			var ldap = ImportFixture.New<LDAPTaskEntity>(LDAPTaskFieldIndex.RootPath, "127.0.0.1", LDAPTaskFieldIndex.DefaultFilter, "(objectClass=person)",
+				LDAPTaskFieldIndex.UserName, "", LDAPTaskFieldIndex.Password, "", LDAPTaskFieldIndex.SSPIAuthenticationInd, false, LDAPTaskFieldIndex.MaxResult, 0);
+			ldap.Task = task;
+			ImportFixture.New<LDAPFieldEntity>(LDAPFieldFieldIndex.Field, "cn", LDAPFieldFieldIndex.Separator, "").LDAPTask = ldap;
+			ImportFixture.New<LDAPEntryEntity>(LDAPEntryFieldIndex.Entry, "LDAP://RootDSE").LDAPTask = ldap;
+			Action step = () => new Performer(Context.Empty).Perform_ldap(ImportFixture.Step("<none>"), task);
+
+			Assert.Null(ImportFixture.Run(solution, step));   // no server asked, no rows, nothing staged
+
+			ImportFixture.New<LDAPEntryEntity>(LDAPEntryFieldIndex.Entry, "LDAP://127.0.0.1:" + ClosedPort() + "/dc=example,dc=org").LDAPTask = ldap;
+			Assert.Contains("System.DirectoryServices.DirectorySearcher", ImportFixture.Run(solution, step).StackTrace);
+		}
+
+		/// <summary>
+		/// The XML import's row reader (internal, so made through its type) over fields as the XML data source derives them
+		/// from a schema: root "calls" holding "call" records of an attribute, two elements and an array of items.
+		/// </summary>
+		private static List<string> ReadXmlRows(string xml)
+		{
+			var root = new HierarchicalField("calls") { PhysicalName = "calls", FieldType = "Array" };
+			var call = new XmlField("calls_call") { ParentField = root, PhysicalName = "call", FieldType = "Structure" };
+			root.ChildFields.Add(call);
+			var id = new XmlField("call_id") { ParentField = call, PhysicalName = "id", FieldType = "Attribute" };
+			var who = new XmlField("call_who") { ParentField = call, PhysicalName = "who", FieldType = "Element" };
+			var items = new XmlField("call_items") { ParentField = call, PhysicalName = "items", FieldType = "Array" };
+			var item = new XmlField("call_items_item") { ParentField = items, PhysicalName = "item", FieldType = "Element" };
+			var what = new XmlField("call_what") { ParentField = call, PhysicalName = "what", FieldType = "Element" };
+			call.ChildFields.AddRange(new DSField[] { id, who, items, what });
+			items.ChildFields.Add(item);
+			var source = new XmlSource("calls", "XML", null) { RootField = root, Fields = new Fields { call, id, who, items, item, what } };
+			var selected = new List<DSField> { id, who, item, what };
+
+			Type readerType = typeof(Imports).Assembly.GetType("LORBEFEN.Datasource.Connector.XmlRowReader", true);
+			var rows = new List<string>();
+			using (var stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xml)))
+			using (var reader = (System.Data.IDataReader)Activator.CreateInstance(readerType, source, selected, stream))
+				while (reader.Read())
+					rows.Add(string.Join("|", reader.GetValue(0), reader.GetValue(1), reader.GetValue(2), reader.GetValue(3)));
+			return rows;
+		}
+
+		[Fact]
+		public void XmlRowReaderTurnsEachRecordIntoRowsOnePerArrayItem()
+		{
+			var rows = ReadXmlRows("<calls><call id=\"1\"><who>Ann</who><items><item>a</item><item>b</item></items><what>Printer</what></call>" +
+				"<call id=\"2\"><who>Bob</who><items/></call></calls>");
+			Assert.Equal(new[] { "1|Ann|a|Printer", "1|Ann|b|Printer", "2|Bob||" }, rows);
+
+			// A document of another root is not this source's: no rows.
+			Assert.Empty(ReadXmlRows("<orders><call id=\"1\"/></orders>"));
+		}
+	}
+}
