@@ -10,6 +10,7 @@ using LORBEFEN.CodeLibrary;
 using static LORBEFEN.CodeLibrary.SQLBuilder;
 using LORBEFEN.Core;
 using LORBEFEN.EntityClasses;
+using SYVIVO.Common;
 using SYVIVO.Trace;
 using qx.interfaces;
 using qx.license;

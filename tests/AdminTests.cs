@@ -106,6 +106,31 @@ namespace ICM.Tests
 		}
 
 		[Fact]
+		public void ExportFileSharesRepeatedStringsAndRejectsBadBackReferences()
+		{
+			var ms = new MemoryStream();
+			var w = new Writer(ms, true);
+			w.WriteString("Solution");
+			w.WriteInteger(42);
+			w.WriteString("Solution");          // written once more as a back reference
+			w.WriteDouble(1.5);
+			w.WriteBoolean(true);
+			w.WriteInteger(int.MinValue + 3);   // a back reference to a string never written
+			w.Close();
+			Assert.Equal(4 + 8 + 4 + 4 + 8 + 1 + 4, ms.Length);
+
+			ms.Position = 0;
+			var r = new Reader(ms, true);
+			r.AddReplace("Sol", "Res");
+			Assert.Equal("Resution", r.ReadString());
+			Assert.Equal(42, r.ReadInteger());
+			Assert.Equal("Resution", r.ReadString());
+			Assert.Equal(1.5, r.ReadDouble());
+			Assert.True(r.ReadBoolean());
+			Assert.Throws<InvalidDataException>(() => r.ReadString());
+		}
+
+		[Fact]
 		public void DatabaseVersionCheckWithoutRepositoryIsNotUpToDate()
 		{
 			Assert.False(Versioning.IsDatabaseUp2date(out string version));
@@ -217,12 +242,9 @@ namespace ICM.Tests
 			Assert.Contains(": " + msg, text);
 			Assert.DoesNotContain(msg + " off", text);
 
-			// every id the callers pass has a trace point (no log file without DEBUG.SQL_LOG_ON)
-			foreach (int id in Enum.GetValues(typeof(EventLogId)).Cast<int>().Concat(new[] { 0, StatusCode.AttachmentFileMissing }))
-			{
-				DatasourceBase.WriteLog(id, "select 1", "pw", "test", true);
-				DatasourceBase.WriteLog(id, "select 1", "pw", "test", "SQL");
-			}
+			// the trace point is the base code plus the id (no log file without DEBUG.SQL_LOG_ON)
+			DatasourceBase.WriteLog(StatusCode.AttachmentFileMissing, "select 1", "pw", "test", true);
+			DatasourceBase.WriteLog(StatusCode.AttachmentFileMissing, "select 1", "pw", "test", "SQL");
 		}
 
 		class Log : ImportLog

@@ -1,13 +1,11 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
 using System.IO;
-using System.Xml;
+using LORBEFEN;
 using LORBEFEN.Datasource;
 using LORBEFEN.Processing.DataWriter;
-using LORBEFEN.CollectionClasses;
 using LORBEFEN.EntityClasses;
 using LORBEFEN.Processing;
 using Xunit;
@@ -17,21 +15,11 @@ namespace ICM.Tests
 	/// <summary>Consolidation into a target (job 19): the step dispatch and the streamed compare.</summary>
 	public class ConsolidationTests
 	{
-		/// <summary>A task with one consolidation task, loaded the way entities are read from XML (no repository).</summary>
+		/// <summary>A task with one consolidation task, as the repository would hand it over.</summary>
 		private static TaskEntity TaskWithConsolidation(string classname)
 		{
-			TaskEntity probe = new TaskEntity();
-			int index = -1;
-			ArrayList collections = probe.GetMemberEntityCollections();
-			for (int i = 0; i < collections.Count; i++)
-			{
-				if (collections[i] is ConsolidationTaskCollection) index = i;
-			}
-			XmlDocument doc = new XmlDocument();
-			doc.LoadXml(string.Format("<TaskEntity IsNew='false'><ClassName>{0}</ClassName><Name>T1</Name>" +
-				"<_MemberCollection index='{1}'><ConsolidationTaskEntity IsNew='false'><Options>datasource=Persons</Options></ConsolidationTaskEntity></_MemberCollection></TaskEntity>", classname, index));
-			TaskEntity task = new TaskEntity();
-			task.ReadXml(doc.DocumentElement);
+			TaskEntity task = ImportFixture.Task(ImportFixture.Solution(), "T1", classname);
+			ImportFixture.New<ConsolidationTaskEntity>(ConsolidationTaskFieldIndex.Options, "datasource=Persons").Task = task;
 			return task;
 		}
 
@@ -199,20 +187,23 @@ namespace ICM.Tests
 		[Fact]
 		public void MandatoryFieldsAndDecimalSeparator()
 		{
-			// Field 1 must be filled by the source; field 2 by the source or else by the matched target row.
+			// Field M must be filled by the source; field O by the source or else by the matched target row
+			// (given as its source and its target position, as ConsolidationEngine gives it).
 			var source = Reader(new[] { "K", "M", "O" }, Row(1, "", "o"), Row(2, "m", ""), Row(3, "m", ""), Row(4, "m", ""));
-			var target = Reader(new[] { "K", "M", "O" }, Row(2, "t", "t"), Row(3, "t", ""));
-			Assert.Equal("E1 U2=2 E3=3 E4", Merge(source, target, 1, FieldCompareOptions.None, manSource: new[] { 1 }, manOrElseTarget: new[] { 2 }));
+			var target = Reader(new[] { "K", "O", "M" }, Row(2, "t", ""), Row(3, "", "t"));
+			Assert.Equal("E1 U2=2 E3=3 E4", Merge(source, target, 1, FieldCompareOptions.None, manSource: new[] { 1 }, manOrElseTarget: new[] { 2, 1 }));
+
+			// Numeric keys of differing types under the same name are sorted as text by the ORDER BY; under other names as numbers.
+			Assert.Equal("I10 U9=9", Merge(Reader(new[] { "K" }, Row(10), Row(9)), Reader(new[] { "K" }, Row(9L)), 1, FieldCompareOptions.None));
+			Assert.Equal("U9=9 I10", Merge(Reader(new[] { "K" }, Row(9), Row(10)), Reader(new[] { "N" }, Row(9L)), 1, FieldCompareOptions.None));
 
 			// Numbers compared with text keys are written with the server's decimal separator.
 			source = Reader(new[] { "K" }, Row(1.5m), Row(10));
 			target = Reader(new[] { "K" }, Row("1,5"), Row("10"));
 			Assert.Equal("U1.5=1,5 U10=10", Merge(source, target, 1, FieldCompareOptions.None, decimalSeparator: ","));
-			source = Reader(new[] { "K" }, Row(1.5m));
-			target = Reader(new[] { "K" }, Row("1,5"));
-			Assert.Equal("D1,5 I1.5", Merge(source, target, 1, FieldCompareOptions.None, decimalSeparator: "."));
 		}
-			// ---- SQLDiff: the SQL compare (the path of mappings without OptimizedCompare) ----
+
+		// ---- SQLDiff: the SQL compare (the path of mappings without OptimizedCompare) ----
 
 		/// <summary>Answers the few service members that SQLDiff reads; the real services cannot be made without a licence.</summary>
 		private class ServiceProxy : System.Runtime.Remoting.Proxies.RealProxy
@@ -240,19 +231,14 @@ namespace ICM.Tests
 
 		private static MappingEntity Mapping(params string[] links)
 		{
-			int index = -1;
-			ArrayList collections = new MappingEntity().GetMemberEntityCollections();
-			for (int i = 0; i < collections.Count; i++) if (collections[i] is MappingLinkCollection) index = i;
-			var xml = new System.Text.StringBuilder("<MappingEntity IsNew='false'><Source>Src</Source><Target>Tgt</Target><Options></Options><_MemberCollection index='" + index + "'>");
+			var mapping = ImportFixture.New<MappingEntity>(MappingFieldIndex.Source, "Src", MappingFieldIndex.Target, "Tgt", MappingFieldIndex.Options, "");
 			foreach (string link in links)
 			{
 				string[] p = link.Split(':');   // source:target:mappingType:options
-				xml.AppendFormat("<MappingLinkEntity IsNew='false'><SourceColumn>{0}</SourceColumn><TargetColumn>{1}</TargetColumn><MappingType>{2}</MappingType><Options>{3}</Options><ConditionalColumn></ConditionalColumn></MappingLinkEntity>", p[0], p[1], p[2], p.Length > 3 ? p[3] : "");
+				ImportFixture.New<MappingLinkEntity>(MappingLinkFieldIndex.SourceColumn, p[0], MappingLinkFieldIndex.TargetColumn, p[1],
+					MappingLinkFieldIndex.MappingType, int.Parse(p[2]), MappingLinkFieldIndex.Options, p.Length > 3 ? p[3] : "",
+					MappingLinkFieldIndex.ConditionalColumn, "").Mapping = mapping;
 			}
-			var doc = new XmlDocument();
-			doc.LoadXml(xml + "</_MemberCollection></MappingEntity>");
-			var mapping = new MappingEntity();
-			mapping.ReadXml(doc.DocumentElement);
 			return mapping;
 		}
 

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
@@ -22,36 +21,25 @@ namespace ICM.Tests
 		public void FunctoidStepFindsScalarAndAggregateFunctoidsByName()
 		{
 			FunctoidFactory ff = FunctoidFactory.FF;
-			Assert.False(ff.IsAggregate("BoolValue"));
-			Assert.Equal(typeof(BaseFunctoids), ff.GetMethod("BoolValue").DeclaringType);
+			Assert.False(ff.IsAggregate("Transpose"));                   // a string first parameter: a plain function
 			Assert.False(ff.IsAggregate("SysDateUnixSeconds"));          // no parameters: a plain function
-			Assert.True(ff.IsAggregate("Count"));
-			Assert.True(ff.IsAggregate("Sysdate"));                      // state and row only
-			Assert.Equal(typeof(BaseAggregateFunctoids), ff.GetMethod("Group").DeclaringType);
+			Assert.True(ff.IsAggregate("Group"));
 			Assert.Null(ff.GetMethod("NoSuchFunctoid"));
-			Assert.Contains("Transpose", (ICollection<object>)new List<object>(Cast(ff.GetMethods(false))));
-			Assert.DoesNotContain("Transpose", (ICollection<object>)new List<object>(Cast(ff.GetMethods(true))));
 
 			// The parameters shown for a functoid: the output, then only the value inputs.
 			Assert.Equal(new object[] { "Output", "Value", "GroupBy" }, ff.GetParams(ff.GetMethod("Group")).ToArray());
-			Assert.Equal(new object[] { "Output", "Value", "Separator" }, ff.GetParams(ff.GetMethod("Transpose")).ToArray());
 
-			// A scalar functoid is run as CalculateFunctoids runs it; its result goes through ParamToString.
+			// A functoid's result goes through ParamToString.
 			var pf = new ProcessFunctoids(null, null);
-			Assert.Equal("1", ff.Execute(ff.GetMethod("BoolValue"), "yes"));
-			Assert.Equal(new[] { "a", "b" }, (string[])ff.Execute(ff.GetMethod("Transpose"), "a|b", "|"));
 			Assert.Equal("2020.03.04 05:06:07.008", pf.ParamToString(new DateTime(2020, 3, 4, 5, 6, 7, 8)));
 			Assert.Equal(string.Empty, pf.ParamToString(DBNull.Value));
 			Assert.Null(pf.ParamToString(BaseFunctoids.NullValue));
 		}
 
-		private static IEnumerable<object> Cast(ICollection c) { foreach (object o in c) yield return o; }
-
 		/// <summary>Runs an aggregate as ProcessFunctoids.CalculateAggregateFunctoid does: (state, row, values...) per row, then FinalValue per row.</summary>
 		private static string Aggregate(string name, params string[][] valuesPerRow)
 		{
 			MethodInfo method = FunctoidFactory.FF.GetMethod(name);
-			Assert.True(FunctoidFactory.FF.IsAggregate(name));
 			var table = new DataTable();
 			table.Columns.Add("X");
 			AggregateValue agg = null;

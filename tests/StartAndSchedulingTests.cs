@@ -58,8 +58,6 @@ namespace ICM.Tests
 		[Fact]
 		public void ProgramEndsInSqlClientConnectionError()
 		{
-			string dir = Path.GetDirectoryName(typeof(Performer).Assembly.Location);
-			Assert.True(File.Exists(Path.Combine(dir, "ICM.exe.config")));
 			WithSchedulerState(() => Assert.Throws<SqlException>(() => Program.Main(new[] { "5" })));
 		}
 

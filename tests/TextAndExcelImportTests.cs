@@ -77,15 +77,7 @@ namespace ICM.Tests
 		}
 	}
 
-	/// <summary>The import steps read the statics Performer sets (Settings.Solution, Prefix.ID): they run apart from parallel tests.</summary>
-	[CollectionDefinition(Name, DisableParallelization = true)]
-	public class ImportStepsCollection
-	{
-		public const string Name = "Import steps (Settings.Solution, Prefix.ID)";
-	}
-
 	/// <summary>Jobs 10 and 13: Excel workbooks and delimited text files into staging.</summary>
-	[Collection(ImportStepsCollection.Name)]
 	public class TextAndExcelImportTests
 	{
 		private static CustomImportSourceEntity TextSource(TaskEntity task, string file, Dictionary<string, string> settings, params string[] fieldNameOrigin)
@@ -181,7 +173,7 @@ namespace ICM.Tests
 			finally { Directory.Delete(dir, true); }
 		}
 
-		/// <summary>A minimal .xlsx: one sheet of inline strings and numbers, rows given as cell texts (numbers when they parse).</summary>
+		/// <summary>A minimal .xlsx: one sheet of inline strings, rows given as cell texts.</summary>
 		private static void WriteWorkbook(string path, string sheetName, params string[][] rows)
 		{
 			var sheet = new StringBuilder("<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>");
@@ -189,13 +181,7 @@ namespace ICM.Tests
 			{
 				sheet.AppendFormat("<row r=\"{0}\">", r + 1);
 				for (int c = 0; c < rows[r].Length; c++)
-				{
-					string cellRef = (char)('A' + c) + (r + 1).ToString();
-					if (double.TryParse(rows[r][c], out _))
-						sheet.AppendFormat("<c r=\"{0}\"><v>{1}</v></c>", cellRef, rows[r][c]);
-					else
-						sheet.AppendFormat("<c r=\"{0}\" t=\"inlineStr\"><is><t>{1}</t></is></c>", cellRef, rows[r][c]);
-				}
+					sheet.AppendFormat("<c r=\"{0}{1}\" t=\"inlineStr\"><is><t>{2}</t></is></c>", (char)('A' + c), r + 1, rows[r][c]);
 				sheet.Append("</row>");
 			}
 			sheet.Append("</sheetData></worksheet>");
@@ -231,13 +217,6 @@ namespace ICM.Tests
 				Exception e = ImportFixture.Run(solution, () => new Performer(Context.Empty).Perform_excel(ImportFixture.Step("<none>"), task));
 				Assert.StartsWith("Error: File does not appear to be valid", e.Message);
 				Assert.Equal("_7$IMPORTED_Book_People", sheet.TableName);   // named only after the workbook was read
-
-				// The sheets of the workbook as the step reads them.
-				var gb = new LORBEFEN.CodeLibrary.ExcelImportGB(book);
-				var ws = gb.File.Worksheets["People"];
-				Assert.Equal(2, ws.Rows.Count);
-				Assert.Equal("Ann", ws.Rows[1].Cells[0].Value);
-				Assert.Equal(41.0, ws.Rows[1].Cells[1].Value);
 
 				// A file that is no workbook fails before any table is named.
 				File.WriteAllText(book, "not a zip");

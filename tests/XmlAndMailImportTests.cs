@@ -11,8 +11,7 @@ using Xunit;
 
 namespace ICM.Tests
 {
-	/// <summary>Jobs 9, 11, 12, 14-17 and mail reading: diagrams and their dependencies, directories, BarcodeManager XML, Infra, e-mail, and the decoding of tree-shaped sources.</summary>
-	[Collection(ImportStepsCollection.Name)]
+	/// <summary>Jobs 9, 11, 12, 14-18: diagrams and their dependencies, directories, BarcodeManager XML, Infra, e-mail, and the decoding of tree-shaped sources.</summary>
 	public class XmlAndMailImportTests
 	{
 		private static DataSourceEntity Source(int rowId, DataSourceType type)
@@ -35,28 +34,15 @@ namespace ICM.Tests
 		}
 
 		[Fact]
-		public void DiagramStepImportsDependenciesFirstAndIsRefusedAtTheLicence()
+		public void DiagramStepIsRefusedAtItsDataSourceLicence()
 		{
 			var solution = ImportFixture.Solution();
-			var users = ImportFixture.Task(solution, "Users", "TextFile");
-			ImportFixture.New<CustomImportSourceEntity>().Task = users;
-			// A diagram over a mailbox (the e-mail reader) that reads the text file's staging table.
-			var report = DiagramTask(solution, "Report", Source(11, DataSourceType.Email), "_7$IMPORTED_Users");
-			Func<string, Exception> run = options =>
-				ImportFixture.Run(solution, () => new Performer(Context.Empty).Perform_diagram(ImportFixture.Step(options), report));
-
-			// Alone, the diagram stops at its data source, whose constructor checks the server licence.
-			var own = Assert.IsType<NotLicensedException>(run("Recursive=false"));
-			Assert.Equal(LicenseType.Server, own.LicenseType);
-			Assert.Contains("EmailDatasource", own.Message);
-
-			// Recursive, the text file it depends on comes first and is refused at its import licence.
-			var dep = Assert.IsType<NotLicensedException>(run("Recursive=true"));
-			Assert.Equal(LicenseType.Import, dep.LicenseType);
-			Assert.StartsWith("TextFile", dep.Message);
-
-			// MaxLevel=0 stops the walk before any dependency.
-			Assert.Equal(LicenseType.Server, Assert.IsType<NotLicensedException>(run("Recursive=true,MaxLevel=0")).LicenseType);
+			// A diagram over a mailbox (the e-mail reader): its data source's constructor checks the server licence.
+			var report = DiagramTask(solution, "Report", Source(11, DataSourceType.Email));
+			var e = Assert.IsType<NotLicensedException>(ImportFixture.Run(solution,
+				() => new Performer(Context.Empty).Perform_diagram(ImportFixture.Step("Recursive=false"), report)));
+			Assert.Equal(LicenseType.Server, e.LicenseType);
+			Assert.Contains("EmailDatasource", e.Message);
 		}
 
 		[Fact]
@@ -70,9 +56,10 @@ namespace ICM.Tests
 			ImportFixture.New<UnionSourceEntity>(UnionSourceFieldIndex.Name, "_7$IMPORTED_Users").Union = union;
 			var report = DiagramTask(solution, "Report", null, "_7$IMPORTED_All");
 
-			// Report needs All, All needs Users: Users is imported (and refused) first.
+			// Report needs All, All needs Users: Users is imported first and refused at its import licence.
 			var e = Assert.IsType<NotLicensedException>(ImportFixture.Run(solution,
 				() => new Performer(Context.Empty).Perform_diagram(ImportFixture.Step("Recursive=true"), report)));
+			Assert.Equal(LicenseType.Import, e.LicenseType);
 			Assert.StartsWith("TextFile", e.Message);
 			// One level deep, the union itself is the first.
 			e = Assert.IsType<NotLicensedException>(ImportFixture.Run(solution,
@@ -149,6 +136,16 @@ namespace ICM.Tests
 				Assert.Equal("", new Imports(task, Context.Empty).ImportBarcodeManager(cis));
 			}
 			finally { Directory.Delete(dir, true); }
+		}
+
+		[Fact]
+		public void CategoryNodeImportAsksStagingForTheCollationFirst()
+		{
+			var category = ImportFixture.New<CategoryEntity>();
+			var start = ImportFixture.New<CategoryNodeEntity>(CategoryNodeFieldIndex.Caption, "Start");
+			var recycle = ImportFixture.New<CategoryNodeEntity>(CategoryNodeFieldIndex.Caption, "Recycle");
+			var imports = new Imports(ImportFixture.Task(ImportFixture.Solution(), "Users", "Diagram"), Context.Empty);
+			ImportFixture.AssertStoppedAtStaging(Record.Exception(() => imports.ImportCategoryNodes(category, "_7$IMPORTED_Users", "Dept", start, recycle)));
 		}
 
 		/// <summary>A loopback port nothing listens on: a directory server that is not there, refused at once.</summary>

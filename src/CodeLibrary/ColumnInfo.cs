@@ -37,10 +37,7 @@ namespace LORBEFEN.CodeLibrary
 
         public bool Include = true;
 
-        /// <summary>A column without a known length; strings become nvarchar(max).</summary>
-        public ColumnInfo(string name, Type type) : this(name, type, -1) { }
-
-        public ColumnInfo(string name, Type type, int length)
+        public ColumnInfo(string name, Type type, int length = -1)
         {
             Name = name;
             Length = length;

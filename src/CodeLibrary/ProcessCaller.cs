@@ -6,14 +6,12 @@ using System.Threading;
 namespace LORBEFEN.CodeLibrary
 {
     /// <summary>
-    /// Runs a program in the background and reports its output lines, completion and cancellation
-    /// as events, marshalled to the thread of the given ISynchronizeInvoke when there is one.
+    /// Runs a program in the background and reports its output lines and completion as events,
+    /// marshalled to the thread of the given ISynchronizeInvoke when there is one.
     /// </summary>
     public class ProcessCaller
     {
         private readonly ISynchronizeInvoke _target;
-        private Process _process;
-        private volatile bool _cancel;
 
         public string FileName;
         public string Arguments;
@@ -31,19 +29,13 @@ namespace LORBEFEN.CodeLibrary
 
         public void Start()
         {
-            _cancel = false;
             new Thread(Run) { IsBackground = true }.Start();
-        }
-
-        public void Cancel()
-        {
-            _cancel = true;
         }
 
         private void Run()
         {
-            _process = new Process();
-            _process.StartInfo = new ProcessStartInfo(FileName, Arguments)
+            Process process = new Process();
+            process.StartInfo = new ProcessStartInfo(FileName, Arguments)
             {
                 WorkingDirectory = WorkingDirectory,
                 UseShellExecute = false,
@@ -51,23 +43,12 @@ namespace LORBEFEN.CodeLibrary
                 RedirectStandardOutput = true,
                 RedirectStandardError = true,
             };
-            _process.OutputDataReceived += (s, e) => { if (e.Data != null) Fire(StdOutReceived, e.Data); };
-            _process.ErrorDataReceived += (s, e) => { if (e.Data != null) Fire(StdErrReceived, e.Data); };
-            _process.Start();
-            _process.BeginOutputReadLine();
-            _process.BeginErrorReadLine();
-
-            while (!_process.WaitForExit(250))
-            {
-                if (_cancel)
-                {
-                    _process.Kill();
-                    _process.WaitForExit();
-                    Fire(Cancelled);
-                    return;
-                }
-            }
-            _process.WaitForExit();
+            process.OutputDataReceived += (s, e) => { if (e.Data != null) Fire(StdOutReceived, e.Data); };
+            process.ErrorDataReceived += (s, e) => { if (e.Data != null) Fire(StdErrReceived, e.Data); };
+            process.Start();
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+            process.WaitForExit();
             Fire(Completed);
         }
 

@@ -108,12 +108,7 @@ namespace LORBEFEN.CodeLibrary
             return sqlStatement;
         }
 
-        /// <summary>Only the join and WHERE text of the source's filters.</summary>
-        public string ApplyFilters(EntityClasses.SourceEntity source) {
-            return ApplyFilters(source, string.Empty);
-        }
-
-        public string ApplyFilters(EntityClasses.SourceEntity source, string inputQuery) {
+        public string ApplyFilters(EntityClasses.SourceEntity source, string inputQuery = "") {
             string first = string.Empty;
             string second = string.Empty;
             string third = string.Empty;

@@ -18,11 +18,6 @@ namespace LORBEFEN.Core
 		/// <summary>Solution of the task that runs now; set by the Performer.</summary>
 		public static SolutionEntity Solution;
 
-		/// <summary>UI hooks; without a UI errors and warnings go to the console and questions get their default.</summary>
-		public static AddMessage AddErrorHandler;
-		public static AddMessage AddWarningHandler;
-		public static AskMessage AskYesNoHandler;
-
 		/// <summary>Reads the Setting and SettingGroup tables through the data layer.</summary>
 		public static void LoadSettings()
 		{
@@ -83,25 +78,20 @@ namespace LORBEFEN.Core
 			return int.TryParse(Setting(prefix + key), out color) ? color : defaultValue;
 		}
 
+		/// <summary>Without a UI errors and warnings go to the console and questions get their default.</summary>
 		public static void AddError(string message)
 		{
-			if (AddErrorHandler != null)
-				AddErrorHandler(message);
-			else
-				Console.Error.WriteLine(message);
+			Console.Error.WriteLine(message);
 		}
 
 		public static void AddWarning(string message)
 		{
-			if (AddWarningHandler != null)
-				AddWarningHandler(message);
-			else
-				Console.Error.WriteLine(message);
+			Console.Error.WriteLine(message);
 		}
 
 		public static bool AskYesNo(string question, bool defaultValue)
 		{
-			return AskYesNoHandler != null ? AskYesNoHandler(question, defaultValue) : defaultValue;
+			return defaultValue;
 		}
 
 		/// <summary>Command timeout in seconds for the staging database (setting General.SqlTimeOut_ICM_Data).</summary>

@@ -69,7 +69,7 @@ namespace LORBEFEN.DaoClasses
 
 			SD.LLBLGen.Pro.ORMSupportClasses.IPredicateExpression updateFilter = new SD.LLBLGen.Pro.ORMSupportClasses.PredicateExpression();
 					// The predicate has no explicit value, so it compares against the current
-					// value of the ActiveDirectorySourceId field in fields. The key must therefore
+					// value of the RowID field in fields. The key must therefore
 					// be set in the fields object, or the update targets the wrong row or no row.
 					updateFilter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fields[(int)ActiveDirectorySourceFieldIndex.RowID], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal));
 
@@ -149,7 +149,7 @@ namespace LORBEFEN.DaoClasses
 				throw new System.ArgumentNullException("fields", "fields can't be null");
 			}
 			SD.LLBLGen.Pro.ORMSupportClasses.IPredicateExpression deleteFilter = new SD.LLBLGen.Pro.ORMSupportClasses.PredicateExpression();
-					// The key match takes its value from the ActiveDirectorySourceId held in
+					// The key match takes its value from the RowID held in
 					// fields, so that field must carry the key of the row to delete.
 					deleteFilter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fields[(int)ActiveDirectorySourceFieldIndex.RowID], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal));
 
@@ -189,7 +189,7 @@ namespace LORBEFEN.DaoClasses
 			SD.LLBLGen.Pro.ORMSupportClasses.IPredicateExpression filter, 
 			LORBEFEN.EntityClasses.TaskEntityBase taskInstance)
 		{
-			// A fresh fields object describes the columns to select and supplies the TaskId field
+			// A fresh fields object describes the columns to select and supplies the TaskID field
 			// used by the task filter.
 			SD.LLBLGen.Pro.ORMSupportClasses.IEntityFields fieldsToReturn = LORBEFEN.FactoryClasses.EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityType.ActiveDirectorySourceEntity);
 
@@ -613,8 +613,8 @@ namespace LORBEFEN.DaoClasses
 			SD.LLBLGen.Pro.ORMSupportClasses.IPredicateExpression selectFilter = new SD.LLBLGen.Pro.ORMSupportClasses.PredicateExpression();
 			if(taskInstance != null)
 			{
-				// Rows belong to a task when their TaskId equals the task's RowID. For example, a
-				// task with RowID 42 selects the rows where TaskId = 42.
+				// Rows belong to a task when their TaskID equals the task's RowID. For example, a
+				// task with RowID 42 selects the rows where TaskID = 42.
 				selectFilter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fieldsToReturn[(int)ActiveDirectorySourceFieldIndex.TaskID], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal, taskInstance.RowID));
 			}
 			return selectFilter;

@@ -514,9 +514,8 @@ namespace LORBEFEN.DaoClasses
 			}
 			if(valueFunctoidInstance != null)
 			{
-				// The value-supplying functoid is matched through the ParamValue column, not a
-				// separate key column, so this filter compares ParamValue against that functoid's
-				// RowID.
+				// The value-supplying functoid is matched through the ValueFunctoidID column, so
+				// this filter compares ValueFunctoidID against that functoid's RowID.
 				bucketToReturn.Add(new FieldCompareValuePredicate(fieldsToReturn[(int)LORBEFEN.ParamValueFunctoidFieldIndex.ValueFunctoidID], ComparisonOperator.Equal, valueFunctoidInstance.RowID));
 			}
 			return bucketToReturn;

@@ -30,7 +30,7 @@ namespace LORBEFEN.DaoClasses
 			bool succeeded = ((int)ExecuteActionQuery(q, containingTransaction) > 0);
 			if(succeeded)
 			{
-				// Output values such as a database-generated TID are copied back into the fields
+				// Output values such as a database-generated RowID are copied back into the fields
 				// only after at least one row was inserted. When nothing was inserted, the fields
 				// keep whatever values they held before the call.
 				q.ReflectOutputValuesInRelatedFields();
@@ -58,7 +58,7 @@ namespace LORBEFEN.DaoClasses
 			}
 
 			SD.LLBLGen.Pro.ORMSupportClasses.IPredicateExpression filter = new SD.LLBLGen.Pro.ORMSupportClasses.PredicateExpression();
-			// No value is passed to this predicate, so it compares against the TID value held in
+			// No value is passed to this predicate, so it compares against the RowID value held in
 			// fields. That makes the update target exactly the row whose key the fields carry.
 			filter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fields[(int)ScheduleLogFieldIndex.RowID], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal));
 			return ((int)CreateAndRunUpdateQuery(fields, containingTransaction, filter) > 0);
@@ -106,8 +106,8 @@ namespace LORBEFEN.DaoClasses
 			// alone.
 			fieldsToFetch.State = SD.LLBLGen.Pro.ORMSupportClasses.EntityState.Fetched;
 			SD.LLBLGen.Pro.ORMSupportClasses.IPredicateExpression filter = new SD.LLBLGen.Pro.ORMSupportClasses.PredicateExpression();
-			// This filter compares TID with rowID, which makes it a single-row lookup by key. For
-			// example, rowID 42 yields a WHERE clause of TID = 42.
+			// This filter compares RowID with rowID, which makes it a single-row lookup by key. For
+			// example, rowID 42 yields a WHERE clause of RowID = 42.
 			filter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fieldsToFetch[(int)ScheduleLogFieldIndex.RowID], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal,rowID));
 			CreateAndRunSingleInstanceRetrievalQuery(fieldsToFetch, containingTransaction, filter);
 			return fieldsToFetch;
@@ -128,7 +128,7 @@ namespace LORBEFEN.DaoClasses
 
 			SD.LLBLGen.Pro.ORMSupportClasses.IPredicateExpression filter = new SD.LLBLGen.Pro.ORMSupportClasses.PredicateExpression();
 			// As in the update methods, the key value is taken from fields. The row deleted is the
-			// one whose TID matches the value those fields hold.
+			// one whose RowID matches the value those fields hold.
 			filter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(fields[(int)ScheduleLogFieldIndex.RowID], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal));
 			// A null restriction leaves the filter as a plain key match, and the delete proceeds
 			// on the key alone.
@@ -139,7 +139,7 @@ namespace LORBEFEN.DaoClasses
 				// false.
 				filter.AddWithAnd(deleteRestriction);
 			}
-			// The TID field identifies the target table of the delete. The filter built above
+			// The RowID field identifies the target table of the delete. The filter built above
 			// decides which rows are removed.
 			return ((int)CreateAndRunDeleteQuery(fields[(int)ScheduleLogFieldIndex.RowID], containingTransaction, filter) > 0);
 		}
@@ -220,7 +220,7 @@ namespace LORBEFEN.DaoClasses
 			// A new fields object is created only to supply a field from the ScheduleLog table.
 			// Its values play no part in the query.
 			SD.LLBLGen.Pro.ORMSupportClasses.IEntityFields fieldsInTarget = LORBEFEN.FactoryClasses.EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityType.ScheduleLogEntity);		
-			// The TID field is used only to name the target table. deleteFilter alone chooses the
+			// The RowID field is used only to name the target table. deleteFilter alone chooses the
 			// rows, and the method returns how many the server removed.
 			return CreateAndRunDeleteQuery(fieldsInTarget[(int)ScheduleLogFieldIndex.RowID], containingTransaction, deleteFilter);
 		}
@@ -234,7 +234,7 @@ namespace LORBEFEN.DaoClasses
 		public int DeleteMulti(SD.LLBLGen.Pro.ORMSupportClasses.ITransaction containingTransaction, SD.LLBLGen.Pro.ORMSupportClasses.IPredicate deleteFilter, SD.LLBLGen.Pro.ORMSupportClasses.IRelationCollection relations)
 		{
 			SD.LLBLGen.Pro.ORMSupportClasses.IEntityFields fieldsInTarget = LORBEFEN.FactoryClasses.EntityFieldsFactory.CreateEntityFieldsObject(LORBEFEN.EntityType.ScheduleLogEntity);		
-			// The relations allow deleteFilter to refer to fields of related entities. TID again
+			// The relations allow deleteFilter to refer to fields of related entities. RowID again
 			// serves only to name the target table of the delete.
 			return CreateAndRunDeleteQuery(fieldsInTarget[(int)ScheduleLogFieldIndex.RowID], containingTransaction, deleteFilter, relations);
 		}

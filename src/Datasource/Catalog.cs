@@ -2,11 +2,13 @@ using System;
 using System.Collections;
 using System.Data;
 using System.ServiceModel;
+using Microsoft.Web.Services3;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using LORBEFEN.CodeLibrary;
 using LORBEFEN.EntityClasses;
 using LORBEFEN.Processing;
 using LORBEFEN.Core;
+using SYVIVO.Common;
 using System.Collections.Generic;
 
 namespace LORBEFEN.Datasource
@@ -168,7 +170,7 @@ namespace LORBEFEN.Datasource
         /// The data source's special sources take precedence over catalog sources with the same
         /// name.
         /// </summary>
-        public DSSource FindDSSource(string name, string owner)
+        public DSSource FindDSSource(string name, string owner = null)
         {
             DSSource source = _dsb.CheckQuerySource(name, owner); // Specials
             if (source != null)
@@ -176,11 +178,6 @@ namespace LORBEFEN.Datasource
                 return source;
             }
             return GetAllSources().FindSource(name, owner);
-        }
-
-        public DSSource FindDSSource(string name)
-        {
-            return FindDSSource(name, null);
         }
 
         public Sources GetAllSources()
@@ -295,12 +292,7 @@ namespace LORBEFEN.Datasource
         /// <summary>
         /// The type column is DataType when present, otherwise Type; the result is sorted.
         /// </summary>
-        public Fields FieldObjects(DataTable table, DSSource source)
-        {
-            return FieldObjects(table, source, 0);
-        }
-
-        public virtual Fields FieldObjects(DataTable table, DSSource source, int nameIdx)
+        public virtual Fields FieldObjects(DataTable table, DSSource source, int nameIdx = 0)
         {
             Fields fields = new Fields();
 

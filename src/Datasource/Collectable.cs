@@ -69,7 +69,6 @@ namespace LORBEFEN.Datasource
             {
                 Struct s = new Struct(Parent);
                 s.Collection.AddRange(row);
-                s.HasData = HasData;
                 result.Add(s);
             }
             return result;
@@ -95,7 +94,6 @@ namespace LORBEFEN.Datasource
                 {
                     Struct s = new Struct(this);
                     s.Collection.Add(o);
-                    s.HasData = true;
                     result.Add(s);
                 }
             }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Text;
 
 namespace LORBEFEN.Datasource
 {
@@ -21,9 +20,7 @@ namespace LORBEFEN.Datasource
         {
             byte[] bytes = value as byte[];
             if (bytes == null) return value == null || value is DBNull ? null : value.ToString();
-            StringBuilder sb = new StringBuilder(bytes.Length * 2);
-            foreach (byte b in bytes) sb.Append(b.ToString("x2"));
-            return sb.ToString();
+            return LORBEFEN.Processing.Imports.ToHexString(bytes).ToLowerInvariant();
         }
 
         public int FieldCount { get { return 2; } }

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using LORBEFEN.EntityClasses;
 using LORBEFEN.CodeLibrary;
+using SYVIVO.TraceNamespace;
 
 namespace LORBEFEN.Datasource
 {

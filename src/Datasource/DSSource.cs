@@ -20,14 +20,12 @@ namespace LORBEFEN.Datasource
         {
             _name = name;
             _owner = owner;
-            IconIndex = iconIndex;
             _catalog = catalog;
         }
 
         public virtual string Name { get { return _name; } }
         public string Owner { get { return _owner; } }
         public Catalog Catalog { get { return _catalog; } }
-        public int IconIndex { get; set; }
         public string CustomID { get; set; }
         public int RunTimeID { get; set; }
 

@@ -15,8 +15,6 @@ namespace LORBEFEN.Datasource
         public string Data = "";
         protected string _error;
 
-        public string Error { get { return _error; } }
-
         public virtual bool Initialize(string data)
         {
             Data = data ?? "";
@@ -153,14 +151,6 @@ namespace LORBEFEN.Datasource
     public class ArrayElement : Element
     {
         public ArrayList array = new ArrayList();
-
-        public override bool Initialize(string data)
-        {
-            data = (data ?? "").Trim();
-            if (data.StartsWith("{") && data.EndsWith("}"))
-                data = data.Substring(1, data.Length - 2);
-            return base.Initialize(data);
-        }
 
         public override bool Execute(Element parent)
         {

@@ -13,21 +13,19 @@ namespace LORBEFEN.Datasource
             using (RegistryKey key = Registry.LocalMachine.OpenSubKey(OdbcIniKey + "\\" + name))
             {
                 if (key == null) return null;
-                return new ODBCDSN(name, key.GetValue("Driver") as string);
+                return new ODBCDSN(name);
             }
         }
     }
 
     public class ODBCDSN
     {
-        public ODBCDSN(string name, string driverPath)
+        public ODBCDSN(string name)
         {
             Name = name;
-            DriverPath = driverPath;
         }
 
         public string Name { get; private set; }
-        public string DriverPath { get; private set; }
 
         /// <summary>The driver name the DSN is registered with under "ODBC Data Sources".</summary>
         public string GetDSNDriverName()

@@ -1,3 +1,4 @@
+using qx.license;
 
 namespace LORBEFEN.Datasource
 {

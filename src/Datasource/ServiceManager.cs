@@ -24,6 +24,7 @@ namespace LORBEFEN.Datasource
     /// unload parser (DbDictTable) reads, so it is rendered to that text form and parsed by it.
     /// Fields are mapped to SQL columns through their table alias (m1, m2, a1, ...).
     /// </summary>
+    [DSCatalogInfo("ServiceManager", "Application - HP Service Manager", typeof(ServiceManager), typeof(LORBEFEN.Processing.ServiceManagerConsolidation), 77)]
     public class ServiceManager : VirtualDataSource
     {
         private const string DbDictTable = "dbdictm1";
@@ -67,11 +68,6 @@ namespace LORBEFEN.Datasource
             return _files;
         }
 
-        public override Sources GetSources(string sourceGroup, string owner)
-        {
-            return GetSources(sourceGroup);
-        }
-
         private string OwnerOrNull
         {
             get { return string.IsNullOrEmpty(DependsOn.DefaultSearchOwner) ? null : DependsOn.DefaultSearchOwner; }
@@ -92,16 +88,11 @@ namespace LORBEFEN.Datasource
             foreach (DbDictField df in dict.Fields.Fields)
             {
                 SmField f = new SmField(df.FieldName, sm);
-                f.Index = df.Index;
-                f.Level = df.Level;
                 f.Type = (RcfmType)df.Type;
-                f.PhysicalName = df.FieldName;
-                f.FieldType = f.Type.ToString();
                 if (df.ShadowFieldInfo.Shadowed)
                 {
                     f.TableAlias = df.ShadowFieldInfo.TableAlias;
                     f.ColumnName = df.ShadowFieldInfo.FieldName;
-                    f.ColumnType = df.ShadowFieldInfo.FieldType;
                     f.RcFormat = df.ShadowFieldInfo.SqlRC;
                 }
                 if (df.Level > 0 && levels[df.Level - 1] != null)
@@ -137,7 +128,7 @@ namespace LORBEFEN.Datasource
 
         /// <summary>
         /// A query over the SQL tables of a file that selects the columns of the given fields,
-        /// each under its field name. Other tables of the file are left-joined on the key columns.
+        /// each under its ColumnAlias. Other tables of the file are left-joined on the key columns.
         /// </summary>
         public Query CollectQuery(string file, List<object> fieldNames)
         {
@@ -168,9 +159,20 @@ namespace LORBEFEN.Datasource
                     join.JoinCondition = on;
                     sources[physical.TableAlias] = src = join;
                 }
-                q.Select.Fields.Add(new Field(q, src, physical.ColumnName, field.Name));
+                q.Select.Fields.Add(new Field(q, src, physical.ColumnName, ColumnAlias(field)));
             }
             return q;
+        }
+
+        /// <summary>
+        /// The name a field's column gets in a query: its own column name, the column of a string
+        /// array or attachment, else the field name (the names Imports renames and SQLBuilder filters on).
+        /// </summary>
+        private static string ColumnAlias(SmField field)
+        {
+            if (field.ColumnName != null) return field.ColumnName;
+            SmField parent = field.ParentField as SmField;
+            return field.IsStringArray || (parent != null && parent.SaAttrFileName != null) ? field.PhysicalField.ColumnName : field.Name;
         }
 
         /// <summary>Runs a query built by CollectQuery on the SM database.</summary>
@@ -216,7 +218,7 @@ namespace LORBEFEN.Datasource
                 sb.Append(", ");
                 if (split == null)
                 {
-                    sb.AppendFormat("A.[{0}]", kv.Key.Name.Replace("]", "]]"));
+                    sb.AppendFormat("A.[{0}]", ColumnAlias(kv.Key).Replace("]", "]]"));
                 }
                 else
                 {
@@ -230,22 +232,23 @@ namespace LORBEFEN.Datasource
         }
 
         /// <summary>
-        /// Replaces the RC-format (binary RCFM) columns of an imported table by their text form in
-        /// TextP4Tags notation. The table must have the LORBEFEN_RowID identity of the import.
+        /// Replaces the RC-format (binary RCFM) columns of an imported table, named by their fields
+        /// (after the import's renames), by their text form in TextP4Tags notation. The table must
+        /// have the LORBEFEN_RowID identity of the import.
         /// </summary>
         public void FixTableStructuredArraysToText(string table, DSSource source, bool isFile)
         {
             foreach (DSField f in source.Fields)
             {
                 SmField field = f as SmField;
-                if (field != null && field.ColumnName != null && field.RcFormat)
-                    FixColumnToText(table, field.ColumnName);
+                if (field != null && field.PhysicalField != null && field.PhysicalField.RcFormat)
+                    FixColumnToText(table, field.Name);
             }
         }
 
         /// <summary>
-        /// As FixTableStructuredArraysToText for a web-service (extaccess) import: the imported
-        /// columns carry the field names, and the physical columns of the grouped fields too.
+        /// As FixTableStructuredArraysToText for a web-service (extaccess) import, before the renames:
+        /// the imported columns carry their ColumnAlias, and the physical columns of the grouped fields too.
         /// </summary>
         public void FixTableStructuredArraysToTextForExtAccess(string table, SmSource source, Dictionary<SmField, List<SmField>> dict, Dictionary<SmField, string> aliases)
         {
@@ -253,8 +256,8 @@ namespace LORBEFEN.Datasource
             foreach (SmField field in aliases.Keys)
             {
                 SmField physical = field.PhysicalField;
-                if (physical != null && physical.RcFormat && done.Add(field.ColumnName ?? physical.ColumnName))
-                    FixColumnToText(table, field.ColumnName ?? physical.ColumnName);
+                if (physical != null && physical.RcFormat && done.Add(ColumnAlias(field)))
+                    FixColumnToText(table, ColumnAlias(field));
             }
             foreach (KeyValuePair<SmField, List<SmField>> kv in dict)
             {

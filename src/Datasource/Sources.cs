@@ -14,7 +14,7 @@ namespace LORBEFEN.Datasource
         /// Case-insensitive name match; a null or empty owner matches any owner, and the first
         /// match wins.
         /// </summary>
-        public DSSource FindSource(string name, string owner)
+        public DSSource FindSource(string name, string owner = null)
 		{
 			foreach (DSSource source in this)
 			{
@@ -28,11 +28,6 @@ namespace LORBEFEN.Datasource
 			}
             return null;
 		}
-
-        public DSSource FindSource(string name)
-        {
-            return FindSource(name, null);
-        }
 
         public DSSource FindSourceID(int id)
         {

@@ -11,6 +11,7 @@ using System.Web.Services;
 
 using LORBEFEN.EntityClasses;
 using LORBEFEN.HelperClasses;
+using qx;
 using LORBEFEN;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 

@@ -48,7 +48,7 @@ namespace LORBEFEN.Datasource
 
         public int Index { get; private set; }
 
-        /// <summary>The zone of this machine; Index is -1 when it has no Microsoft index.</summary>
+        /// <summary>The zone of this machine; Index is -1 when it has no Microsoft index (FromIndex(-1) gives it back).</summary>
         public static TimeZoneInformation CurrentTimeZone
         {
             get
@@ -61,7 +61,7 @@ namespace LORBEFEN.Datasource
 
         public static TimeZoneInformation FromIndex(int index)
         {
-            return new TimeZoneInformation(index, TimeZoneInfo.FindSystemTimeZoneById(Ids[index]));
+            return new TimeZoneInformation(index, index == -1 ? TimeZoneInfo.Local : TimeZoneInfo.FindSystemTimeZoneById(Ids[index]));
         }
 
         /// <summary>Local time of this zone for a UTC time; without daylight saving only the base offset applies.</summary>

@@ -6,21 +6,14 @@ namespace LORBEFEN.Datasource
     public class cTable
     {
         private readonly string _name;
-        private readonly string _tabOid;
-        private readonly string _entOid;
         private readonly List<cColumn> _columns = new List<cColumn>();
 
         public cTable(string name, string tabOid, string entOid)
         {
             _name = name;
-            _tabOid = tabOid;
-            _entOid = entOid;
         }
 
         public string Name { get { return _name; } }
-        public string OID { get { return _tabOid; } }
-        public string EntityOID { get { return _entOid; } }
-        public List<cColumn> Columns { get { return _columns; } }
 
         /// <summary>Returns the column with this OID, adding it first when the table lacks it.</summary>
         public cColumn addColumn(string name, string caption, string colOid, string relColToOid)

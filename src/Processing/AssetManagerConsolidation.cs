@@ -21,8 +21,8 @@ namespace LORBEFEN.Processing {
 	[ModuleRequireLicense(ModuleType.AssetManager, LicenseType.ImportExport)]
     [LORBEFENModule(ICMModuleID.AssetManager, "AssetManager")]
 	public class AssetManagerConsolidation : ConsolidationServiceBase, IConsolidationService, IMappingMetaService {
-		public LORBEFEN.EntityClasses.TaskEntity TargetTask { get { return null; } }
-		public System.Collections.Hashtable TargetPrimaryKeys { get { return null; } }
+		public LORBEFEN.EntityClasses.TaskEntity TargetTask => throw new NotSupportedException();
+		public System.Collections.Hashtable TargetPrimaryKeys => throw new NotSupportedException();
 
 		#region ctor & private
 

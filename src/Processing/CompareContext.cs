@@ -8,7 +8,8 @@ namespace LORBEFEN.Processing
     /// join) and tells per step what the current rows are: insert, update, delete or exception.
     /// The key comparison follows the ORDER BY that ConsolidationEngine builds: NULL first,
     /// strings ordinal (binary collation), upper-cased unless case-sensitive, values of differing
-    /// types compared as text.
+    /// types compared as text, and so are keys that it casts to text (same column name, differing
+    /// SQL types).
     /// </summary>
     public class CompareContext
     {
@@ -19,6 +20,8 @@ namespace LORBEFEN.Processing
         private readonly int[] _sourceKey;
         private readonly int[] _targetKey;
         private readonly FieldCompareOptions[] _options;
+        private readonly bool[] _keyAsText;
+        private readonly int[] _orElseTarget;
         private readonly NullKeyHandling _nullKeyHandling;
         private readonly NumberFormatInfo _numberFormat;
         private readonly Context _context;
@@ -42,7 +45,24 @@ namespace LORBEFEN.Processing
             _nullKeyHandling = nullKeyHandling;
             _context = context;
             MandatorySource = mandatorySource;
-            MandatorySourceOrElseTarget = mandatorySourceOrElseTarget;
+
+            // mandatorySourceOrElseTarget holds pairs: the field's position in the source row, then in the target row.
+            MandatorySourceOrElseTarget = new int[mandatorySourceOrElseTarget.Length / 2];
+            _orElseTarget = new int[MandatorySourceOrElseTarget.Length];
+            for (int i = 0; i < MandatorySourceOrElseTarget.Length; i++)
+            {
+                MandatorySourceOrElseTarget[i] = mandatorySourceOrElseTarget[2 * i];
+                _orElseTarget[i] = mandatorySourceOrElseTarget[2 * i + 1];
+            }
+
+            // FormatReadOrderByField sorts a key as text (CAST AS VARCHAR) where source and target
+            // have it under the same name with differing SQL types.
+            _keyAsText = new bool[sourceKey.Length];
+            for (int i = 0; i < sourceKey.Length; i++)
+            {
+                _keyAsText[i] = _source.GetName(sourceKey[i]) == _target.GetName(targetKey[i])
+                    && _source.GetDataTypeName(sourceKey[i]) != _target.GetDataTypeName(targetKey[i]);
+            }
 
             // Numbers compared as text are written the way the server casts them to varchar.
             _numberFormat = (NumberFormatInfo)NumberFormatInfo.InvariantInfo.Clone();
@@ -71,7 +91,7 @@ namespace LORBEFEN.Processing
         /// <summary>Ordinals (in the source row) of the fields that the source must fill.</summary>
         public int[] MandatorySource { get; private set; }
 
-        /// <summary>Ordinals of the fields that the source must fill, or else the matching target.</summary>
+        /// <summary>Ordinals (in the source row) of the fields that the source must fill, or else the matching target.</summary>
         public int[] MandatorySourceOrElseTarget { get; private set; }
 
         public bool SourceOrTargetAvailable { get { return _sourceValues != null || _targetValues != null; } }
@@ -154,8 +174,8 @@ namespace LORBEFEN.Processing
         }
 
         /// <summary>
-        /// True when one of the fields at indexes is empty in values and, where given and the rows
-        /// matched on their keys, also in orElseValues.
+        /// True when one of the fields at indexes (source ordinals) is empty in values and, where
+        /// orElseValues is given and the rows matched on their keys, also in the target row.
         /// </summary>
         public bool CheckMandatory(int[] indexes, object[] values, object[] orElseValues)
         {
@@ -165,14 +185,11 @@ namespace LORBEFEN.Processing
             }
 
             bool matched = _last == CompareResult.Update || _last == CompareResult.UpdateKeepSource;
-            foreach (int index in indexes)
+            for (int i = 0; i < indexes.Length; i++)
             {
-                if (IsEmpty(index < values.Length ? values[index] : null))
+                if (IsEmpty(values[indexes[i]]) && (orElseValues == null || !matched || IsEmpty(orElseValues[_orElseTarget[i]])))
                 {
-                    if (orElseValues == null || !matched || index >= orElseValues.Length || IsEmpty(orElseValues[index]))
-                    {
-                        return true;
-                    }
+                    return true;
                 }
             }
 
@@ -225,7 +242,7 @@ namespace LORBEFEN.Processing
         {
             for (int i = 0; i < leftKey.Length; i++)
             {
-                int c = CompareValues(left[leftKey[i]], right[rightKey[i]], _options[i]);
+                int c = CompareValues(left[leftKey[i]], right[rightKey[i]], _options[i], _keyAsText[i]);
                 if (c != 0)
                 {
                     return c;
@@ -259,7 +276,7 @@ namespace LORBEFEN.Processing
             return value;
         }
 
-        private int CompareValues(object a, object b, FieldCompareOptions options)
+        private int CompareValues(object a, object b, FieldCompareOptions options, bool asText)
         {
             a = Normalize(a, options);
             b = Normalize(b, options);
@@ -278,7 +295,7 @@ namespace LORBEFEN.Processing
             }
 
             bool ignoreCase = (options & FieldCompareOptions.CaseSensitive) == 0;
-            if (a is string || b is string || a is Guid || b is Guid)
+            if (asText || a is string || b is string || a is Guid || b is Guid)
             {
                 // Both sides are sorted as text (CAST ... AS VARCHAR, UPPER for guids and a
                 // case-insensitive server, binary collation).

@@ -705,8 +705,7 @@ namespace LORBEFEN.Processing
             if (mappings.TreatEmptyStringAsString) optionSet |= FieldCompareOptions.TreatEmptyAsNull;
 
             List<int> ManSourceKey = new List<int>();
-            // Holds empty-field checks read from the target stream, because these indices come
-            // from targetFields.
+            // Holds pairs: the field's position in the source stream, then in the target stream.
             List<int> ManSourceOrElseTargetKey = new List<int>();
 
             int index = 0;
@@ -732,8 +731,7 @@ namespace LORBEFEN.Processing
                         ManSourceKey.Add(sourceFields[link.SourceColumn]);
                         break;
                     case ConsEmptyFieldHandling.ManSourceOrElseTarget:
-                        // This list indexes the target positions, while ManSourceKey indexes the
-                        // source positions.
+                        ManSourceOrElseTargetKey.Add(sourceFields[link.SourceColumn]);
                         ManSourceOrElseTargetKey.Add(targetFields[link.TargetColumn]);
                         break;
                 }

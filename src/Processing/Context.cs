@@ -22,7 +22,6 @@ namespace LORBEFEN.Processing
 		private bool _doProgress;
 		private string _option;
 		private int _amount;
-		private int _max;
 
 		public Context(bool doProgress)
 		{
@@ -34,19 +33,10 @@ namespace LORBEFEN.Processing
 
 		public IStatistics Statistics { get; set; }
 
-		public string Solution { get; private set; }
-		public string Task { get; private set; }
-		public string Activity { get; private set; }
-		public int Amount { get { return _amount; } }
-		public int Max { get { return _max; } }
-
 		public void UpdateActivity(string solution, string task, string activity)
 		{
 			if (BlockActivityUpdates)
 				return;
-			Solution = solution;
-			Task = task;
-			Activity = activity;
 			if (_doProgress && TP.ETL_M_UPDATEACTIVITY.Enabled)
 				_tracer.Trace(TP.ETL_M_UPDATEACTIVITY, solution, task, activity);
 		}
@@ -75,7 +65,6 @@ namespace LORBEFEN.Processing
 
 		public void UpdateMax(int max)
 		{
-			_max = max;
 		}
 
 		public void SetOptionError(Exception error)
@@ -86,7 +75,7 @@ namespace LORBEFEN.Processing
 
 		public ProgressEntryBase CreateProgressEntry(string name)
 		{
-			return new ProgressEntryBase(this, name);
+			return new ProgressEntryBase(this);
 		}
 
 		/// <summary>Ends the monitoring of the job; later updates are no longer reported.</summary>
@@ -126,13 +115,10 @@ namespace LORBEFEN.Processing
 		private readonly Context _context;
 		private int _count;
 
-		public ProgressEntryBase(Context context, string name)
+		public ProgressEntryBase(Context context)
 		{
 			_context = context;
-			Name = name;
 		}
-
-		public string Name { get; private set; }
 
 		public int Count { get { return _count; } }
 

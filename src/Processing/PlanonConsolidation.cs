@@ -66,9 +66,9 @@ namespace LORBEFEN.Processing
             }
         }
 
-        public TaskEntity TargetTask { get { return null; } }
+        public TaskEntity TargetTask => throw new NotSupportedException();
 
-        public Hashtable TargetPrimaryKeys { get { return null; } }
+        public Hashtable TargetPrimaryKeys => throw new NotSupportedException();
 
         public override void CreateAndImportTarget(string targetFilter, bool isServerFilter)
         {

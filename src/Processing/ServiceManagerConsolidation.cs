@@ -21,8 +21,8 @@ namespace LORBEFEN.Processing
 	[LORBEFENModule(ICMModuleID.ServiceManager, "ServiceManager")]
 	public class ServiceManagerConsolidation : ConsolidationServiceBase, IConsolidationService, IMappingMetaService, IExtendedMappingService
 	{
-		public LORBEFEN.EntityClasses.TaskEntity TargetTask { get { return null; } }
-		public System.Collections.Hashtable TargetPrimaryKeys { get { return null; } }
+		public LORBEFEN.EntityClasses.TaskEntity TargetTask => throw new NotSupportedException();
+		public System.Collections.Hashtable TargetPrimaryKeys => throw new NotSupportedException();
 		private LORBEFEN.Datasource.ServiceManager _sms;
 		
 		private LORBEFEN.Datasource.ServiceManager SMS

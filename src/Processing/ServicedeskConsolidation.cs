@@ -21,7 +21,7 @@ namespace LORBEFEN.Processing
         // Constants used to CIM-XML objects
         // Reference: ServiceDesk SDK help documentation
 
-        private const string CIMBody = "<?xml version=\"1.0\" encoding='UTF-8'?>\r\n<!DOCTYPE CIM SYSTEM \"CIM_DTD_V20.dtd\"\r\n" +
+        internal const string CIMBody = "<?xml version=\"1.0\" encoding='UTF-8'?>\r\n<!DOCTYPE CIM SYSTEM \"CIM_DTD_V20.dtd\"\r\n" +
                                        "[<!ENTITY lt      \"&#38;#60;\">\r\n <!ENTITY gt      \"&#62;\">\r\n <!ENTITY amp     \"&#38;#38;\">" +
                                        "\r\n <!ENTITY apos    \"&#39;\">\r\n <!ENTITY quot    \"&#34;\"> ]>\r\n<CIM CIMVERSION=\"2.0\" DTDVERSION=\"2.2\">\r\n" +
                                        "<DECLARATION>\r\n<DECLGROUP>\r\n<VALUE.OBJECT>\r\n<INSTANCE CLASSNAME=\"Header\">\r\n" +
@@ -29,10 +29,10 @@ namespace LORBEFEN.Processing
                                        " <PROPERTY NAME=\"Application\" TYPE=\"string\">\r\n  <VALUE>{1}</VALUE>\r\n </PROPERTY>\r\n</INSTANCE>\r\n" +
                                        "</VALUE.OBJECT>\r\n<VALUE.OBJECT>\r\n";
 
-        private const string CIMInstance = "<INSTANCE CLASSNAME=\"{0}\">\r\n";
-        private const string CIMProperty = " <PROPERTY NAME=\"{0}\" TYPE=\"string\">  <VALUE>{1}</VALUE> </PROPERTY>\r\n";
-        private const string CIMEndBody = "</VALUE.OBJECT>\r\n</DECLGROUP>\r\n</DECLARATION>\r\n</CIM>\r\n";
-        private const string CIMEndInstance = "</INSTANCE>\r\n";
+        internal const string CIMInstance = "<INSTANCE CLASSNAME=\"{0}\">\r\n";
+        internal const string CIMProperty = " <PROPERTY NAME=\"{0}\" TYPE=\"string\">  <VALUE>{1}</VALUE> </PROPERTY>\r\n";
+        internal const string CIMEndBody = "</VALUE.OBJECT>\r\n</DECLGROUP>\r\n</DECLARATION>\r\n</CIM>\r\n";
+        internal const string CIMEndInstance = "</INSTANCE>\r\n";
         #endregion CIM XML constants
 
         public DiagramEntity _targetDiagram = null;

@@ -17,8 +17,8 @@ namespace LORBEFEN.Processing
     [LORBEFENModule(ICMModuleID.SyllabusPlus, "SyllabusPlus")]
     public class SyllabusPlusConsolidation : ConsolidationServiceBase, IConsolidationService, IMappingMetaService
     {
-        public LORBEFEN.EntityClasses.TaskEntity TargetTask { get { return null; } }
-        public System.Collections.Hashtable TargetPrimaryKeys { get { return null; } }
+        public LORBEFEN.EntityClasses.TaskEntity TargetTask => throw new NotSupportedException();
+        public System.Collections.Hashtable TargetPrimaryKeys => throw new NotSupportedException();
         private const string cSeparator = "--------------";
         private SyllabusPlus _syl;
         Dictionary<string, int> nameToValueIndex;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Security;
 using System.Text;
 using LORBEFEN.CodeLibrary;
 using LORBEFEN.Core;
@@ -15,23 +14,21 @@ namespace LORBEFEN.Processing
 		public static string GenerateFile(DataTable table, string className)
 		{
 			StringBuilder b = new StringBuilder();
-			b.Append("<?xml version=\"1.0\" encoding='UTF-8'?>\r\n<CIM CIMVERSION=\"2.0\" DTDVERSION=\"2.2\">\r\n<DECLARATION>\r\n<DECLGROUP>\r\n<VALUE.OBJECT>\r\n");
-			b.AppendFormat("<INSTANCE CLASSNAME=\"Header\">\r\n <PROPERTY NAME=\"Date\" TYPE=\"string\">\r\n  <VALUE>{0}</VALUE>\r\n </PROPERTY>\r\n <PROPERTY NAME=\"Application\" TYPE=\"string\">\r\n  <VALUE>ICM</VALUE>\r\n </PROPERTY>\r\n</INSTANCE>\r\n</VALUE.OBJECT>\r\n<VALUE.OBJECT>\r\n", DateTime.Now);
+			b.AppendFormat(ServiceDeskConsolidation.CIMBody, DateTime.Now, "ICM");
 			int id = 0;
 			foreach (DataRow row in table.Rows)
 			{
-				b.AppendFormat("<INSTANCE CLASSNAME=\"{0}\">\r\n", SecurityElement.Escape(className));
-				b.AppendFormat(" <PROPERTY NAME=\"ID\" TYPE=\"string\">  <VALUE>{0}</VALUE> </PROPERTY>\r\n", id++);
+				b.AppendFormat(ServiceDeskConsolidation.CIMInstance, ServiceDeskConsolidation.FixXML(className));
+				b.AppendFormat(ServiceDeskConsolidation.CIMProperty, "ID", id++);
 				foreach (DataColumn column in table.Columns)
 				{
 					if (row.IsNull(column))
 						continue;
-					b.AppendFormat(" <PROPERTY NAME=\"{0}\" TYPE=\"string\">  <VALUE>{1}</VALUE> </PROPERTY>\r\n",
-						SecurityElement.Escape(column.ColumnName), SecurityElement.Escape(Convert.ToString(row[column])));
+					b.AppendFormat(ServiceDeskConsolidation.CIMProperty, ServiceDeskConsolidation.FixXML(column.ColumnName), ServiceDeskConsolidation.FixXML(Convert.ToString(row[column])));
 				}
-				b.Append("</INSTANCE>\r\n");
+				b.Append(ServiceDeskConsolidation.CIMEndInstance);
 			}
-			b.Append("</VALUE.OBJECT>\r\n</DECLGROUP>\r\n</DECLARATION>\r\n</CIM>\r\n");
+			b.Append(ServiceDeskConsolidation.CIMEndBody);
 			string fileName = Path.Combine(Settings.Setting("CMDB.ImportFolder", "."), className + ".xml");
 			File.WriteAllText(fileName, b.ToString(), new UTF8Encoding(false));
 			return fileName;

@@ -82,9 +82,9 @@ namespace LORBEFEN.Processing
             }
         }
 
-        public TaskEntity TargetTask { get { return null; } }
+        public TaskEntity TargetTask => throw new NotSupportedException();
 
-        public Hashtable TargetPrimaryKeys { get { return null; } }
+        public Hashtable TargetPrimaryKeys => throw new NotSupportedException();
 
         /// <summary>Creates the empty target table with one text column per target field.</summary>
         public override void CreateAndImportTarget(string targetFilter, bool isServerFilter)
@@ -139,7 +139,7 @@ namespace LORBEFEN.Processing
             new XmlRecordWriter(_output, _ignoreEmpty, _preserveStructure, true).TranslateToXmlDocument(TargetSource, record);
         }
 
-        private void WriteRecords(ModificationType modification, ConsolidationActions actions, ProgressEntryBase progressEntry)
+        public void ConsolidateInserts(ModificationType modification, ConsolidationActions actions, ConsolidateType consolidationType, ProgressEntryBase progressEntry)
         {
             for (int i = 0; i < actions.Count; i++)
             {
@@ -151,25 +151,16 @@ namespace LORBEFEN.Processing
                     MappingLinkEntity link = MappingLinks[j];
                     // With ignoreEmpty an empty value is left out, so its element is not written.
                     if (link.DisplayOnly || (_ignoreEmpty && string.IsNullOrEmpty(pivot.NewValues[j]))) continue;
-                    // An update writes its changed and export-only fields; an insert writes all.
-                    if (modification == ModificationType.Insert || pivot.GetChanged(j) || link.ExportOnly || link.IsKey)
-                    {
-                        record[link.TargetColumn] = pivot.NewValues[j];
-                    }
+                    record[link.TargetColumn] = pivot.NewValues[j];
                 }
                 WriteRecord(record);
                 progressEntry.AddAmount(1);
             }
         }
 
+        /// <summary>The target starts empty, so the compare finds no updates.</summary>
         public void ConsolidateUpdates(ModificationType modification, ConsolidationActions actions, ConsolidateType consolidationType, ProgressEntryBase progressEntry)
         {
-            WriteRecords(ModificationType.Update, actions, progressEntry);
-        }
-
-        public void ConsolidateInserts(ModificationType modification, ConsolidationActions actions, ConsolidateType consolidationType, ProgressEntryBase progressEntry)
-        {
-            WriteRecords(ModificationType.Insert, actions, progressEntry);
         }
 
         /// <summary>The target starts empty, so the compare finds no deletes.</summary>

@@ -178,12 +178,9 @@ namespace ActiveUp.Net.Mail
         }
     }
 
-    public interface IFlag
-    {
-        string Name { get; }
-    }
+    public interface IFlag { }
 
-    public class Flag : IFlag
+    public class Flag
     {
         public Flag(string name)
         {

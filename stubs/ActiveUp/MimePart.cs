@@ -22,15 +22,12 @@ namespace ActiveUp.Net.Mail
         /// <summary>The decoded content.</summary>
         public byte[] BinaryContent { get; set; }
 
-        public MimePart(byte[] content, string filename, string contentId, string disposition)
+        internal MimePart(byte[] content, string filename, string contentId)
         {
             BinaryContent = content;
             Filename = filename;
             ContentName = filename;
             ContentId = contentId;
-            ContentType = MimeTypes.GetMimeType(filename ?? string.Empty);
-            ContentDisposition = disposition ?? string.Empty;
-            ContentTransferEncoding = "Base64";
         }
 
         internal MimePart(MimeKit.MimePart part)
@@ -77,16 +74,11 @@ namespace ActiveUp.Net.Mail
 
     public class MimePartCollection : List<MimePart>
     {
-        protected virtual string Disposition => null;
-
         public void Add(byte[] content, string filename, string contentId)
         {
-            Add(new MimePart(content, filename, contentId, Disposition));
+            Add(new MimePart(content, filename, contentId));
         }
     }
 
-    public class AttachmentCollection : MimePartCollection
-    {
-        protected override string Disposition => "attachment";
-    }
+    public class AttachmentCollection : MimePartCollection { }
 }

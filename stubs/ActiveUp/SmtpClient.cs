@@ -12,7 +12,7 @@ namespace ActiveUp.Net.Mail
             Run(server, port, SecureSocketOptions.None, null, null, null, message);
         }
 
-        /// <param name="mechanism">An ActiveUp.Net.Mail.SaslMechanism member: Login or CramMd5.</param>
+        /// <param name="mechanism">An ActiveUp.Net.Mail.SaslMechanism member (callers pass Login).</param>
         public static void Send(Message message, string server, int port, string username, string password, Enum mechanism)
         {
             Run(server, port, SecureSocketOptions.None, username, password, mechanism, message);
@@ -62,9 +62,7 @@ namespace ActiveUp.Net.Mail
                 client.Connect(server, port, security);
                 if (username != null)
                 {
-                    if (mechanism != null && mechanism.ToString() == "CramMd5")
-                        client.Authenticate(new SaslMechanismCramMd5(username, password));
-                    else if (mechanism != null)
+                    if (mechanism != null)
                         client.Authenticate(new SaslMechanismLogin(username, password));
                     else
                         client.Authenticate(username, password);

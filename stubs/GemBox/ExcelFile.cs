@@ -49,9 +49,6 @@ namespace GemBox.Spreadsheet
                             values[i] = reader.GetValue(i);
                         sheet.Rows.Add(new ExcelRow(values));
                     }
-                    // Rows after the last one with a value are not part of the sheet's data.
-                    while (sheet.Rows.Count > 0 && sheet.Rows[sheet.Rows.Count - 1].AllocatedCells.Count == 0)
-                        sheet.Rows.RemoveAt(sheet.Rows.Count - 1);
                     Worksheets.Add(sheet);
                 } while (reader.NextResult());
             }

@@ -46,10 +46,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		{
 			for(int i = 0; i < _outputFields.Count; i++)
 			{
-				IEntityField field = (IEntityField)_outputFields[i];
-				object value = ((IDbDataParameter)_outputParameters[i]).Value;
-				if(field is EntityField ef) { ef.ForcedValueFromDb(value); }
-				else { field.CurrentValue = value; field.DbValue = field.CurrentValue; field.IsChanged = false; }
+				((EntityField)_outputFields[i]).ForcedValueFromDb(((IDbDataParameter)_outputParameters[i]).Value);
 			}
 		}
 
@@ -78,9 +75,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			IDbDataParameter p = command.CreateParameter();
 			p.ParameterName = "@p" + command.Parameters.Count;
 			if(value != null && value.GetType().IsEnum) { value = Convert.ChangeType(value, Enum.GetUnderlyingType(value.GetType())); }
-			Type fieldType = field == null ? null : (Nullable.GetUnderlyingType(field.DataType) ?? field.DataType);
-			if(fieldType != null && fieldType.IsEnum) { fieldType = Enum.GetUnderlyingType(fieldType); }
-			if(p is SqlParameter sp && field != null && value != null && value.GetType() == fieldType)
+			Type fieldType = field.DataType.IsEnum ? Enum.GetUnderlyingType(field.DataType) : field.DataType;
+			if(p is SqlParameter sp && value != null && value.GetType() == fieldType)
 			{
 				sp.SqlDbType = field.SourceColumnDbType;
 				if(field.SourceColumnDbType == SqlDbType.Decimal && field.SourceColumnPrecision > 0) { sp.Precision = (byte)field.SourceColumnPrecision; sp.Scale = (byte)field.SourceColumnScale; }
@@ -170,7 +166,6 @@ namespace SD.LLBLGen.Pro.DQE.SqlServer
 			for(int i = 0; i < fieldsToFetch.Count; i++)
 			{
 				IEntityField f = fieldsToFetch[i];
-				if(f.SourceColumnDbType == SqlDbType.Text || f.SourceColumnDbType == SqlDbType.NText || f.SourceColumnDbType == SqlDbType.Image) { distinct = false; }
 				if(i > 0) { columns.Append(", "); }
 				columns.Append(DynamicQueryEngineHelper.FieldName(f)).Append(" AS [").Append(f.Name).Append("]");
 			}
@@ -179,22 +174,6 @@ namespace SD.LLBLGen.Pro.DQE.SqlServer
 			if(maxNumberOfItemsToReturn > 0) { sql.Append("TOP ").Append(maxNumberOfItemsToReturn).Append(" "); }
 			sql.Append(columns).Append(" FROM ").Append(DynamicQueryEngineHelper.FromClause(fieldsToFetch[0], relationsToWalk));
 			sql.Append(DynamicQueryEngineHelper.WhereClause(q.Command, selectFilter));
-			if(groupByClause != null)
-			{
-				StringBuilder g = new StringBuilder();
-				foreach(IEntityField f in groupByClause) { g.Append(g.Length == 0 ? " GROUP BY " : ", ").Append(DynamicQueryEngineHelper.FieldName(f)); }
-				sql.Append(g);
-			}
-			if(sortClauses != null && sortClauses.Count > 0)
-			{
-				StringBuilder o = new StringBuilder();
-				foreach(ISortClause c in sortClauses)
-				{
-					o.Append(o.Length == 0 ? " ORDER BY " : ", ").Append(DynamicQueryEngineHelper.FieldName(c.FieldToSortCore));
-					o.Append(c.SortOperatorToUse == SortOperator.Descending ? " DESC" : " ASC");
-				}
-				sql.Append(o);
-			}
 			q.Command.CommandText = sql.ToString();
 			return q;
 		}
@@ -215,7 +194,7 @@ namespace SD.LLBLGen.Pro.DQE.SqlServer
 					p.Direction = ParameterDirection.Output;
 					q.Command.Parameters.Add(p);
 					q.AddOutputField(f, p);
-					readBack.Append(";SET ").Append(p.ParameterName).Append(" = ").Append(string.IsNullOrEmpty(f.IdentityValueSequenceName) ? "SCOPE_IDENTITY()" : f.IdentityValueSequenceName);
+					readBack.Append(";SET ").Append(p.ParameterName).Append(" = ").Append(f.IdentityValueSequenceName);
 					continue;
 				}
 				if(!f.IsChanged) { continue; }

@@ -83,8 +83,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			set { if(_fields != null) { _fields.IsDirty = value; } }
 		}
 
-		protected bool IsSerializing { get; set; }
-		protected bool IsDeserializing { get; set; }
+		protected bool IsSerializing { get; private set; }
+		protected bool IsDeserializing { get; private set; }
 		public IValidator Validator { get; set; }
 		public IEntityFactory EntityFactoryToUse { get; set; }
 
@@ -127,11 +127,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			((EntityFields)_fields).AcceptChanges();
 			_fields.State = EntityState.Fetched;
 			_isNew = false;
-		}
-
-		protected virtual void OnAfterSave()
-		{
-			if(AfterSave != null) { AfterSave(this, EventArgs.Empty); }
 		}
 
 		/// <summary>Copies the primary key values of the supplying entity into this entity's foreign key fields of the relation.</summary>
@@ -193,7 +188,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 					((EntityFields)_fields).AcceptChanges();
 					_fields.State = EntityState.OutOfSync;
 					_isNew = false;
-					OnAfterSave();
+					if(AfterSave != null) { AfterSave(this, EventArgs.Empty); }
 				}
 				if(recurse)
 				{
@@ -298,7 +293,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				bool isNull = child.Attributes["IsNull"] != null && XmlConvert.ToBoolean(child.Attributes["IsNull"].Value);
 				f.CurrentValue = isNull ? null : TextToValue(child.InnerText, f.DataType);
 				f.IsChanged = child.Attributes["IsChanged"] != null && XmlConvert.ToBoolean(child.Attributes["IsChanged"].Value);
-				f.DbValue = f.IsChanged ? null : f.CurrentValue;
 			}
 			if(node.Attributes["IsDirty"] != null) { _fields.IsDirty = XmlConvert.ToBoolean(node.Attributes["IsDirty"].Value); }
 		}
@@ -316,7 +310,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		private static object TextToValue(string text, Type type)
 		{
-			type = Nullable.GetUnderlyingType(type) ?? type;
 			if(type == typeof(string)) { return text; }
 			if(type == typeof(DateTime)) { return XmlConvert.ToDateTime(text, XmlDateTimeSerializationMode.RoundtripKind); }
 			if(type == typeof(byte[])) { return Convert.FromBase64String(text); }
@@ -350,11 +343,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 				if(_fields[i].IsPrimaryKey && !_fields[i].IsNull) { hash ^= _fields[i].CurrentValue.GetHashCode(); }
 			}
 			return hash;
-		}
-
-		public override string ToString()
-		{
-			return GetType().Name;
 		}
 	}
 }

@@ -136,8 +136,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return InnerList.Contains(entityToFind);
 		}
 
-		public int SaveMulti() { return SaveMulti(false); }
-
 		/// <summary>Saves every new or changed entity (every entity when recursing) in the collection's transaction; returns how many were written.</summary>
 		public virtual int SaveMulti(bool recurse)
 		{
@@ -209,7 +207,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		public override void ResetValue(object component) { }
 		public override bool ShouldSerializeValue(object component) { return false; }
 
-		/// <summary>The field's value (null for a NULL field, where the entity property would throw).</summary>
+		/// <summary>The field's value (its type's default for a NULL field).</summary>
 		public override object GetValue(object component)
 		{
 			return ((IEntity)component).GetCurrentFieldValue(_field.FieldIndex);

@@ -10,7 +10,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	[Serializable]
 	public class EntityField : IEntityField
 	{
-		private object _currentValue, _dbValue;
+		private object _currentValue;
 
 		public EntityField(string name, Type dataType, bool isPrimaryKey, object typeDefaultValue, string sourceSchemaName, string sourceObjectName,
 			string sourceColumnName, bool sourceColumnIsNullable, int sourceColumnDbType, int sourceColumnMaxLength, int sourceColumnScale,
@@ -18,8 +18,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		{
 			Name = name; DataType = dataType; IsPrimaryKey = isPrimaryKey; TypeDefaultValue = typeDefaultValue;
 			SourceSchemaName = sourceSchemaName; SourceObjectName = sourceObjectName; SourceColumnName = sourceColumnName;
-			SourceColumnIsNullable = sourceColumnIsNullable; SourceColumnDbType = (SqlDbType)sourceColumnDbType;
-			SourceColumnMaxLength = sourceColumnMaxLength; SourceColumnScale = sourceColumnScale; SourceColumnPrecision = sourceColumnPrecision;
+			SourceColumnDbType = (SqlDbType)sourceColumnDbType; SourceColumnScale = sourceColumnScale; SourceColumnPrecision = sourceColumnPrecision;
 			IsReadOnly = isReadOnly; IsIdentity = isIdentity; IdentityValueSequenceName = identityValueSequenceName; FieldIndex = fieldIndex;
 		}
 
@@ -30,9 +29,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		public string SourceSchemaName { get; private set; }
 		public string SourceObjectName { get; private set; }
 		public string SourceColumnName { get; private set; }
-		public bool SourceColumnIsNullable { get; private set; }
 		public SqlDbType SourceColumnDbType { get; private set; }
-		public int SourceColumnMaxLength { get; private set; }
 		public int SourceColumnScale { get; private set; }
 		public int SourceColumnPrecision { get; private set; }
 		public bool IsReadOnly { get; private set; }
@@ -48,37 +45,22 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			set { _currentValue = value == DBNull.Value ? null : value; }
 		}
 
-		/// <summary>The value last read from or written to the database.</summary>
-		public object DbValue
-		{
-			get { return _dbValue; }
-			set { _dbValue = value == DBNull.Value ? null : value; }
-		}
-
 		public bool IsNull { get { return _currentValue == null; } }
 
 		/// <summary>Converts a value read from the database to the field's .NET type.</summary>
 		internal object ConvertFromDb(object value)
 		{
 			if(value == null || value == DBNull.Value) { return null; }
-			Type target = Nullable.GetUnderlyingType(DataType) ?? DataType;
-			if(target.IsInstanceOfType(value)) { return value; }
-			if(target.IsEnum) { return Enum.ToObject(target, value); }
-			if(target == typeof(Guid)) { return new Guid(value.ToString()); }
-			return Convert.ChangeType(value, target, System.Globalization.CultureInfo.InvariantCulture);
+			if(DataType.IsInstanceOfType(value)) { return value; }
+			if(DataType.IsEnum) { return value is string text ? Enum.Parse(DataType, text) : Enum.ToObject(DataType, value); }
+			return Convert.ChangeType(value, DataType, System.Globalization.CultureInfo.InvariantCulture);
 		}
 
-		/// <summary>Sets a value read from the database: both current and database value, not changed.</summary>
+		/// <summary>Sets a value read from the database, not changed.</summary>
 		internal void ForcedValueFromDb(object value)
 		{
 			_currentValue = ConvertFromDb(value);
-			_dbValue = _currentValue;
 			IsChanged = false;
-		}
-
-		public override string ToString()
-		{
-			return Name + "=" + (_currentValue ?? "NULL");
 		}
 	}
 
@@ -116,14 +98,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		public EntityState State { get; set; }
 		public bool IsDirty { get; set; }
 
-		/// <summary>Makes the current values the database values and clears all change flags.</summary>
+		/// <summary>Clears all change flags.</summary>
 		internal void AcceptChanges()
 		{
 			foreach(IEntityField f in _fields)
 			{
-				if(f == null) { continue; }
-				f.DbValue = f.CurrentValue;
-				f.IsChanged = false;
+				if(f != null) { f.IsChanged = false; }
 			}
 			IsDirty = false;
 		}

@@ -8,7 +8,7 @@ using System.Data;
 namespace SD.LLBLGen.Pro.ORMSupportClasses
 {
 	public enum EntityState { New, Fetched, OutOfSync }
-	public enum ComparisonOperator { Equal, NotEqual, LesserThan, GreaterThan, LessEqual, GreaterEqual }
+	public enum ComparisonOperator { Equal, NotEqual, LesserThan }
 	public enum SortOperator { Ascending, Descending }
 	public enum RelationType { OneToMany, ManyToOne }
 
@@ -18,9 +18,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		string SourceSchemaName { get; }
 		string SourceObjectName { get; }
 		string SourceColumnName { get; }
-		bool SourceColumnIsNullable { get; }
 		SqlDbType SourceColumnDbType { get; }
-		int SourceColumnMaxLength { get; }
 		int SourceColumnScale { get; }
 		int SourceColumnPrecision { get; }
 		bool IsIdentity { get; }
@@ -35,7 +33,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		bool IsPrimaryKey { get; }
 		bool IsReadOnly { get; }
 		object CurrentValue { get; set; }
-		object DbValue { get; set; }
 		bool IsNull { get; }
 		bool IsChanged { get; set; }
 		object TypeDefaultValue { get; }
@@ -57,15 +54,12 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	public interface ITransactionalElement
 	{
 		ITransaction Transaction { get; set; }
-		bool ParticipatesInTransaction { get; }
 	}
 
 	public interface ITransaction : IDisposable
 	{
 		IDbConnection ConnectionToUse { get; }
 		IDbTransaction PhysicalTransaction { get; }
-		IsolationLevel TransactionIsolationLevel { get; }
-		string Name { get; }
 		void Add(ITransactionalElement elementToAdd);
 		void Commit();
 		void Rollback();
@@ -78,9 +72,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 	public interface IEntity : ITransactionalElement
 	{
-		IEntityFields Fields { get; set; }
+		IEntityFields Fields { get; }
 		bool IsNew { get; set; }
-		bool IsDirty { get; set; }
+		bool IsDirty { get; }
 		IValidator Validator { get; set; }
 		bool Save(IPredicate updateRestriction, bool recurse);
 		bool Delete();
@@ -98,56 +92,42 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	public interface IPropertyDescriptorFactory
 	{
 		PropertyDescriptorCollection GetItemProperties(Type typeOfCollection);
-		PropertyDescriptorCollection GetPropertyDescriptors(IEntity entityToCheck, Type typeOfEntity);
 	}
 
 	public interface IEntityCollection : IList, ITransactionalElement
 	{
-		IEntityFactory EntityFactoryToUse { get; set; }
-		IValidator ValidatorToUse { get; set; }
-		long MaxNumberOfItemsToReturn { get; set; }
-		ISortExpression SortClauses { get; set; }
-		bool SuppressClearInGetMulti { get; set; }
+		IEntityFactory EntityFactoryToUse { get; }
 		int SaveMulti(bool recurse);
-		int DeleteMulti();
-		void SetContainingEntityInfo(IEntity containingEntity, string fieldName);
 	}
 
 	/// <summary>A filter element that renders itself as a T-SQL boolean expression, adding its values as parameters.</summary>
 	public interface IPredicate
 	{
-		bool Negate { get; set; }
 		string ToQueryText(IDbCommand command);
 	}
 
 	public interface IPredicateExpression : IPredicate
 	{
-		int Count { get; }
 		IPredicateExpression Add(IPredicate predicateToAdd);
 		IPredicateExpression AddWithAnd(IPredicate predicateToAdd);
-		IPredicateExpression AddWithOr(IPredicate predicateToAdd);
 	}
 
 	public interface ISortClause
 	{
-		IEntityField FieldToSortCore { get; }
-		SortOperator SortOperatorToUse { get; }
 	}
 
-	/// <summary>An ordered set of sort clauses.</summary>
-	public interface ISortExpression : IEnumerable
+	/// <summary>Sort clauses of a fetch; nothing builds one, the callers pass null.</summary>
+	public interface ISortExpression
 	{
-		int Count { get; }
 	}
 
 	/// <summary>GROUP BY fields; the callers only ever pass null.</summary>
-	public interface IGroupByCollection : IEnumerable
+	public interface IGroupByCollection
 	{
 	}
 
 	public interface IEntityRelation
 	{
-		RelationType TypeOfRelation { get; }
 		int AmountFields { get; }
 		IEntityField GetPKEntityFieldCore(int index);
 		IEntityField GetFKEntityFieldCore(int index);
@@ -177,16 +157,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		IDataReader Execute(CommandBehavior behavior);
 	}
 
-	/// <summary>Supplies the value a type takes when a field is read as NULL.</summary>
-	public interface ITypeDefaultValue
-	{
-		object DefaultValue(Type defaultValueType);
-	}
-
-	[Serializable]
 	public class ORMFieldIsNullException : Exception
 	{
 		public ORMFieldIsNullException(string message) : base(message) { }
-		protected ORMFieldIsNullException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
 	}
 }

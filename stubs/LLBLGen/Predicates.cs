@@ -11,19 +11,20 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	[Serializable]
 	public abstract class FieldPredicateBase : IPredicate
 	{
+		private readonly bool _negate;
+
 		protected FieldPredicateBase(IEntityField field, bool negate)
 		{
 			Field = field;
-			Negate = negate;
+			_negate = negate;
 		}
 
-		public IEntityField Field { get; private set; }
-		public bool Negate { get; set; }
+		protected IEntityField Field { get; private set; }
 
 		public string ToQueryText(IDbCommand command)
 		{
 			string text = CreateText(command, DynamicQueryEngineHelper.FieldName(Field));
-			return Negate ? "NOT (" + text + ")" : text;
+			return _negate ? "NOT (" + text + ")" : text;
 		}
 
 		protected abstract string CreateText(IDbCommand command, string fieldName);
@@ -64,9 +65,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			{
 				case ComparisonOperator.NotEqual: op = " <> "; break;
 				case ComparisonOperator.LesserThan: op = " < "; break;
-				case ComparisonOperator.GreaterThan: op = " > "; break;
-				case ComparisonOperator.LessEqual: op = " <= "; break;
-				case ComparisonOperator.GreaterEqual: op = " >= "; break;
 				default: op = " = "; break;
 			}
 			return fieldName + op + AddParameter(command, value);
@@ -94,14 +92,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		public FieldCompareRangePredicate(IEntityField field, bool negate, params object[] values) : base(field, negate)
 		{
-			ArrayList flat = new ArrayList();
-			foreach(object v in values ?? new object[0])
-			{
-				// A single collection argument supplies the range itself.
-				if(v is ICollection && !(v is string) && !(v is byte[])) { flat.AddRange((ICollection)v); }
-				else { flat.Add(v); }
-			}
-			_values = flat.ToArray();
+			_values = values;
 		}
 
 		protected override string CreateText(IDbCommand command, string fieldName)
@@ -150,21 +141,15 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 
 		protected override string CreateText(IDbCommand command, string fieldName)
 		{
-			IDbDataParameter p = command.CreateParameter();
-			p.ParameterName = "@p" + command.Parameters.Count;
-			p.DbType = DbType.String;
-			p.Value = (object)_pattern ?? DBNull.Value;
-			command.Parameters.Add(p);
-			return fieldName + " LIKE " + p.ParameterName;
+			return fieldName + " LIKE " + AddParameter(command, _pattern);
 		}
 	}
 
-	/// <summary>A list of predicates joined with AND / OR, rendered between brackets.</summary>
+	/// <summary>A list of predicates joined with AND, rendered between brackets.</summary>
 	[Serializable]
 	public class PredicateExpression : IPredicateExpression
 	{
 		private readonly ArrayList _predicates = new ArrayList();
-		private readonly ArrayList _operators = new ArrayList();
 
 		public PredicateExpression() { }
 
@@ -173,60 +158,37 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			Add(predicate);
 		}
 
-		public bool Negate { get; set; }
-		public int Count { get { return _predicates.Count; } }
-
 		public IPredicateExpression Add(IPredicate predicateToAdd)
 		{
-			return AddWithAnd(predicateToAdd);
+			if(predicateToAdd != null) { _predicates.Add(predicateToAdd); }
+			return this;
 		}
 
 		public IPredicateExpression AddWithAnd(IPredicate predicateToAdd)
 		{
-			return AddWith(predicateToAdd, " AND ");
-		}
-
-		public IPredicateExpression AddWithOr(IPredicate predicateToAdd)
-		{
-			return AddWith(predicateToAdd, " OR ");
-		}
-
-		private IPredicateExpression AddWith(IPredicate predicateToAdd, string op)
-		{
-			if(predicateToAdd != null)
-			{
-				_predicates.Add(predicateToAdd);
-				_operators.Add(op);
-			}
-			return this;
+			return Add(predicateToAdd);
 		}
 
 		public string ToQueryText(IDbCommand command)
 		{
 			StringBuilder sb = new StringBuilder();
-			for(int i = 0; i < _predicates.Count; i++)
+			foreach(IPredicate predicate in _predicates)
 			{
-				string text = ((IPredicate)_predicates[i]).ToQueryText(command);
+				string text = predicate.ToQueryText(command);
 				if(text.Length == 0) { continue; }
-				if(sb.Length > 0) { sb.Append((string)_operators[i]); }
+				if(sb.Length > 0) { sb.Append(" AND "); }
 				sb.Append(text);
 			}
 			if(sb.Length == 0) { return string.Empty; }
-			return (Negate ? "NOT (" : "(") + sb + ")";
+			return "(" + sb + ")";
 		}
 	}
 
+	/// <summary>Made by the generated SortClauseFactory; nothing reads it, as no sort expression is ever built.</summary>
 	[Serializable]
 	public class SortClause : ISortClause
 	{
-		public SortClause(IEntityField fieldToSort, SortOperator operatorToUse)
-		{
-			FieldToSortCore = fieldToSort;
-			SortOperatorToUse = operatorToUse;
-		}
-
-		public IEntityField FieldToSortCore { get; private set; }
-		public SortOperator SortOperatorToUse { get; private set; }
+		public SortClause(IEntityField fieldToSort, SortOperator operatorToUse) { }
 	}
 
 	/// <summary>A relation between two entities as the pairs of primary key and foreign key fields.</summary>
@@ -236,12 +198,9 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		private readonly ArrayList _pkFields = new ArrayList();
 		private readonly ArrayList _fkFields = new ArrayList();
 
-		public EntityRelation(RelationType typeOfRelation)
-		{
-			TypeOfRelation = typeOfRelation;
-		}
+		/// <summary>The engine joins both relation types alike (INNER JOIN on the field pairs).</summary>
+		public EntityRelation(RelationType typeOfRelation) { }
 
-		public RelationType TypeOfRelation { get; private set; }
 		public int AmountFields { get { return _pkFields.Count; } }
 		public IEntityField GetPKEntityFieldCore(int index) { return (IEntityField)_pkFields[index]; }
 		public IEntityField GetFKEntityFieldCore(int index) { return (IEntityField)_fkFields[index]; }
@@ -257,8 +216,6 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	public class RelationCollection : IRelationCollection
 	{
 		private readonly ArrayList _relations = new ArrayList();
-
-		public RelationCollection() { }
 
 		public int Count { get { return _relations.Count; } }
 

@@ -35,10 +35,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		protected abstract IDbConnection CreateConnection();
 
 		/// <summary>Begins the physical transaction on the open connection.</summary>
-		protected virtual IDbTransaction CreateTransaction()
-		{
-			return ConnectionToUse.BeginTransaction(TransactionIsolationLevel);
-		}
+		protected abstract IDbTransaction CreateTransaction();
 
 		public void Add(ITransactionalElement elementToAdd)
 		{
@@ -83,8 +80,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	/// <summary>Base of the generated DAO classes: runs queries over their connection or the given transaction.</summary>
 	public abstract class DaoBase
 	{
-		/// <summary>Supplies default values of types; kept for the generated factory.</summary>
-		public ITypeDefaultValue TypeDefaultValueSupplier { get; set; }
+		/// <summary>Set by the generated DAOFactory; nothing reads it (a NULL field reads as its EntityField's TypeDefaultValue).</summary>
+		public object TypeDefaultValueSupplier { get; set; }
 
 		/// <summary>Binds the query to the transaction, or opens its own connection when there is none.</summary>
 		private static void Prepare(IQuery query, ITransaction transaction)
@@ -166,9 +163,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		{
 			for(int i = 0; i < fields.Count && i < reader.FieldCount; i++)
 			{
-				object value = reader.GetValue(i);
-				if(fields[i] is EntityField ef) { ef.ForcedValueFromDb(value); }
-				else { fields[i].CurrentValue = value; fields[i].DbValue = fields[i].CurrentValue; fields[i].IsChanged = false; }
+				((EntityField)fields[i]).ForcedValueFromDb(reader.GetValue(i));
 			}
 			fields.IsDirty = false;
 			fields.State = EntityState.Fetched;

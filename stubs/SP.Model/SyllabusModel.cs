@@ -7,7 +7,6 @@ namespace SP.Model
 {
   /// <summary>A Syllabus Plus entity type (e.g. Activities) with its fields and translated names.</summary>
   [DataContract]
-  [KnownType(typeof(SyllabusRelation))]
   public class SyllabusEntity
   {
     [DataMember] public string Name { get; set; }
@@ -30,10 +29,7 @@ namespace SP.Model
 
   /// <summary>An open session of the agent on one entity type (or on links, with no entity).</summary>
   [DataContract]
-  public class SyllabusObjectSession
-  {
-    [DataMember] public string SessionID { get; set; }
-  }
+  public class SyllabusObjectSession { }
 
   /// <summary>Values that stand for no value or for a field that is to be left unchanged.</summary>
   [DataContract]

@@ -62,8 +62,6 @@ namespace qx.license
   /// <summary>The rights of one module, by licence type.</summary>
   public class ModuleLicense
   {
-    public ModuleLicense(ModuleType module) { Module = module; }
-    public ModuleType Module { get; }
     public ModuleState this[LicenseType licenseType] => ModuleState.NotLicensed;
   }
 
@@ -78,6 +76,6 @@ namespace qx.license
 
     public ModuleState CheckModule(ModuleType module, LicenseType licenseType) => GetModule(module)[licenseType];
 
-    public ModuleLicense GetModule(ModuleType module) => new ModuleLicense(module);
+    public ModuleLicense GetModule(ModuleType module) => new ModuleLicense();
   }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.ServiceModel;
 using System.ServiceModel.Description;
+using qx.license;
 
 namespace LORBEFEN.Datasource.Connector
 {

@@ -9,7 +9,9 @@ using LORBEFEN.Datasource.Connector;
 using LORBEFEN.Library.MAPIEx;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using System.Security.Authentication;
+using Newtonsoft.Json;
 using LORBEFEN.Processing;
+using LORBEFEN.Datasource.Definitions;
 using LORBEFEN.CodeLibrary;
 using static LORBEFEN.CodeLibrary.SQLBuilder;
 

@@ -48,19 +48,16 @@ namespace LORBEFEN.Library.MAPIEx
 
         public Sources ParseMapiFolder(string boxName, string user, Catalog catalog)
         {
-            if (_mapi == null) throw new MapiException("Not logged in.");
             throw NoFolderAccess();
         }
 
         public void SelectMailbox(string name)
         {
-            if (_mapi == null) throw new MapiException("Not logged in.");
             throw NoFolderAccess();
         }
 
         public LorbefenMailMessage GetActiveMessage()
         {
-            if (_mapi == null) throw new MapiException("Not logged in.");
             throw NoFolderAccess();
         }
     }

@@ -2,8 +2,10 @@ using System;
 using System.Xml;
 using System.Xml.Schema;
 using System.IO;
+using Newtonsoft.Json;
 
 using SD.LLBLGen.Pro.ORMSupportClasses;
+using LORBEFEN.Datasource.Definitions;
 using static LORBEFEN.CodeLibrary.SQLBuilder;
 
 namespace LORBEFEN.Datasource.Connector

@@ -1,5 +1,6 @@
 using LORBEFEN.CodeLibrary;
 using LORBEFEN.Datasource.Connector;
+using LORBEFEN.Datasource.Definitions;
 using System;
 using qx.license;
 using System.IO;

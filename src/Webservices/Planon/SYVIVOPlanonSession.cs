@@ -44,18 +44,8 @@ namespace LORBEFEN.Webservices.Planon {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class saveMultiCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal saveMultiCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
     
@@ -67,18 +57,8 @@ namespace LORBEFEN.Webservices.Planon {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class getFieldTypesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal getFieldTypesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public EntityDefinition Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((EntityDefinition)(this.results[0]));
-            }
         }
     }
     
@@ -90,18 +70,8 @@ namespace LORBEFEN.Webservices.Planon {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class saveCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal saveCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
 }
