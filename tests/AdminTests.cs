@@ -75,6 +75,14 @@ namespace ICM.Tests
 				Assert.Equal(231, ((ExportField)table.Fields[0]).xtype);
 
 				Assert.ThrowsAny<SqlException>(() => new IE(file).Initialize());
+
+				// a field the file lists but Export wrote no value for (blocked) is dropped too
+				var task = new ExportTable(ie, "Task");
+				new ExportField(task, "A");
+				new ExportField(task, "B");
+				task.BlockField("B");
+				task.ReorderFields(new System.Collections.Specialized.ListDictionary { { "b", (byte)56 }, { "a", (byte)231 } });
+				Assert.Equal(new[] { "A" }, task.Fields.Cast<ExportField>().Select(f => f.Name));
 			}
 			finally { File.Delete(file); }
 		}
@@ -137,20 +145,22 @@ namespace ICM.Tests
 			Assert.Equal("2.0.0.0", version);
 		}
 
-		/// <summary>Runs in a separate AppDomain whose program folder is a temp copy, so the real config stays untouched.</summary>
+		/// <summary>Runs in a separate AppDomain whose program folder is a temp copy, so the real config stays untouched;
+		/// the assemblies lie in its bin folder, so the file beside them (the one DbUtils reads) differs from the base folder.</summary>
 		[Fact]
 		public void EncryptConnectionStringRewritesTheConfigFile()
 		{
 			string dir = Path.Combine(Path.GetTempPath(), "icm-" + Guid.NewGuid().ToString("n"));
-			Directory.CreateDirectory(dir);
+			string bin = Path.Combine(dir, "bin");
+			Directory.CreateDirectory(bin);
 			AppDomain domain = null;
 			try
 			{
 				foreach (var f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
 					if (f.EndsWith(".dll") || f.EndsWith(".exe"))
-						File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+						File.Copy(f, Path.Combine(bin, Path.GetFileName(f)));
 				string cs = "Data Source=db1;Initial Catalog=ICM;User ID=icm;Password=s3cret";
-				string config = Path.Combine(dir, "ICM.exe.config");
+				string config = Path.Combine(bin, "ICM.exe.config");
 				File.WriteAllLines(config, new[]
 				{
 					"<configuration><appSettings>",
@@ -158,8 +168,9 @@ namespace ICM.Tests
 					"  <add key=\"Main.ConnectionString\" value=\"" + cs + "\" />",
 					"</appSettings></configuration>",
 				});
-				domain = AppDomain.CreateDomain("encrypt", null, new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = config });
+				domain = AppDomain.CreateDomain("encrypt", null, new AppDomainSetup { ApplicationBase = dir, PrivateBinPath = "bin", ConfigurationFile = config });
 				domain.DoCallBack(() => new Versioning().EncryptConnectionString());
+				Assert.False(File.Exists(Path.Combine(dir, "ICM.exe.config")));
 
 				string[] lines = File.ReadAllLines(config);
 				Assert.Equal("<!-- <add key=\"Main.ConnectionString\" value=\"old\" /> -->", lines[1]);
@@ -199,6 +210,9 @@ namespace ICM.Tests
 			ds.RowID = 12;
 			Assert.Throws<NotLicensedException>(() => ds.GetDatasource());
 			Assert.Equal("", new DataSourceEntity { DataSourceType = 40 }.LicenseInfo);
+
+			// the catalog's name maps use owner###name, the form the query corrector asks for
+			Assert.Equal("dbo###ORDERS", new DSSource("ORDERS", "dbo", null).Key);
 		}
 
 		class FeedBack : IImportFeedBack
@@ -221,6 +235,23 @@ namespace ICM.Tests
 			new ServiceDesk().StartImport("map.xml", "data.txt", "log", fb, null);
 			Assert.NotNull(fb.Error);
 			Assert.Equal(cwd, Environment.CurrentDirectory);
+
+			// with the client folder present (.\bin) the batch file is missing: the folder is left again
+			string dir = Path.Combine(Path.GetTempPath(), "icm-" + Guid.NewGuid().ToString("n"));
+			Directory.CreateDirectory(Path.Combine(dir, "bin"));
+			try
+			{
+				Environment.CurrentDirectory = dir;
+				fb = new FeedBack();
+				new ServiceDesk().StartImport("map.xml", "data.txt", "log", fb, null);
+				Assert.NotNull(fb.Error);
+				Assert.Equal(dir, Environment.CurrentDirectory);
+			}
+			finally
+			{
+				Environment.CurrentDirectory = cwd;
+				Directory.Delete(dir, true);
+			}
 		}
 
 		[Fact]

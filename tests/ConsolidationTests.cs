@@ -63,6 +63,8 @@ namespace ICM.Tests
 			{
 				{ "assetmanagerconsolidation", "AssetManagerConsolidation" }, { "syllabusplusconsolidation", "SyllabusPlusConsolidation" },
 				{ "topdeskapiconsolidation", "TOPdeskAPIConsolidation" },
+				// Each TOPdesk kind deletes its links through its own service, as it consolidates.
+				{ "topdeskconsolidation", "TOPdeskConsolidation" }, { "topdesk2consolidation", "TOPdesk2Consolidation" },
 			};
 			foreach (var kind in kinds)
 			{
@@ -262,6 +264,35 @@ namespace ICM.Tests
 			service = (IConsolidationService)new ServiceProxy(Mapping("K:TK:3:HandleAsIs=True")).GetTransparentProxy();
 			Assert.Contains("ON B.[K] = A.[TK] \r\n", new SQLDiff(service).DeleteListSQL);
 			Assert.Contains("ON A.[K] = B.[TK] \r\n", new SQLDiff(service).InsertListSQL);
+		}
+
+		[Fact]
+		public void SqlCompareAddsOnlyNewDuplicatesToAnExistingExceptionTable()
+		{
+			MappingEntity mapping = Mapping("K:TK:3", "V:TV:0");
+			mapping.Task.Add(ImportFixture.Task(ImportFixture.Solution(), "T1", "consolidation"));
+			string sql = new SQLDiff((IConsolidationService)new ServiceProxy(mapping).GetTransparentProxy()).TempAndExceptionsSQL;
+			// The duplicates already in the exception table (E) are left out.
+			Assert.Contains("LEFT JOIN [_0$IMPORTED_TB_T1_EXCEPTIONS] E ON E.[K] = TMP.[K] \r\n\tWHERE E.[K] IS NULL \r\nEND", sql);
+		}
+
+		[Fact]
+		public void ManualConsolidationCountsChangesOfRowsToExport()
+		{
+			// K is the key, V a manual column whose value differs between source (S1) and target (T1).
+			MappingEntity mapping = Mapping("K:TK:3", "V:TV:0");
+			Func<UpdateAction, bool> changed = action =>
+			{
+				var pivot = new Pivot(new[] { "S0", "T0", "S1", "T1" }, new object[] { "1", "1", "new", "old" }, mapping.MappingLink, false, false) { Action = action };
+				pivot.CalcChanges(false, true, false);
+				return pivot.GetChanged(1);
+			};
+			// Manual runs export the rows set to export once or always (the rows the engine makes pivots for) ...
+			Assert.True(changed(UpdateAction.ExportOnce));
+			Assert.True(changed(UpdateAction.PersistSetting));
+			// ... and not those set to be ignored.
+			Assert.False(changed(UpdateAction.IgnoreAlways));
+			Assert.False(changed(UpdateAction.IgnoreOnce));
 		}
 
 		// ---- XML consolidation's writer ----

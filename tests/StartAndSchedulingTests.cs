@@ -174,6 +174,22 @@ namespace ICM.Tests
 			});
 		}
 
+		[Fact]
+		public void StepSummaryHoldsOnlyTheMessagesOfItsOwnStep()
+		{
+			WithSchedulerState(() =>
+			{
+				Performer.LogStepDetails = false;
+				var p = new Performer(new Context(false));
+				p.SimpleLog("message of an earlier step", LogType.Performer);
+				// The step runs (an invalid solution id is only logged); the summary then reads the job from the repository.
+				Assert.Throws<SqlException>(() => p.DoStep(ActionStep(CustomActionEntity.Actions.Cleanup, "abc", null), null, out string _));
+				string summary = typeof(Performer).GetField("StepEventLogEntry", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p).ToString();
+				Assert.DoesNotContain("earlier step", summary);
+				Assert.Contains("Invalid SolutionID", summary);
+			});
+		}
+
 		static ProcessJob ShellJob(ProcessGroup parent, string script, int errorType)
 		{
 			return new ProcessJob(parent, 1, "/bin/sh", "-c \"" + script + "\"", errorType);
@@ -205,6 +221,14 @@ namespace ICM.Tests
 				Assert.Equal(1, root.ExitCode);
 				Assert.False(File.Exists(marker));
 				Assert.Contains("JobFlow Aborted. Job Execution Failed", logs);
+
+				// ICMJOB.exe exits with the failed step number (here step 3): that aborts too.
+				root = new ProcessGroup(null, false);
+				ShellJob(root, "exit 3", 0);
+				ShellJob(root, "echo > " + marker, 0);
+				RunGroup(root);
+				Assert.Equal(1, root.ExitCode);
+				Assert.False(File.Exists(marker));
 
 				// Other error handling goes on with the next job.
 				root = new ProcessGroup(null, false);

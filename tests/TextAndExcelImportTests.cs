@@ -173,6 +173,33 @@ namespace ICM.Tests
 			finally { Directory.Delete(dir, true); }
 		}
 
+		[Fact]
+		public void TextFileReaderCarriesALineCutAtTheReadWindowIntoTheNextWindow()
+		{
+			string dir = ImportFixture.TempDir();
+			try
+			{
+				// More than the parser's 10 MB read window, so a line is cut at its end.
+				string csv = Path.Combine(dir, "big.csv");
+				int count = 0;
+				using (var w = new StreamWriter(csv, false, new UTF8Encoding(false)))
+				{
+					w.Write("Nr,Text\r\n");
+					for (; w.BaseStream.Position < 11 * 1024 * 1024; count++)
+						w.Write(count + ",row number " + count + " of the big file\r\n");
+				}
+				var task = ImportFixture.Task(ImportFixture.Solution(), "Big", "TextFile");
+				var cis = TextSource(task, csv, new Dictionary<string, string>(), "Nr", "Nr", "Text", "Text");
+
+				var rows = ReadAll(cis);
+				Assert.Equal(count, rows.Count);
+				for (int i = 0; i < count; i++)
+					Assert.Equal(i.ToString(), rows[i][0]);
+				Assert.Equal("row number " + (count - 1) + " of the big file", rows[count - 1][1]);
+			}
+			finally { Directory.Delete(dir, true); }
+		}
+
 		/// <summary>A minimal .xlsx: one sheet of inline strings, rows given as cell texts.</summary>
 		private static void WriteWorkbook(string path, string sheetName, params string[][] rows)
 		{

@@ -78,6 +78,41 @@ namespace ICM.Tests
 			Assert.Equal("Cyclic tasks detected, cannot import this task!", e.Message);
 		}
 
+		/// <summary>A data source of collected rows, made without its (licence-checking) constructor.</summary>
+		private class CollectingSource : DatasourceBase
+		{
+			public bool Collected;
+			public override Sources GetSources(string sourceGroup) { return null; }
+			public override string[] SourceGroups { get { return new string[0]; } }
+			public override Fields GetFields(DSSource source) { return null; }
+			public override Owners GetOwners() { return null; }
+			public override Dictionary<int, System.Data.DataRow> GetCollectedData()
+			{
+				Collected = true;
+				var table = new System.Data.DataTable();
+				table.Columns.Add("Name");
+				return new Dictionary<int, System.Data.DataRow> { { 0, table.Rows.Add("Ann") } };
+			}
+		}
+
+		[Fact]
+		public void CollectedDataDiagramDropsTheOldTableBeforeCollecting()
+		{
+			var solution = ImportFixture.Solution();
+			var ds = Source(13, DataSourceType.CollectedData);
+			var task = DiagramTask(solution, "Collected", ds, "Rows");
+			var diagram = task.Diagram[0];
+			var source = (CollectingSource)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CollectingSource));
+			diagram.DSB = source;
+			typeof(DiagramEntity).GetField("oldDatasource", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(diagram, ds);
+			typeof(DiagramEntity).GetField("oldSeq", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(diagram, ds.SequenceChangeNumber);
+
+			Exception e = ImportFixture.Run(solution, () => new Imports(task, Context.Empty).ImportDiagram(diagram, null));
+			// Stopped at the staging database (ImportDiagram rethrows, so the stack names only itself).
+			Assert.IsType<System.Data.SqlClient.SqlException>(e);
+			Assert.False(source.Collected);   // the drop of the old table goes to staging first
+		}
+
 		[Fact]
 		public void EmailStepIsRefusedAtTheEmailReaderLicence()
 		{

@@ -88,6 +88,7 @@ namespace LORBEFEN.CodeLibrary
 			}
 			catch(Exception e)
 			{
+				Environment.CurrentDirectory=curr_dir;
 				feedBack.UnexpectedError(e);
 			}
 		}

@@ -173,8 +173,7 @@ public class Versioning
 
 			// read connection string
 			string cs = ConfigurationSettings.AppSettings["Main.ConnectionString"];
-			// The path is built from the folder of the executing assembly, but the file is written
-			// under the AppDomain base directory.
+			// The file beside the executing assembly, the one DbUtils reads, is read and rewritten.
 			string config = Path.ChangeExtension(Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "ICM") , "exe.config");
 
 			// Cs is null if encrypted; get the old one
@@ -191,7 +190,6 @@ public class Versioning
 			}
 
 			// read source file
-			string sPath = AppDomain.CurrentDomain.BaseDirectory;
 			string[] fs = File.ReadAllLines(config);
 
 			//---------------------------------------
@@ -211,7 +209,7 @@ public class Versioning
 				}
 			}
 
-			File.WriteAllLines(Path.Combine(sPath, "ICM.exe.config"), fs);
+			File.WriteAllLines(config, fs);
 		}
 
 		catch 

@@ -29,8 +29,8 @@ namespace LORBEFEN.Datasource
         public string CustomID { get; set; }
         public int RunTimeID { get; set; }
 
-        /// <summary>Owner and name joined without separator, as the catalog's name maps expect.</summary>
-        public string Key { get { return (Owner ?? "") + Name; } }
+        /// <summary>Owner and name joined by "###", as the catalog's name maps and their callers expect.</summary>
+        public string Key { get { return (Owner ?? "") + DataSourceConstants.CONCAT_STRING + Name; } }
 
         private string _caption;
 

@@ -87,10 +87,9 @@ namespace LORBEFEN.Datasource
 
 		private SqlConnection createNativeSqlConnection()
 		{
-			// The provider entry is removed so SqlClient accepts the string; the whole string is
-			// lowercased first, so only that exact lowercase pair matches and every other value,
-			// the password included, is passed on lowercased.
-			SqlConnection result = new SqlConnection(OptionsString.ToLower().Replace(";provider=" + Provider.ToLower(), ""));
+			// The provider entry is removed so SqlClient accepts the string; the key is matched
+			// ignoring case, and the other values (the password included) keep theirs.
+			SqlConnection result = new SqlConnection(System.Text.RegularExpressions.Regex.Replace(OptionsString, ";provider=" + Provider, "", System.Text.RegularExpressions.RegexOptions.IgnoreCase));
 			result.Open();
 			return result;
 		}

@@ -174,15 +174,16 @@ namespace LORBEFEN.EntityClasses
             }
         }
 
-        /// <summary>What the job does when this step fails, as the exposed ErrorHandlingType (stored value - 1).</summary>
+        /// <summary>What the job does when this step fails, as the exposed ErrorHandlingType (stored value - 1):
+        /// the column's default 0, which the upgrade gives existing steps, is Stop.</summary>
         public enum ErrorTypeOptions
         {
-            Stop = 0,
-            Resume = 1,
-            RetryOnce = 2,
-            RetryForever = 3,
-            RunOtherStepOnce = 4,
-            Redirect = 5
+            Stop = -1,
+            Resume,
+            RetryOnce,
+            RetryForever,
+            RunOtherStepOnce,
+            Redirect
         }
 
         public override int ErrorHandlingType

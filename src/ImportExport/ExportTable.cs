@@ -36,8 +36,8 @@ namespace LORBEFEN.ImportExport
 		}
 
 		/// <summary>
-		/// Fields absent from the given column list are dropped, and the rest follow the list's
-		/// order with their xtype refreshed from it. Names are compared case-insensitively.
+		/// Fields absent from the given column list or blocked are dropped, and the rest follow the
+		/// list's order with their xtype refreshed from it. Names are compared case-insensitively.
 		/// </summary>
 		public void ReorderFields(ListDictionary fields)
 		{
@@ -55,11 +55,11 @@ namespace LORBEFEN.ImportExport
 					}
 				}
 			}
-			// This removal runs on the old list, which is no longer the table's field list.
-			for (int i = oldFields.Count - 1; i >= 0; i--)
+			// Blocked fields are dropped: Export writes no value for them.
+			for (int i = _fields.Count - 1; i >= 0; i--)
 			{
-				if ((oldFields[i] as ExportField).Blocked)
-					oldFields.RemoveAt(i);
+				if ((_fields[i] as ExportField).Blocked)
+					_fields.RemoveAt(i);
 			}
 
 		}

@@ -474,13 +474,10 @@ order by 1,2
                                             }
                                             break;
 
-                                        // The smallint, double and nvarchar cases read nothing
-                                        // from the stream when isSolution is true, unlike the
-                                        // other types, so the reader's position then depends on
-                                        // the main table having no such columns.
                                         case SQLType.sql_smallint:
                                             if (!isSolution)
                                                 sb.Append(sr.ReadInteger());
+                                            else sr.ReadInteger();
                                             break;
 
                                         case SQLType.sql_varchar:
@@ -541,6 +538,7 @@ order by 1,2
                                         case SQLType.sql_double:
                                             if (!isSolution)
                                                 sb.Append(sr.ReadDouble());
+                                            else sr.ReadDouble();
                                             break;
 
                                         case SQLType.sql_uniqueidentifier:

@@ -951,10 +951,9 @@ namespace LORBEFEN.Processing
             CultureInfo cultureInfo = CultureInfo.CurrentCulture;
 
             // A copy of the culture with the database decimal separator is used while values are
-            // converted, and the original is restored after the loop. Only the currency separator
-            // is changed here.
+            // converted, and the original is restored after the loop.
             CultureInfo tempCultureInfo = (cultureInfo.Clone() as CultureInfo);
-            tempCultureInfo.NumberFormat.CurrencyDecimalSeparator = decimalSeparator;
+            tempCultureInfo.NumberFormat.NumberDecimalSeparator = decimalSeparator;
             tempCultureInfo.NumberFormat.CurrencyDecimalSeparator = decimalSeparator;
             Thread.CurrentThread.CurrentCulture = tempCultureInfo;
 

@@ -173,8 +173,7 @@ namespace LORBEFEN.Processing
 
             try
             {
-                // This filter is adjusted for table prefixes but not used afterwards;
-                // CreateAndImportTarget receives a fresh, unadjusted GetTargetFilter.
+                // The filter with its table prefixes resolved for the target data source.
                 string targetFilter = cte.GetTargetFilter();
                 System.Procedures.CheckTablePrefixes(ref targetFilter, TargetDataSource);
                 the_context[StatisticsKey.StartImportTarget] = System.DateTime.Now;
@@ -186,7 +185,7 @@ namespace LORBEFEN.Processing
                 this.the_context.BlockActivityUpdates = true;
                 try
                 {
-                    CreateAndImportTarget(cte.GetTargetFilter(), cte.IsTargetFilterServerSide());
+                    CreateAndImportTarget(targetFilter, cte.IsTargetFilterServerSide());
                 }
                 catch (System.Exception e)
                 {

@@ -686,7 +686,7 @@ namespace LORBEFEN.Processing
 							foreach (SourceEntity source in diagram.Sources)
 							{
 								string collectTable = Prefix.Value + source.TempName;
-								SQLBuilder.DropObject(collectTable, "table");
+								ExecuteSQL(SQLBuilder.DropObject(collectTable, "table"));
 								Dictionary<int, DataRow> collected = diagram.DSB.GetCollectedData();
 
 								StringBuilder createScript = new StringBuilder();

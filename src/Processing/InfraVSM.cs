@@ -345,7 +345,7 @@ namespace LORBEFEN.Processing
 
         foreach (var sKey in run.KeyFieldTypes.Keys)
         {
-          run.ExtendedInsertCmd.Parameters[cKeyPrefix + sKey].Value = run.SourceReader.GetValue(sKey);
+          run.ExtendedInsertCmd.Parameters[cKeyPrefix + sKey].Value = run.SourceReader.GetValue(run.KeySourceColumns[sKey]);
         }
 
         run.ExtendedInsertCmd.ExecuteNonQuery();
@@ -375,7 +375,7 @@ namespace LORBEFEN.Processing
 
       foreach (var sKey in run.KeyFieldTypes.Keys)
       {
-        run.BasicInsertCmd.Parameters[cKeyPrefix + sKey].Value = run.SourceReader.GetValue(sKey);
+        run.BasicInsertCmd.Parameters[cKeyPrefix + sKey].Value = run.SourceReader.GetValue(run.KeySourceColumns[sKey]);
       }
 
       run.BasicInsertCmd.ExecuteNonQuery();
@@ -555,12 +555,14 @@ namespace LORBEFEN.Processing
     void CreateBasicTableAndCommand(InfraRunInfo run)
     {
       run.KeyFieldTypes = new SortedDictionary<string, Type>();
+      run.KeySourceColumns = new Dictionary<string, string>();
       foreach (MappingLinkEntity row in this.MappingLinks)
       {
         if (row.IsKey)
         {
           Type type = run.SourceReader.GetValue(row.SourceColumn).GetType();
           run.KeyFieldTypes.Add(row.Name, type);
+          run.KeySourceColumns.Add(row.Name, row.SourceColumn);
         }
       }
 
@@ -697,6 +699,7 @@ namespace LORBEFEN.Processing
       public Dictionary<string, Type> ResultSetTypes;
       public DataTable DataTable;
       public SortedDictionary<string, Type> KeyFieldTypes;
+      public Dictionary<string, string> KeySourceColumns;
       public OleDbCommand BasicInsertCmd;
       public OleDbCommand ExtendedInsertCmd;
       public object Result;

@@ -188,12 +188,9 @@ namespace LORBEFEN.Processing
 			  
 				CurrentStep = step;
 
-				// NextStep is only set when a following step exists, so on the last step it keeps
-				// the value from an earlier step. DoStep reads it for its "NextStep" log lines.
-				if (index + 1 < SortedStepList.Count)
-				{
-					NextStep = SortedStepList[index + 1] as ScheduleStepEntity;
-				}
+				// The following step by order, none on the last step. DoStep reads it for its
+				// "NextStep" log lines.
+				NextStep = (index + 1 < SortedStepList.Count) ? SortedStepList[index + 1] as ScheduleStepEntity : null;
 
 				if (TP.ETL_LOG_STEP_SEP.Enabled)
 				{
@@ -355,6 +352,7 @@ namespace LORBEFEN.Processing
 		public bool DoStep(ScheduleStepEntity step, ScheduleLogEntity logEnt, out string errorMessage)
 		{	
 			errorMessage = null;
+			StepEventLogEntry.Length = 0;
 			StringBuilder sb = new StringBuilder();
 			sb.AppendLine("StepStartTime: " + DateTime.Now);
 			string result = string.Empty;
@@ -460,8 +458,7 @@ namespace LORBEFEN.Processing
 				sb.AppendLine();
 			}
 
-			// StepEventLogEntry collects every Performer-type message and is never cleared here,
-			// so each later step's summary also repeats the messages of the earlier steps.
+			// StepEventLogEntry holds the Performer-type messages of this step (cleared above).
 			if (StepEventLogEntry.Length != 0)
 			{
 				sb.AppendFormat("StepMessage: {0}", StepEventLogEntry.ToString());
@@ -1459,12 +1456,10 @@ namespace LORBEFEN.Processing
 						// Delete existing links
 						IConsolidationService tdc;
 
-						// The service type is chosen by classname: "topdeskconsolidation" is
-						// handled by the TOPdesk2 service, and "topdesk2consolidation" falls to
-						// the default TOPdesk service.
+						// The service type is chosen by classname, as for the consolidation above.
 						switch (classname)
                         {
-						    case "topdeskconsolidation": tdc = new TOPdesk2Consolidation(the_context); break;
+						    case "topdesk2consolidation": tdc = new TOPdesk2Consolidation(the_context); break;
 							case "topdeskapiconsolidation": tdc = new TOPdeskAPIConsolidation(the_context); break;
 						    default: tdc = new TOPdeskConsolidation(the_context); break;
 						}
@@ -1711,12 +1706,12 @@ namespace LORBEFEN.Processing
 					performer.VisualLog += logFunc;
 					performer.LogEntity = log;
 
-					System.Diagnostics.EventLog.WriteEntry("ICM", "Scheduled Task started: " + args[i],
+					System.Diagnostics.EventLog.WriteEntry("ICM", "Scheduled Task started: " + id,
 						System.Diagnostics.EventLogEntryType.Information);
 
 					if (TP.ETL_LOG_JOB_SCHEDSTART.Enabled)
                     {
-						t.Trace (TP.ETL_LOG_JOB_SCHEDSTART, new object[1]{args[i]});
+						t.Trace (TP.ETL_LOG_JOB_SCHEDSTART, new object[1]{id});
 					}
 
 					performer.SimpleLog("Scheduled task started", LogType.Job);
@@ -1754,9 +1749,9 @@ namespace LORBEFEN.Processing
 					{
 						if (TP.ETL_LOG_JOB_TASKFINISHED.Enabled)
 						{
-							t.Trace(TP.ETL_LOG_JOB_TASKFINISHED,new object[1]{args[i]});
+							t.Trace(TP.ETL_LOG_JOB_TASKFINISHED,new object[1]{id});
 						}
-						System.Diagnostics.EventLog.WriteEntry("ICM", "Scheduled task finished: " + args[i],
+						System.Diagnostics.EventLog.WriteEntry("ICM", "Scheduled task finished: " + id,
 						System.Diagnostics.EventLogEntryType.Information);
 					}
 					catch 

@@ -653,7 +653,7 @@ namespace LORBEFEN.Processing
 		/// <summary>
 		/// A key, export-only or auxiliary attribute is never reported as changed. Otherwise a
 		/// difference counts when automatic updates are selected for an automatic link, when manual
-		/// updates are selected for the ExportOnce or IgnoreAlways actions outside log-only mode,
+		/// updates are selected for the ExportOnce or PersistSetting actions outside log-only mode,
 		/// or when the link is manual in log-only mode. Blocking is then applied unless the action
 		/// is ExportUnconditional.
 		/// </summary>
@@ -670,7 +670,7 @@ namespace LORBEFEN.Processing
 			// combined by ||, and the result is then ANDed with the difference test.
 			changes = (auto && mbl.Automatic 
 				|| manual 
-				&& (this.Action == UpdateAction.ExportOnce || this.Action == UpdateAction.IgnoreAlways)
+				&& (this.Action == UpdateAction.ExportOnce || this.Action == UpdateAction.PersistSetting)
 				&& !logOnly
 				|| mbl.Manual && manual && logOnly)
 				& changes;

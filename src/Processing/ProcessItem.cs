@@ -243,9 +243,10 @@ namespace LORBEFEN.Processing
             {
                 margin = 1; //error handling is only supported on jobs
             }
-            // ErrorHandlingType 0 with exit code 1 sets this group's ExitCode, which stops the
-            // remaining items.
-            if (margin == 0 && (sender as ProcessItem).ExitCode == 1)
+            // ErrorHandlingType 0 with a failed job (ICMJOB.exe exits with the failed step
+            // number, negated or -2: any nonzero code) sets this group's ExitCode, which stops
+            // the remaining items.
+            if (margin == 0 && (sender as ProcessItem).ExitCode != 0)
             {
                 ExitCode = 1;
                 (sender as ProcessItem).OnLog("JobFlow Aborted. Job Execution Failed");

@@ -998,7 +998,7 @@ namespace LORBEFEN.Processing
             sbSql2.Append("WHERE ");
             for (int i = 0; i < distinctKeys.Count; i++)
             {
-                sbSql2.AppendFormat("TMP.[{0}] IS NULL AND ", distinctKeys[i].ToString());
+                sbSql2.AppendFormat("E.[{0}] IS NULL AND ", distinctKeys[i].ToString());
             }
             sbSql2.Length -= 4;
             sbSql2.Append("\r\n");

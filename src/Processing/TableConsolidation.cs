@@ -710,7 +710,7 @@ namespace LORBEFEN.Processing
             if (index)
             {
                 string targetTable = FindTargetDiagram().Sources[0].Name;
-                getCreateIndexAndKeys(targetTable);
+                return getCreateIndexAndKeys(targetTable);
             }
             return "";
         }

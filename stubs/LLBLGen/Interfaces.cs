@@ -161,4 +161,10 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 	{
 		public ORMFieldIsNullException(string message) : base(message) { }
 	}
+
+	/// <summary>A database error while a query ran; its message names the kind of query (Versioning.Check reads it).</summary>
+	public class ORMQueryExecutionException : Exception
+	{
+		public ORMQueryExecutionException(string message, Exception inner) : base(message, inner) { }
+	}
 }

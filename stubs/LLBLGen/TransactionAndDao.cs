@@ -111,7 +111,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			Prepare(queryToExecute, containingTransaction);
 			try
 			{
-				using(IDataReader reader = queryToExecute.Execute(CommandBehavior.SingleRow))
+				using(IDataReader reader = Execute(queryToExecute, CommandBehavior.SingleRow))
 				{
 					if(!reader.Read()) { return false; }
 					FillFields(reader, fieldsToFill);
@@ -127,7 +127,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			Prepare(queryToExecute, containingTransaction);
 			try
 			{
-				using(IDataReader reader = queryToExecute.Execute(CommandBehavior.Default))
+				using(IDataReader reader = Execute(queryToExecute, CommandBehavior.Default))
 				{
 					Hashtable present = new Hashtable();
 					foreach(object e in collectionToFill) { present[e] = e; }
@@ -157,6 +157,13 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			try { dataAdapterToUse.Fill(toReturn); }
 			finally { Release(queryToExecute, null); }
 			return toReturn;
+		}
+
+		/// <summary>Runs a retrieval query; a database error comes wrapped with the kind of query in its message.</summary>
+		private static IDataReader Execute(IRetrievalQuery query, CommandBehavior behavior)
+		{
+			try { return query.Execute(behavior); }
+			catch(DbException ex) { throw new ORMQueryExecutionException("An exception was caught during the execution of a retrieval query: " + ex.Message, ex); }
 		}
 
 		private static void FillFields(IDataReader reader, IEntityFields fields)

@@ -376,9 +376,9 @@ namespace SYVIVO.BDA
 
 			if (prevPos != int.MaxValue)
 			{
-				// Writes the tail after the last newline back to the stream instead of seeking
-				// back, unlike SplitBuffer.
-				this.Stream.Write(data, prevPos, this.Read - prevPos);
+				// Moves the stream back over the tail after the last newline, so the next chunk
+				// reads it again (as SplitBuffer does).
+				this.Stream.Seek(prevPos - this.Read, SeekOrigin.Current);
 			}
 		}
 	}
