@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using LORBEFEN.CollectionClasses;
 using LORBEFEN.EntityClasses;
+using SYVIVO.Common;
 
 namespace LORBEFEN.Core
 {
@@ -18,6 +19,9 @@ namespace LORBEFEN.Core
 		/// <summary>Solution of the task that runs now; set by the Performer.</summary>
 		public static SolutionEntity Solution;
 
+		/// <summary>DataType of the settings whose Value is stored encrypted (Versioning encrypts them).</summary>
+		private const byte PasswordDataType = 9;
+
 		/// <summary>Reads the Setting and SettingGroup tables through the data layer.</summary>
 		public static void LoadSettings()
 		{
@@ -31,7 +35,7 @@ namespace LORBEFEN.Core
 				foreach (SettingEntity setting in settings)
 				{
 					if (setting.Key != null)
-						_settings[setting.Key] = setting.Value;
+						_settings[setting.Key] = setting.DataType == PasswordDataType ? Encryption.DecryptAsBase64(setting.Value) : setting.Value;
 				}
 				_groupPrefixes.Clear();
 				foreach (SettingGroupEntity group in groups)
