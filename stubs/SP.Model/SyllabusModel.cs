@@ -29,7 +29,10 @@ namespace SP.Model
 
   /// <summary>An open session of the agent on one entity type (or on links, with no entity).</summary>
   [DataContract]
-  public class SyllabusObjectSession { }
+  public class SyllabusObjectSession : IExtensibleDataObject
+  {
+    public ExtensionDataObject ExtensionData { get; set; }
+  }
 
   /// <summary>Values that stand for no value or for a field that is to be left unchanged.</summary>
   [DataContract]
