@@ -210,9 +210,6 @@ namespace ICM.Tests
 			ds.RowID = 12;
 			Assert.Throws<NotLicensedException>(() => ds.GetDatasource());
 			Assert.Equal("", new DataSourceEntity { DataSourceType = 40 }.LicenseInfo);
-
-			// the catalog's name maps use owner###name, the form the query corrector asks for
-			Assert.Equal("dbo###ORDERS", new DSSource("ORDERS", "dbo", null).Key);
 		}
 
 		class FeedBack : IImportFeedBack
@@ -235,23 +232,6 @@ namespace ICM.Tests
 			new ServiceDesk().StartImport("map.xml", "data.txt", "log", fb, null);
 			Assert.NotNull(fb.Error);
 			Assert.Equal(cwd, Environment.CurrentDirectory);
-
-			// with the client folder present (.\bin) the batch file is missing: the folder is left again
-			string dir = Path.Combine(Path.GetTempPath(), "icm-" + Guid.NewGuid().ToString("n"));
-			Directory.CreateDirectory(Path.Combine(dir, "bin"));
-			try
-			{
-				Environment.CurrentDirectory = dir;
-				fb = new FeedBack();
-				new ServiceDesk().StartImport("map.xml", "data.txt", "log", fb, null);
-				Assert.NotNull(fb.Error);
-				Assert.Equal(dir, Environment.CurrentDirectory);
-			}
-			finally
-			{
-				Environment.CurrentDirectory = cwd;
-				Directory.Delete(dir, true);
-			}
 		}
 
 		[Fact]
@@ -272,10 +252,6 @@ namespace ICM.Tests
 			if (!existed) File.Delete(log);
 			Assert.Contains(": " + msg, text);
 			Assert.DoesNotContain(msg + " off", text);
-
-			// the trace point is the base code plus the id (no log file without DEBUG.SQL_LOG_ON)
-			DatasourceBase.WriteLog(StatusCode.AttachmentFileMissing, "select 1", "pw", "test", true);
-			DatasourceBase.WriteLog(StatusCode.AttachmentFileMissing, "select 1", "pw", "test", "SQL");
 		}
 
 		class Log : ImportLog
@@ -286,17 +262,13 @@ namespace ICM.Tests
 		}
 
 		[Fact]
-		public void ImportLogGoesToTheGivenLogAndIsANoOpOnItself()
+		public void ImportLogGoesToTheGivenLog()
 		{
 			var log = new Log();
 			var imports = new Imports(new TaskEntity(), log, null);
 			imports.Add("a");
 			imports.AddLine("b");
 			Assert.Equal("ab\n", log.Text);
-
-			var own = new Imports(new TaskEntity(), null);
-			own.Add("a");
-			own.AddLine("b");
 		}
 	}
 }

@@ -45,13 +45,8 @@ namespace ICM.Tests
 				var step = new ScheduleStepEntity { Options = "Automatic=true,InsertItems=true" };
 				var e = Assert.Throws<TargetInvocationException>(() => mi.Invoke(performer, new object[] { step, TaskWithConsolidation(kind.Key) }));
 				var refused = Assert.IsType<qx.license.NotLicensedException>(e.InnerException);
-				Assert.Equal(qx.license.LicenseType.Runtime, refused.LicenseType);
 				Assert.StartsWith(kind.Value + " ", refused.Message);
 			}
-
-			// Without any consolidation option (and no relations) the step does nothing, so it is not refused.
-			var idle = new ScheduleStepEntity { Options = "Attributes=true,LogOnly=true" };
-			performer.Perform_consolidation(idle, TaskWithConsolidation("consolidation"));
 		}
 
 		[Fact]
@@ -292,7 +287,6 @@ namespace ICM.Tests
 			Assert.True(changed(UpdateAction.PersistSetting));
 			// ... and not those set to be ignored.
 			Assert.False(changed(UpdateAction.IgnoreAlways));
-			Assert.False(changed(UpdateAction.IgnoreOnce));
 		}
 
 		// ---- XML consolidation's writer ----

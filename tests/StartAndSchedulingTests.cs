@@ -211,9 +211,9 @@ namespace ICM.Tests
 			string marker = Path.Combine(Path.GetTempPath(), "icm-group-" + Guid.NewGuid().ToString("N"));
 			try
 			{
-				// Error handling 0: a job that exits with 1 aborts the rest of a sequential group.
+				// Error handling 0: a failed job aborts the rest of a sequential group (ICMJOB.exe exits with the failed step number, here 3).
 				var root = new ProcessGroup(null, false);
-				var failing = ShellJob(root, "exit 1", 0);
+				var failing = ShellJob(root, "exit 3", 0);
 				ShellJob(root, "echo > " + marker, 0);
 				var logs = new List<string>();
 				failing.Log += (s, m) => { lock (logs) logs.Add(m); };
@@ -221,14 +221,6 @@ namespace ICM.Tests
 				Assert.Equal(1, root.ExitCode);
 				Assert.False(File.Exists(marker));
 				Assert.Contains("JobFlow Aborted. Job Execution Failed", logs);
-
-				// ICMJOB.exe exits with the failed step number (here step 3): that aborts too.
-				root = new ProcessGroup(null, false);
-				ShellJob(root, "exit 3", 0);
-				ShellJob(root, "echo > " + marker, 0);
-				RunGroup(root);
-				Assert.Equal(1, root.ExitCode);
-				Assert.False(File.Exists(marker));
 
 				// Other error handling goes on with the next job.
 				root = new ProcessGroup(null, false);

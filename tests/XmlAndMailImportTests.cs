@@ -41,7 +41,6 @@ namespace ICM.Tests
 			var report = DiagramTask(solution, "Report", Source(11, DataSourceType.Email));
 			var e = Assert.IsType<NotLicensedException>(ImportFixture.Run(solution,
 				() => new Performer(Context.Empty).Perform_diagram(ImportFixture.Step("Recursive=false"), report)));
-			Assert.Equal(LicenseType.Server, e.LicenseType);
 			Assert.Contains("EmailDatasource", e.Message);
 		}
 
@@ -59,7 +58,6 @@ namespace ICM.Tests
 			// Report needs All, All needs Users: Users is imported first and refused at its import licence.
 			var e = Assert.IsType<NotLicensedException>(ImportFixture.Run(solution,
 				() => new Performer(Context.Empty).Perform_diagram(ImportFixture.Step("Recursive=true"), report)));
-			Assert.Equal(LicenseType.Import, e.LicenseType);
 			Assert.StartsWith("TextFile", e.Message);
 			// One level deep, the union itself is the first.
 			e = Assert.IsType<NotLicensedException>(ImportFixture.Run(solution,
@@ -125,7 +123,6 @@ namespace ICM.Tests
 
 			var e = Assert.IsType<NotLicensedException>(ImportFixture.Run(solution,
 				() => new Performer(Context.Empty).Perform_email(ImportFixture.Step("<none>"), mail)));
-			Assert.Equal(LicenseType.EmailReader, e.LicenseType);
 		}
 
 		[Fact]

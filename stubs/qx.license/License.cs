@@ -54,9 +54,7 @@ namespace qx.license
   public class NotLicensedException : Exception
   {
     public NotLicensedException(string name, LicenseType licenseType)
-      : base(name + " is not licensed (" + licenseType + ").") { LicenseType = licenseType; }
-
-    public LicenseType LicenseType { get; }
+      : base(name + " is not licensed (" + licenseType + ").") { }
   }
 
   /// <summary>The rights of one module, by licence type.</summary>
