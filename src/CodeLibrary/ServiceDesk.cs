@@ -88,7 +88,6 @@ namespace LORBEFEN.CodeLibrary
 			}
 			catch(Exception e)
 			{
-				Environment.CurrentDirectory=curr_dir;
 				feedBack.UnexpectedError(e);
 			}
 		}

@@ -226,7 +226,7 @@ namespace LORBEFEN.Datasource
             q.AddCompositeCondition("a");
             // Group "a" keeps attributes of this external entity that have a name; group "b" is
             // ANDed into it and keeps attributes whose atr_dependent is NULL or "0".
-            q.AddWhereCondition("rea", "rea_ree_oid", Operator.Equals, _ree_oid, "a", BoolOperator.None);
+            q.AddWhereCondition("rea", "rea_ree_oid", Operator.Equals, _ree_oid, "a");
             q.AddWhereCondition("rea", "rea_name", UnaryOperator.NotIsNull, "a", BoolOperator.And);
 
             q.AddCompositeCondition("b", "a", BoolOperator.And);

@@ -1,6 +1,6 @@
 namespace LORBEFEN.EntityClasses
 {
-    using LORBEFEN.FactoryClasses;
+    using FactoryClasses;
     using SD.LLBLGen.Pro.ORMSupportClasses;
     using System;
     /// <summary>Entity class which represents the entity 'GridCustomization'.<br/><br/></summary>

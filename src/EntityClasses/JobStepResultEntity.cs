@@ -1,6 +1,6 @@
 namespace LORBEFEN.EntityClasses
 {
-    using LORBEFEN.FactoryClasses;
+    using FactoryClasses;
     using LORBEFEN.ValidatorClasses;
     using SD.LLBLGen.Pro.ORMSupportClasses;
     using System;
