@@ -578,15 +578,15 @@ namespace LORBEFEN.DaoClasses
 
 			if(parentInstance!=null)
 			{
-				// The parent item's RowID is matched against the SourceItem1 column, so a relation
-				// whose SourceItem1 is 5 is found by passing the item with RowID 5 as parent.
+				// The parent item's RowID is matched against the Source1 field, so a relation
+				// whose Source1 is 5 is found by passing the item with RowID 5 as parent.
 				filter.Add(new FieldCompareValuePredicate(fieldsToReturn[(int)SourceRelationFieldIndex.Source1], ComparisonOperator.Equal, parentInstance.RowID ));
 			}
 			if(childInstance!=null)
 			{
-				// The child item's RowID is matched against the SourceItem2 column. Each non-null
+				// The child item's RowID is matched against the Source2 field. Each non-null
 				// instance adds its condition with AND, so passing parent 5 and child 9 matches
-				// only rows with SourceItem1 5 and SourceItem2 9.
+				// only rows with Source1 5 and Source2 9.
 				filter.Add(new FieldCompareValuePredicate(fieldsToReturn[(int)SourceRelationFieldIndex.Source2], ComparisonOperator.Equal, childInstance.RowID ));
 			}
 			if(sourceSourceInstance!=null)

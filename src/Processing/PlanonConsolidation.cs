@@ -103,8 +103,8 @@ namespace LORBEFEN.Processing
         {
             string server = PN.GetConnectionOption("Server");
             string port = PN.GetConnectionOption("Port");
-            _session = new SYVIVOPlanonSession($"http://{server}:{port}/nyx/services/SYVIVOPlanonSession.SYVIVOPlanonSessionHttpSoap11Endpoint");
-            _service = new SYVIVOPlanonService($"http://{server}:{port}/nyx/services/SYVIVOPlanonService.SYVIVOPlanonServiceHttpSoap11Endpoint");
+            _session = new SYVIVOPlanonSession(string.Format("http://{0}:{1}/nyx/services/SYVIVOPlanonSession.SYVIVOPlanonSessionHttpSoap11Endpoint", server, port));
+            _service = new SYVIVOPlanonService(string.Format("http://{0}:{1}/nyx/services/SYVIVOPlanonService.SYVIVOPlanonServiceHttpSoap11Endpoint", server, port));
             _sessionKey = _session.login(PN.GetConnectionOption("User"), Encryption.DecryptAsHex(PN.GetConnectionOption("Password")));
         }
 
@@ -112,7 +112,8 @@ namespace LORBEFEN.Processing
         {
             if (_session != null && _sessionKey != null)
             {
-                _session.logout(_sessionKey, out _, out _);
+                bool loggedOut, loggedOutSpecified;
+                _session.logout(_sessionKey, out loggedOut, out loggedOutSpecified);
             }
             _sessionKey = null;
         }
