@@ -95,22 +95,89 @@ namespace ICM.Tests
 			}
 		}
 
+		/// <summary>The diagram of the task reads its data source's object dsb, as if made from it.</summary>
+		private static DiagramEntity DiagramOver(TaskEntity task, DatasourceBase dsb)
+		{
+			var diagram = task.Diagram[0];
+			diagram.DSB = dsb;
+			typeof(DiagramEntity).GetField("oldDatasource", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(diagram, task.DataSource);
+			typeof(DiagramEntity).GetField("oldSeq", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(diagram, task.DataSource.SequenceChangeNumber);
+			return diagram;
+		}
+
 		[Fact]
 		public void CollectedDataDiagramDropsTheOldTableBeforeCollecting()
 		{
 			var solution = ImportFixture.Solution();
-			var ds = Source(13, DataSourceType.CollectedData);
-			var task = DiagramTask(solution, "Collected", ds, "Rows");
-			var diagram = task.Diagram[0];
+			var task = DiagramTask(solution, "Collected", Source(13, DataSourceType.CollectedData), "Rows");
 			var source = (CollectingSource)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(CollectingSource));
-			diagram.DSB = source;
-			typeof(DiagramEntity).GetField("oldDatasource", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(diagram, ds);
-			typeof(DiagramEntity).GetField("oldSeq", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(diagram, ds.SequenceChangeNumber);
+			var diagram = DiagramOver(task, source);
 
 			Exception e = ImportFixture.Run(solution, () => new Imports(task, Context.Empty).ImportDiagram(diagram, null));
 			// Stopped at the staging database (ImportDiagram rethrows, so the stack names only itself).
 			Assert.IsType<System.Data.SqlClient.SqlException>(e);
 			Assert.False(source.Collected);   // the drop of the old table goes to staging first
+		}
+
+		/// <summary>The SQL database of HP Service Manager: SQL Server's SQL, with no server to ask.</summary>
+		private class SmDatabase : DatasourceBase, IDirectSupportContext
+		{
+			public bool UseDirect { get; set; }
+			public IDirectSupportContext GetDataReaderInContext(string query, Action<System.Data.IDataReader> action) { throw new NotSupportedException(); }
+			public override LocalizedSQL LocalizedSQL { get { return new LocalizedSQLServer("SM", 10); } }
+			public override string FormatSQL(Query query, LORBEFEN.CodeLibrary.SQLBuilder.FormatContext ctx = null) { return query.ToString(LocalizedSQL); }
+			public override Sources GetSources(string sourceGroup) { return null; }
+			public override string[] SourceGroups { get { return new string[0]; } }
+			public override Fields GetFields(DSSource source) { return null; }
+			public override Owners GetOwners() { return null; }
+		}
+
+		/// <summary>
+		/// A diagram over an HP Service Manager data source (made without its licence: its constructor runs on it and is
+		/// refused) on that database, of the file probsummary as its dbdict lays it out: number in table m1 (the key),
+		/// contact.name and description in the tables a1 and a2. The diagram selects all three.
+		/// </summary>
+		private static SourceEntity ServiceManagerFile(bool direct, string filter)
+		{
+			var sm = (ServiceManager)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(ServiceManager));
+			Assert.IsType<NotLicensedException>(Record.Exception(() => typeof(ServiceManager).GetConstructor(Type.EmptyTypes).Invoke(sm, null)).InnerException);
+			sm.SetConnectionOption("DependsOn", "1");
+			sm.DependsOn = (SmDatabase)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(SmDatabase));
+			((SmDatabase)sm.DependsOn).UseDirect = direct;
+			var file = new SmSource("probsummary", "SM", sm.Catalog);
+			file.SqlTables["m1"] = "PROBSUMMARYM1";
+			file.SqlTables["a1"] = "PROBSUMMARYA1";
+			file.SqlTables["a2"] = "PROBSUMMARYA2";
+			var number = new SmField("number", file) { TableAlias = "m1", ColumnName = "NUMBER" };
+			file.Fields = new Fields { number, new SmField("contact.name", file) { TableAlias = "a1", ColumnName = "CONTACT_NAME" },
+				new SmField("description", file) { TableAlias = "a2", ColumnName = "DESCRIPTION" } };
+			file.SmKey.Add(new SmPrimaryKey("number", number));
+			typeof(ServiceManager).GetField("_files", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(sm, new Sources { file });
+
+			var task = DiagramTask(ImportFixture.Solution(), "Problems", Source(14, (DataSourceType)77), "probsummary");
+			SourceEntity source = DiagramOver(task, sm).Sources[0];
+			source.Filter = filter;
+			source.ServerFilter = true;
+			foreach (DSField f in file.Fields)
+				ImportFixture.New<SourceItemEntity>(SourceItemFieldIndex.Name, f.Name, SourceItemFieldIndex.Caption, f.Name, SourceItemFieldIndex.IsSelected, true).Source = source;
+			return source;
+		}
+
+		[Fact]
+		public void ServiceManagerServerFilterNamesTheColumnInItsTable()
+		{
+			SourceEntity source = ServiceManagerFile(false, "[contact.name] = 'x'");
+			string sql = new LORBEFEN.CodeLibrary.SQLBuilder(source.Diagram).BaseQuery(source, null);
+			Assert.EndsWith("WHERE a1.[CONTACT_NAME] = 'x'", sql.Trim());
+		}
+
+		[Fact]
+		public void ServiceManagerDirectImportStreamsTheColumnsUnderTheItemNames()
+		{
+			SourceEntity source = ServiceManagerFile(true, "");
+			string streamed = null;
+			new LORBEFEN.CodeLibrary.SQLBuilder(source.Diagram).RawImportFiltered((query, table) => streamed = query);
+			Assert.Contains("a1.[CONTACT_NAME] [contact.name]", streamed);
 		}
 
 		[Fact]

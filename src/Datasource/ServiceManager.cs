@@ -30,6 +30,7 @@ namespace LORBEFEN.Datasource
         private const string DbDictTable = "dbdictm1";
         private Sources _files;
         private Dictionary<string, byte[]> _descriptors;
+        private Dictionary<string, string> _columns = new Dictionary<string, string>();
 
         public TextP4Tags TextP4Tags { get; set; } = new TextP4Tags();
 
@@ -192,6 +193,17 @@ namespace LORBEFEN.Datasource
             }
             Query real = CollectQuery(query.From.Name, names);
             real.Select.Distinct = query.Select.Distinct;
+            // The maps of the query formatted last (SQLBuilder's server filters read them). The direct
+            // path streams the columns as they are named, so there each takes the name of its field.
+            FieldAlias.Clear();
+            _columns.Clear();
+            for (int i = 0; i < names.Count; i++)
+            {
+                Field column = (Field)real.Select.Fields[i];
+                FieldAlias[column.Column] = column.Source.Alias;
+                _columns[names[i].ToString()] = column.Column;
+                if (UseDirect) column.Alias = names[i].ToString();
+            }
             // The SM database formats (and may split long columns of) the physical query.
             return DependsOn.FormatSQL(real, ctx == null ? null
                 : new LORBEFEN.CodeLibrary.SQLBuilder.FormatContext { Builder = ctx.Builder, Source = ctx.Source, Query = real });
@@ -199,8 +211,8 @@ namespace LORBEFEN.Datasource
 
         public override string GetPhysicalFieldName(SourceItemEntity sourceItem)
         {
-            SmField field = sourceItem.Field as SmField;
-            return field == null ? sourceItem.Name : field.PhysicalField.ColumnName;
+            string column;
+            return _columns.TryGetValue(sourceItem.Name, out column) ? column : sourceItem.Name;
         }
 
         /// <summary>
