@@ -1,15 +1,19 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using LORBEFEN;
 using LORBEFEN.Core;
 using LORBEFEN.EntityClasses;
+using LORBEFEN.FactoryClasses;
 using LORBEFEN.Processing;
+using SD.LLBLGen.Pro.ORMSupportClasses;
 using Xunit;
 
 namespace ICM.Tests
@@ -59,6 +63,37 @@ namespace ICM.Tests
 		public void ProgramEndsInSqlClientConnectionError()
 		{
 			WithSchedulerState(() => Assert.Throws<SqlException>(() => Program.Main(new[] { "5" })));
+		}
+
+		/// <summary>src/Repository.sql creates every table and column that the data layer maps, with its type and nullability.</summary>
+		[Fact]
+		public void RepositoryScriptDeclaresEveryColumnOfTheDataLayer()
+		{
+			var declared = new Dictionary<string, string>();
+			string table = null;
+			foreach (string line in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Repository.sql")))
+			{
+				Match m = Regex.Match(line, @"^CREATE TABLE \[dbo\]\.\[(\w+)\]");
+				if (m.Success) { table = m.Groups[1].Value; continue; }
+				m = Regex.Match(line, @"^\t\[(\w+)\] (\[\w+\](?:\([\w, ]+\))?).*?(NOT NULL|NULL)");
+				if (m.Success) { declared[table + "." + m.Groups[1].Value] = m.Groups[2].Value + " " + m.Groups[3].Value; }
+			}
+			int fields = 0;
+			foreach (MethodInfo create in typeof(EntityFieldFactory).GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly))
+			{
+				foreach (object index in Enum.GetValues(create.GetParameters()[0].ParameterType))
+				{
+					var f = (IEntityField)create.Invoke(null, new[] { index });
+					if (f == null) { continue; }   // AmountOfFields
+					string size = f.SourceColumnDbType == SqlDbType.Decimal ? "(" + f.SourceColumnPrecision + ", " + f.SourceColumnScale + ")"
+						: f.SourceColumnMaxLength == 0 ? "" : "(" + (f.SourceColumnMaxLength == int.MaxValue ? "max" : f.SourceColumnMaxLength.ToString()) + ")";
+					string column = f.SourceObjectName + "." + f.SourceColumnName, found;
+					declared.TryGetValue(column, out found);
+					Assert.Equal(column + " [" + f.SourceColumnDbType.ToString().ToLower() + "]" + size + (f.SourceColumnIsNullable ? " NULL" : " NOT NULL"), column + " " + found);
+					fields++;
+				}
+			}
+			Assert.NotEqual(0, fields);
 		}
 
 		[Fact]

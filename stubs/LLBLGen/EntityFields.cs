@@ -18,7 +18,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		{
 			Name = name; DataType = dataType; IsPrimaryKey = isPrimaryKey; TypeDefaultValue = typeDefaultValue;
 			SourceSchemaName = sourceSchemaName; SourceObjectName = sourceObjectName; SourceColumnName = sourceColumnName;
-			SourceColumnDbType = (SqlDbType)sourceColumnDbType; SourceColumnScale = sourceColumnScale; SourceColumnPrecision = sourceColumnPrecision;
+			SourceColumnIsNullable = sourceColumnIsNullable; SourceColumnDbType = (SqlDbType)sourceColumnDbType; SourceColumnMaxLength = sourceColumnMaxLength; SourceColumnScale = sourceColumnScale; SourceColumnPrecision = sourceColumnPrecision;
 			IsReadOnly = isReadOnly; IsIdentity = isIdentity; IdentityValueSequenceName = identityValueSequenceName; FieldIndex = fieldIndex;
 		}
 
@@ -30,6 +30,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		public string SourceObjectName { get; private set; }
 		public string SourceColumnName { get; private set; }
 		public SqlDbType SourceColumnDbType { get; private set; }
+		public bool SourceColumnIsNullable { get; private set; }
+		public int SourceColumnMaxLength { get; private set; }
 		public int SourceColumnScale { get; private set; }
 		public int SourceColumnPrecision { get; private set; }
 		public bool IsReadOnly { get; private set; }

@@ -19,6 +19,8 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 		string SourceObjectName { get; }
 		string SourceColumnName { get; }
 		SqlDbType SourceColumnDbType { get; }
+		bool SourceColumnIsNullable { get; }
+		int SourceColumnMaxLength { get; }
 		int SourceColumnScale { get; }
 		int SourceColumnPrecision { get; }
 		bool IsIdentity { get; }
