@@ -146,7 +146,8 @@ namespace ICM.Tests
 		}
 
 		/// <summary>Runs in a separate AppDomain whose program folder is a temp copy, so the real config stays untouched;
-		/// the assemblies lie in its bin folder, so the file beside them (the one DbUtils reads) differs from the base folder.</summary>
+		/// the assemblies lie in its bin folder, so the file beside them (the one DbUtils reads) differs from the base folder.
+		/// The domain runs with the program's own ICMJOB.exe.config, as the job runner does.</summary>
 		[Fact]
 		public void EncryptConnectionStringRewritesTheConfigFile()
 		{
@@ -168,7 +169,8 @@ namespace ICM.Tests
 					"  <add key=\"Main.ConnectionString\" value=\"" + cs + "\" />",
 					"</appSettings></configuration>",
 				});
-				domain = AppDomain.CreateDomain("encrypt", null, new AppDomainSetup { ApplicationBase = dir, PrivateBinPath = "bin", ConfigurationFile = config });
+				string ownConfig = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ICMJOB.exe.config");
+				domain = AppDomain.CreateDomain("encrypt", null, new AppDomainSetup { ApplicationBase = dir, PrivateBinPath = "bin", ConfigurationFile = ownConfig });
 				domain.DoCallBack(() => new Versioning().EncryptConnectionString());
 				Assert.False(File.Exists(Path.Combine(dir, "ICM.exe.config")));
 

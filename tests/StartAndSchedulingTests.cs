@@ -1,15 +1,20 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Threading;
 using LORBEFEN;
+using LORBEFEN.CollectionClasses;
 using LORBEFEN.Core;
 using LORBEFEN.EntityClasses;
+using LORBEFEN.FactoryClasses;
 using LORBEFEN.Processing;
+using SD.LLBLGen.Pro.ORMSupportClasses;
 using Xunit;
 
 namespace ICM.Tests
@@ -35,6 +40,28 @@ namespace ICM.Tests
 		static Exception Inner(Action a)
 		{
 			return Assert.Throws<TargetInvocationException>(a).InnerException;
+		}
+
+		/// <summary>A transaction whose open connection only hands out SqlCommands (the last one is kept): a query is
+		/// built as against the repository, and its run ends in InvalidOperationException (no server).</summary>
+		class CommandCapture : DbConnection, ITransaction
+		{
+			public SqlCommand Last;
+			protected override DbCommand CreateDbCommand() { return Last = new SqlCommand(); }
+			public override ConnectionState State { get { return ConnectionState.Open; } }
+			public override string ConnectionString { get; set; }
+			public override string Database { get { return null; } }
+			public override string DataSource { get { return null; } }
+			public override string ServerVersion { get { return null; } }
+			public override void ChangeDatabase(string databaseName) { }
+			public override void Open() { }
+			public override void Close() { }
+			protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return null; }
+			public IDbConnection ConnectionToUse { get { return this; } }
+			public IDbTransaction PhysicalTransaction { get { return null; } }
+			public void Add(ITransactionalElement elementToAdd) { }
+			public void Commit() { }
+			public void Rollback() { }
 		}
 
 		/// <summary>Runs a with the scheduler's statics saved and restored.</summary>
@@ -97,6 +124,32 @@ namespace ICM.Tests
 			});
 		}
 
+		/// <summary>The start's log cleanup writes its cutoff in the culture SetThreadCulture set (here day first).</summary>
+		[Fact]
+		public void LogCleanupCutoffGoesAsTheColumnsDate()
+		{
+			WithSchedulerState(() =>
+			{
+				var culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+				culture.DateTimeFormat.ShortDatePattern = "dd-MM-yyyy";
+				Thread.CurrentThread.CurrentCulture = culture;
+				var cmd = new SqlCommand();
+				PredicateFactory.CompareValue(ScheduleLogFieldIndex.Start, ComparisonOperator.LesserThan, new DateTime(2026, 11, 14).ToString("d")).ToQueryText(cmd);
+				Assert.Equal(SqlDbType.DateTime, cmd.Parameters[0].SqlDbType);
+				Assert.Equal(new DateTime(2026, 11, 14), cmd.Parameters[0].Value);
+			});
+		}
+
+		/// <summary>CustomActionEntity.ScheduleStep_: ScheduleStep joins itself over ErrorHandlingID, the second role under an alias.</summary>
+		[Fact]
+		public void ErrorHandlingStepsJoinTheirStepUnderAnAlias()
+		{
+			var capture = new CommandCapture();
+			var steps = new ScheduleStepCollection { Transaction = capture };
+			Assert.Throws<InvalidOperationException>(() => steps.GetMultiManyToManyUsingCustomAction_(new CustomActionEntity { RowID = 5 }));
+			Assert.Contains("INNER JOIN [dbo].[ScheduleStep] AS [ScheduleStep_] ON [dbo].[ScheduleStep].[RowID] = [ScheduleStep_].[ErrorHandlingID]", capture.Last.CommandText);
+		}
+
 		[Fact]
 		public void CustomActionStepsAreDispatchedByActionType()
 		{
@@ -127,11 +180,13 @@ namespace ICM.Tests
 					"set Description=Hello @who@ from @!Name@",
 					"",
 					"replace Name Old New",
+					"set StartupTask.Name=Renamed",
 					"set Password=Data Source=db1;User ID=sa",
 					"sysset runid=R@who@",
 					"comment lines with another word are skipped",
 				});
 				var solution = new SolutionEntity { RowID = 4, Name = "OldSol" };
+				solution.StartupTask = new TaskEntity { Name = "Start" };
 				var step = new ScheduleStepEntity { StepNr = 1, Name = "Union", JobID = 3, Options = "" };
 				step.Task = new TaskEntity { ClassName = "Union", Solution = solution };
 
@@ -146,6 +201,7 @@ namespace ICM.Tests
 				Assert.Equal(4, Prefix.ID);
 				Assert.Equal("Hello World from OldSol", solution.Description);
 				Assert.Equal("NewSol", solution.Name);
+				Assert.Equal("Renamed", solution.StartupTask.Name);
 				Assert.Equal("Data Source=db1;User ID=sa", solution.Password);
 				Assert.Equal("RWorld", Prefix.RunID);
 			}

@@ -445,8 +445,8 @@ where o.xtype = 'U' and u.name <> 'dbo'
 				}
 				catch {}
 
-				// the configuration file only keeps the encrypted main connection string
-				string mainConnectionString = ConfigurationSettings.AppSettings["Main.ConnectionString"];
+				// the configuration file only keeps the encrypted main connection string, the one DbUtils reads from it
+				string mainConnectionString = DbUtils.CreateConnection().ConnectionString;
 				string basePath = AppDomain.CurrentDomain.BaseDirectory;
 				// The first backup is kept; a later run does not overwrite an existing _old file.
 				if (!File.Exists(basePath + "\\icm.exe.config_old"))

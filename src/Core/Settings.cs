@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Security.Cryptography;
 using LORBEFEN.CollectionClasses;
 using LORBEFEN.EntityClasses;
 using SYVIVO.Common;
@@ -35,7 +36,7 @@ namespace LORBEFEN.Core
 				foreach (SettingEntity setting in settings)
 				{
 					if (setting.Key != null)
-						_settings[setting.Key] = setting.DataType == PasswordDataType ? Encryption.DecryptAsBase64(setting.Value) : setting.Value;
+						_settings[setting.Key] = setting.DataType == PasswordDataType ? Decrypted(setting.Value) : setting.Value;
 				}
 				_groupPrefixes.Clear();
 				foreach (SettingGroupEntity group in groups)
@@ -43,6 +44,20 @@ namespace LORBEFEN.Core
 					if (group.Name != null && group.Prefix != null)
 						_groupPrefixes[group.Name] = group.Prefix;
 				}
+			}
+		}
+
+		/// <summary>The stored value decrypted; a value that is not an encrypted one (NULL, empty, the placeholder
+		/// Versioning inserts) is kept as it is stored.</summary>
+		private static string Decrypted(string value)
+		{
+			try
+			{
+				return Encryption.DecryptAsBase64(value);
+			}
+			catch (Exception e) when (e is FormatException || e is ArgumentException || e is CryptographicException)
+			{
+				return value;
 			}
 		}
 

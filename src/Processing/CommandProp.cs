@@ -20,12 +20,12 @@ namespace LORBEFEN.Processing
           var startObj = obj;
           propObj = null;
           propPI = null;
-          // Each segment is either a plain property name or list[key]. A plain segment only
-          // records the property and its owner; it does not step into the value, so only a
-          // bracketed segment moves startObj deeper.
+          // Each segment is either a plain property name or list[key]. A plain segment records
+          // the property and its owner and, unless it is the last, steps into its value.
           string[] splitPath = path.Split( '.' );
-          foreach ( string propName in splitPath )
+          for ( int i = 0; i < splitPath.Length; i++ )
           {
+            string propName = splitPath[ i ];
             int openBracket = propName.IndexOf( "[" );
             if ( openBracket == -1 )
             {
@@ -35,6 +35,8 @@ namespace LORBEFEN.Processing
                   | BindingFlags.Static
                   | BindingFlags.Public );
               propObj = startObj;
+              if ( i < splitPath.Length - 1 )
+                startObj = propPI.GetValue( startObj, new object[] { } );
             }
             else
             {

@@ -1321,9 +1321,9 @@ namespace LORBEFEN.Processing
 
             if (SimplePartionInputStreamForStates.CreateReaders(info))
             {
-                // Only Prefix.Value is used in the format, so the name is "<prefix>Temp". RunID is
-                // not part of it.
-                string tempTable = string.Format("{0}Temp", Prefix.Value, Prefix.RunID);
+                // The name is "<prefix>Temp<RunID>", so runs of one solution side by side each
+                // have their own table.
+                string tempTable = string.Format("{0}Temp{1}", Prefix.Value, Prefix.RunID);
 
                 string SQLDropTmpTable = LORBEFEN.CodeLibrary.SQLBuilder.DropObject(tempTable,"table");
                 Job.ExecuteDirectNQ(conn, SQLDropTmpTable, true);

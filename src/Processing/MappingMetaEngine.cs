@@ -65,9 +65,9 @@ namespace LORBEFEN.Processing
                 using (var oleconn = DataSourceEntity.ImportConnection())
                 {
                     oleconn.Open();
-                    // The format has no {1}, so RunID is not part of the name and every run shares
-                    // the same TempSelection table under the prefix.
-                    string tempSel = String.Format("{0}TempSelection", System.Prefix.Value, System.Prefix.RunID);
+                    // RunID is part of the name, so runs of one solution side by side each have
+                    // their own TempSelection table under the prefix.
+                    string tempSel = String.Format("{0}TempSelection{1}", System.Prefix.Value, System.Prefix.RunID);
 
                     // Dropping first lets a table left by an earlier call be replaced, so CREATE
                     // TABLE does not fail.

@@ -119,14 +119,14 @@ namespace LORBEFEN.Processing
 			}
 
 			// This also catches a job with no steps (Count 0), which returns -2 rather than 0. The
-			// logged number is the 0-based index, not the stepNr the caller passed.
+			// logged number is the 1-based step number, as the caller passed it.
 			if ((index < 0) || (index >= SortedStepList.Count))
 			{
 				if (TP.ETL_LOG_STEP_WRONG_RANGE.Enabled)
 				{
-					T.Trace(TP.ETL_LOG_STEP_WRONG_RANGE,new object[2]{index,(SortedStepList.Count - 1)});
+					T.Trace(TP.ETL_LOG_STEP_WRONG_RANGE,new object[2]{index + 1,SortedStepList.Count});
 				}
-				SimpleLog("Stepnumber " + index + " is not within range of this job", LogType.StepProcess);
+				SimpleLog("Stepnumber " + (index + 1) + " is not within range of this job", LogType.StepProcess);
 
 				return -2;
 			}
@@ -1757,6 +1757,14 @@ namespace LORBEFEN.Processing
 					catch 
 					{
 					}
+
+					// The job ends here: its monitor stops and its log's Stop is saved.
+					context.UpdateActivity(null, null, null);
+					context.StopMonitor();
+					context = null;
+					log.Stop = DateTime.Now;
+					log.Save(true);
+					log = null;
 				}
 			}
         }
@@ -1779,8 +1787,8 @@ namespace LORBEFEN.Processing
         }
 
 
-		// This cleanup runs after success and after failure; the log's Stop time is saved last,
-		// for the most recent job only.
+		// This cleanup ends the job that failed, if one did; each job that succeeded has ended in
+		// the loop.
 		if(context != null)
 		{
 			context.UpdateActivity(null, null, null);

@@ -346,8 +346,8 @@ delete ScheduleLog where Start < DATEADD(d, @days, getdate()) and JobID = @jobID
 
 		private static void CleanupScheduleLogGlobal()
 		{
-			// A period of -1 disables deletion. The cutoff is compared as text formatted with the
-			// configured short date pattern.
+			// A period of -1 disables deletion. The cutoff is written with the configured short date
+			// pattern; the data layer reads it back as the column's date with the current culture.
 			int num = Convert.ToInt32(Settings.Setting("General.Scheduler.CleanupPeriod"));
 			ScheduleLogFieldIndex fieldIndex = ScheduleLogFieldIndex.Start;
 			ComparisonOperator op = ComparisonOperator.LesserThan;

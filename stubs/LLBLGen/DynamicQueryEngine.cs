@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Text;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 
@@ -69,14 +70,16 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			return TableName(field) + ".[" + field.SourceColumnName + "]";
 		}
 
-		/// <summary>Adds a parameter holding the value (typed after the field when the value has the field's type) and returns its name.</summary>
+		/// <summary>Adds a parameter holding the value, typed after the field's column, and returns its name. A value of another
+		/// type is converted to the field's type with the current culture, as SqlClient does for a typed parameter.</summary>
 		public static string AddParameter(IDbCommand command, IEntityField field, object value)
 		{
 			IDbDataParameter p = command.CreateParameter();
 			p.ParameterName = "@p" + command.Parameters.Count;
 			if(value != null && value.GetType().IsEnum) { value = Convert.ChangeType(value, Enum.GetUnderlyingType(value.GetType())); }
 			Type fieldType = field.DataType.IsEnum ? Enum.GetUnderlyingType(field.DataType) : field.DataType;
-			if(p is SqlParameter sp && value != null && value.GetType() == fieldType)
+			if(value is IConvertible && !(value is DBNull) && value.GetType() != fieldType) { value = Convert.ChangeType(value, fieldType, CultureInfo.CurrentCulture); }
+			if(p is SqlParameter sp)
 			{
 				sp.SqlDbType = field.SourceColumnDbType;
 				if(field.SourceColumnDbType == SqlDbType.Decimal && field.SourceColumnPrecision > 0) { sp.Precision = (byte)field.SourceColumnPrecision; sp.Scale = (byte)field.SourceColumnScale; }
@@ -107,14 +110,16 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 					if(!pkIn && !fkIn) { continue; }
 					pending.RemoveAt(i--);
 					progress = true;
-					if(pkIn && fkIn) { continue; }	// both tables already in the query (self relation)
+					if(pkIn && fkIn && pkTable != fkTable) { continue; }	// both tables already in the query
+					// A relation between two roles of one table (a self relation): the foreign key role joins under an alias of its own.
+					string alias = pkIn && fkIn ? "[" + r.GetFKEntityFieldCore(0).SourceObjectName + "_]" : null;
 					string newTable = pkIn ? fkTable : pkTable;
 					joined.Add(newTable);
-					sb.Append(" INNER JOIN ").Append(newTable).Append(" ON ");
+					sb.Append(" INNER JOIN ").Append(newTable).Append(alias == null ? "" : " AS " + alias).Append(" ON ");
 					for(int f = 0; f < r.AmountFields; f++)
 					{
 						if(f > 0) { sb.Append(" AND "); }
-						sb.Append(FieldName(r.GetPKEntityFieldCore(f))).Append(" = ").Append(FieldName(r.GetFKEntityFieldCore(f)));
+						sb.Append(FieldName(r.GetPKEntityFieldCore(f))).Append(" = ").Append(alias == null ? FieldName(r.GetFKEntityFieldCore(f)) : alias + ".[" + r.GetFKEntityFieldCore(f).SourceColumnName + "]");
 					}
 				}
 			}
