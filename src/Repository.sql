@@ -683,8 +683,6 @@ INSERT [SettingGroup] (Name, Description, Prefix) VALUES ('General', NULL, 'Gene
 INSERT [Setting] (Name, Description, Value, [Key], DataType) VALUES ('AdminPassword', NULL, 'ADMIN_PASSWORD_PLACEHOLDER', 'General.AdminPassword', '9')
 INSERT [Setting] (Name, Description, Value, [Key], DataType) VALUES ('Oracle NA', NULL, 'True', 'Datasource.SD.AllowedTypes.OracleNonAnsi', '4')
 INSERT [Setting] (Name, Description, Value, [Key], DataType) VALUES ('Sql logging on', NULL, 'False', 'DEBUG.SQL_LOG_ON', '4')
--- stored encrypted too: Settings.LoadSettings decrypts every DataType 9 value
-UPDATE Setting set Value = 'OsnvVCYY65Xgj5y0Mdyrk8KzFPxEhW1hPLr83YUQX3TdW2CmsZDUtxAK4DecH4UN' WHERE [Key] = 'General.AdminPassword'
 -- 2.1.630.6: the blocked colours are the normal ones made lighter
 UPDATE Setting Set Name = 'Attributes - Changed Manual', [Key] = 'Customization.Colors.Attributes.Manual' WHERE [Key] = 'Customization.Colors.Attributes.Changed'
 UPDATE Setting Set [Key] = 'Customization.Colors.Attributes.Auto' WHERE [Key] = 'Customization.Colors.Attributes.ChangedAutomatic'
