@@ -180,6 +180,7 @@ namespace ICM.Tests
 			var steps = new ScheduleStepCollection { Transaction = capture };
 			Assert.Throws<InvalidOperationException>(() => steps.GetMultiManyToManyUsingCustomAction_(new CustomActionEntity { RowID = 5 }));
 			Assert.Contains("INNER JOIN [dbo].[ScheduleStep] AS [ScheduleStep_] ON [dbo].[ScheduleStep].[RowID] = [ScheduleStep_].[ErrorHandlingID]", capture.Last.CommandText);
+			Assert.Contains("ON [dbo].[CustomAction].[RowID] = [ScheduleStep_].[CustomActionID]", capture.Last.CommandText);
 		}
 
 		[Fact]

@@ -96,6 +96,7 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 			if(relations == null || relations.Count == 0) { return sb.ToString(); }
 			ArrayList joined = new ArrayList { TableName(target) };
 			ArrayList pending = new ArrayList();
+			Hashtable aliases = new Hashtable();	// table of a self relation -> the alias of its second role, which later relations join to
 			foreach(IEntityRelation r in relations) { pending.Add(r); }
 			bool progress = true;
 			while(pending.Count > 0 && progress)
@@ -119,12 +120,20 @@ namespace SD.LLBLGen.Pro.ORMSupportClasses
 					for(int f = 0; f < r.AmountFields; f++)
 					{
 						if(f > 0) { sb.Append(" AND "); }
-						sb.Append(FieldName(r.GetPKEntityFieldCore(f))).Append(" = ").Append(alias == null ? FieldName(r.GetFKEntityFieldCore(f)) : alias + ".[" + r.GetFKEntityFieldCore(f).SourceColumnName + "]");
+						sb.Append(alias == null ? RoleName(r.GetPKEntityFieldCore(f), aliases) : FieldName(r.GetPKEntityFieldCore(f))).Append(" = ").Append(alias == null ? RoleName(r.GetFKEntityFieldCore(f), aliases) : alias + ".[" + r.GetFKEntityFieldCore(f).SourceColumnName + "]");
 					}
+					if(alias != null) { aliases[newTable] = alias; }
 				}
 			}
 			if(pending.Count > 0) { throw new InvalidOperationException("A relation does not connect to " + TableName(target) + " or to a table joined before it."); }
 			return sb.ToString();
+		}
+
+		/// <summary>The field's column, under the alias of its table's second role where a self relation gave it one.</summary>
+		private static string RoleName(IFieldPersistenceInfo field, Hashtable aliases)
+		{
+			string alias = (string)aliases[TableName(field)];
+			return alias == null ? FieldName(field) : alias + ".[" + field.SourceColumnName + "]";
 		}
 
 		public static string WhereClause(IDbCommand command, IPredicate filter)
