@@ -330,6 +330,34 @@ namespace ICM.Tests
 			Assert.Equal("<persons><person id=\"7\"><name>A&amp;B</name><address /></person></persons>", WriteXml(true, true, true, record));
 		}
 
+		[Fact]
+		public void XmlConsolidationHandsTheWriterEveryAttributeOfTheSchema()
+		{
+			string dir = ImportFixture.TempDir();
+			try
+			{
+				// Only the name is mapped: the id attribute stays out of the record.
+				MappingEntity mapping = Mapping("N:Name:0");
+				var ct = ImportFixture.New<ConsolidationTaskEntity>(ConsolidationTaskFieldIndex.Options, "targetpath=" + dir + "\0output=%P/%X.%E\0ignoreempty=true");
+				ct.Task = ImportFixture.Task(ImportFixture.Solution(), "T1", "xmlconsolidation");
+				ct.Mapping = mapping;
+				var person = Field("Person", "Structure", Field("Persons", "Structure", null));
+				var target = new XmlSource("Tgt", "", null) { RootField = person.ParentField, Fields = new Fields { person, Field("Id", "Attribute", person), Field("Name", "Element", person) } };
+				// The service, made without its (licence-checking) constructor, over the mapping and its XSD source.
+				var xml = (XmlConsolidation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(XmlConsolidation));
+				typeof(MappingMetaEngine).GetField("_mappings", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(xml, mapping);
+				typeof(XmlConsolidation).GetField("_target", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(xml, target);
+				var insert = new Pivot(new[] { "S0" }, new object[] { "Ann" }, mapping.MappingLink, false, false);
+
+				xml.StartConsolidate();
+				xml.ConsolidateInserts(ModificationType.Insert, new ConsolidationActions(new List<Pivot> { insert }), ConsolidateType.None, new ProgressEntryBase(null));
+				xml.FinishConsolidate();
+				Assert.Equal("<?xml version=\"1.0\" encoding=\"utf-8\"?><Tgt><persons><person id=\"\"><name>Ann</name></person></persons></Tgt>",
+					File.ReadAllText(Path.Combine(dir, "Tgt.xml")));
+			}
+			finally { Directory.Delete(dir, true); }
+		}
+
 		// ---- Audit (job 30): the rows the audit writer bulk-copies into AuditAttribute ----
 
 		[Fact]

@@ -5,6 +5,7 @@ using System.IO.Compression;
 using System.Reflection;
 using System.Text;
 using LORBEFEN;
+using LORBEFEN.CodeLibrary;
 using LORBEFEN.Core;
 using LORBEFEN.EntityClasses;
 using LORBEFEN.Processing;
@@ -113,6 +114,25 @@ namespace ICM.Tests
 				Assert.IsType<FileNotFoundException>(e);
 			}
 			finally { Directory.Delete(dir, true); }
+		}
+
+		/// <summary>Keeps the SQL that an export to staging runs.</summary>
+		private class SqlLog : ISQLExecuter
+		{
+			public readonly List<string> Sql = new List<string>();
+			public void ExecuteSQL(string sql) { Sql.Add(sql); }
+			public void ExecuteSP(string procedureName, SQLParam[] spparams) { }
+		}
+
+		[Fact]
+		public void TextFileTableCarriesTheRowIdThatTheConsolidationReads()
+		{
+			// The staging table of a text file as ImportTextFile creates it: the consolidation reads its rows by ICM_RowID.
+			var block = new DataBlock(1, "_7$IMPORTED_Users", "_7$IMPORTED_Users");
+			block.SetColumnInfo(0, "Name", typeof(string));
+			var log = new SqlLog();
+			new SQLServerExport(log).ExportCreateTable(block);
+			Assert.StartsWith("CREATE TABLE dbo.[_7$IMPORTED_Users] (\r\n[ICM_RowID] [int] IDENTITY (1, 1) PRIMARY KEY", log.Sql[1]);
 		}
 
 		private static List<object[]> ReadAll(CustomImportSourceEntity cis)

@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using LORBEFEN;
 using LORBEFEN.Datasource;
+using LORBEFEN.Datasource.Connector;
 using LORBEFEN.EntityClasses;
 using LORBEFEN.Processing;
 using qx.license;
@@ -43,6 +44,42 @@ namespace ICM.Tests
 				() => new Performer(Context.Empty).Perform_diagram(ImportFixture.Step("Recursive=false"), report)));
 			Assert.Equal(LicenseType.Server, e.LicenseType);
 			Assert.Contains("EmailDatasource", e.Message);
+		}
+
+		[Fact]
+		public void DiagramOverJetFilesIsRefusedAtItsDataSourceLicence()
+		{
+			var solution = ImportFixture.Solution();
+			// Access and Excel files through Jet OLE DB: type 12, to which Versioning moves them.
+			var report = DiagramTask(solution, "Report", Source(14, DataSourceType.MSExcelDAO));
+			var e = Assert.IsType<NotLicensedException>(ImportFixture.Run(solution,
+				() => new Performer(Context.Empty).Perform_diagram(ImportFixture.Step("Recursive=false"), report)));
+			Assert.Contains("JetDatasource", e.Message);
+		}
+
+		[Fact]
+		public void XmlDiagramFindsTheSelectedFieldsInTheSchema()
+		{
+			string dir = ImportFixture.TempDir();
+			try
+			{
+				File.WriteAllText(Path.Combine(dir, "calls.xsd"), "<xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\">" +
+					"<xs:element name=\"calls\" type=\"Calls\"/><xs:complexType name=\"Calls\"><xs:sequence>" +
+					"<xs:element name=\"who\" type=\"xs:string\"/><xs:element name=\"what\" type=\"xs:string\"/></xs:sequence></xs:complexType></xs:schema>");
+				// The XML data source over the schema folder, set up as GetDatasource does, without its (licence-checking) constructor.
+				var xml = (XmlDatasource)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(XmlDatasource));
+				xml.ReInit("SchemaPath=" + dir);
+				var solution = ImportFixture.Solution();
+				var source = ImportFixture.New<SourceEntity>(SourceFieldIndex.Name, "calls");
+				source.DSSource = xml.FindDSSource("calls", "XML");
+				var item = ImportFixture.New<SourceItemEntity>(SourceItemFieldIndex.Name, "calls_what", SourceItemFieldIndex.IsSelected, true);
+				item.Source = source;
+
+				var imports = new Imports(ImportFixture.Task(solution, "Calls", "Diagram"), Context.Empty);
+				ImportFixture.AssertStoppedAtStaging(ImportFixture.Run(solution, () => imports.GetSelectedItemsAndCreateXmlTable("_7$T1", source)));
+				Assert.Equal("what", ((XmlField)item.Field).PhysicalName);
+			}
+			finally { Directory.Delete(dir, true); }
 		}
 
 		[Fact]
@@ -171,6 +208,18 @@ namespace ICM.Tests
 				Assert.Equal("", new Imports(task, Context.Empty).ImportBarcodeManager(cis));
 			}
 			finally { Directory.Delete(dir, true); }
+		}
+
+		[Fact]
+		public void BarcodeManagerScansAreImportedBeforeTheDiagramOverThem()
+		{
+			var solution = ImportFixture.Solution();
+			ImportFixture.New<CustomImportSourceEntity>().Task = ImportFixture.Task(solution, "Scans", "BarcodeManager");
+			var report = DiagramTask(solution, "Report", null, "_7$IMPORTED_Scans");
+
+			var e = Assert.IsType<NotLicensedException>(ImportFixture.Run(solution,
+				() => new Performer(Context.Empty).Perform_diagram(ImportFixture.Step("Recursive=true"), report)));
+			Assert.StartsWith("BarcodeManager", e.Message);
 		}
 
 		[Fact]

@@ -84,7 +84,7 @@ namespace LORBEFEN.CodeLibrary
 			            sb.Append("where o.name = '" + tableName + "' ");
 			            sb.Append("if @@ROWCOUNT = 1 EXEC(@SQL)" + "\r\n");
 			            sb.Append("CREATE TABLE [dbo].[" + tableName + "](" + "\r\n");
-			            sb.Append("[LORBEFEN_RowID] [int] IDENTITY (1, 1) PRIMARY KEY" + "\r\n" + "\r\n");
+			            sb.Append("[ICM_RowID] [int] IDENTITY (1, 1) PRIMARY KEY" + "\r\n" + "\r\n");
 
 			            foreach (DataColumn dc in tableXl.Columns)
 			            {

@@ -130,7 +130,7 @@ EXEC sp_xml_removedocument @idoc";
             def.AppendFormat("CREATE TABLE dbo.[{0}] (\r\n", EscapeIdentifier(block.TableName));
             // The identity key comes first, so the data columns follow it in the same order as
             // columnList.
-            def.Append("[LORBEFEN_RowID] [int] IDENTITY (1, 1) PRIMARY KEY\r\n, ");
+            def.Append("[ICM_RowID] [int] IDENTITY (1, 1) PRIMARY KEY\r\n, ");
             int colNo = 0;
             columnList = "";
             foreach (ColumnInfo info in block.Meta)

@@ -37,12 +37,19 @@ namespace LORBEFEN.Datasource
         /// <summary>Display caption; the name given at construction until set (Name may be overridden for display).</summary>
         public string Caption { get { return _caption ?? _name; } set { _caption = value; } }
 
+        /// <summary>True while the data source's GetFields loads this source's fields.</summary>
+        protected bool LoadingFields { get; private set; }
+
         public Fields Fields
         {
             get
             {
                 if (_fields == null && _catalog != null)
-                    _fields = _catalog.Datasource.GetFields(this);
+                {
+                    LoadingFields = true;
+                    try { _fields = _catalog.Datasource.GetFields(this); }
+                    finally { LoadingFields = false; }
+                }
                 return _fields;
             }
             set { _fields = value; }

@@ -10,19 +10,17 @@ namespace LORBEFEN.Datasource
         public HierarchicalSource(string name, string owner, Catalog catalog) : base(name, owner, catalog) { }
 
         private HierarchicalField _rootField;
-        private bool _loading;
 
-        /// <summary>Set by the data source's GetFields, so reading it loads the fields first.</summary>
+        /// <summary>
+        /// Set by the data source's GetFields, so reading it loads the fields first; read within
+        /// that GetFields, it does not load them again.
+        /// </summary>
         public HierarchicalField RootField
         {
             get
             {
-                if (_rootField == null && !_loading && Catalog != null)
-                {
-                    _loading = true;
-                    try { _ = Fields; }
-                    finally { _loading = false; }
-                }
+                if (_rootField == null && !LoadingFields && Catalog != null)
+                    _ = Fields;
                 return _rootField;
             }
             set { _rootField = value; }

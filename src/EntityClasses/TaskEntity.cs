@@ -125,6 +125,7 @@ namespace LORBEFEN.EntityClasses
                     break;
                 case "diagram":
                 case "textfile":
+                case "barcodemanager":
                     // A null collection makes GetSource register the table unconditionally.
                     GetSource(sources, null);
                     break;

@@ -553,7 +553,7 @@ namespace LORBEFEN.Processing
 									StringBuilder sbA_CONNECTION = new StringBuilder();
 									sbA_CONNECTION.AppendLine(SQLBuilder.DropObject(tableName, "TABLE"));
 									sbA_CONNECTION.AppendLine("CREATE TABLE [dbo].[" + tableName + "](");
-									sbA_CONNECTION.AppendLine("[LORBEFEN_RowID] [int] IDENTITY (1, 1) PRIMARY KEY");
+									sbA_CONNECTION.AppendLine("[ICM_RowID] [int] IDENTITY (1, 1) PRIMARY KEY");
 
 									List<DSField> selectedFields = new List<DSField>();
 									foreach (SourceItemEntity item in source.SourceItems)
@@ -781,13 +781,13 @@ namespace LORBEFEN.Processing
 				string dstConnectionString = DataSourceEntity.SqlClientImportConnectionString(null);
 				Streamer streamer = new Streamer();
 
-				// Each query result is bulk-streamed into tableName, skipping the LORBEFEN_RowID
+				// Each query result is bulk-streamed into tableName, skipping the ICM_RowID
 				// column.
 				dsc.GetDataReaderInContext(query, delegate(IDataReader reader)
 				{
 					using (IBulkWriter writer = new SqlBulkWriter(dstConnectionString, tableName))
 					{
-						streamer.Execute(reader, writer, true, "LORBEFEN_RowID");
+						streamer.Execute(reader, writer, true, "ICM_RowID");
 					}
 				});
 			};
@@ -821,7 +821,7 @@ namespace LORBEFEN.Processing
 
 			sbA_CONNECTION.AppendLine(SQLBuilder.DropObject(tableName, "table"));
 			sbA_CONNECTION.AppendLine("CREATE TABLE [dbo].[" + tableName + "](");
-			sbA_CONNECTION.AppendLine("[LORBEFEN_RowID] [int] IDENTITY (1, 1) PRIMARY KEY");
+			sbA_CONNECTION.AppendLine("[ICM_RowID] [int] IDENTITY (1, 1) PRIMARY KEY");
 
 			// The cast to XmlField throws if a selected field is of another DSField type.
 			foreach (XmlField field in selectedItems)
@@ -1457,7 +1457,7 @@ namespace LORBEFEN.Processing
 					wsTables.Add(ws, maxCounts);
 
 					scriptString.Append("CREATE TABLE [dbo].[" + sheet.TableName + "](\r\n");
-					scriptString.Append("[LORBEFEN_RowID] [int] IDENTITY (1, 1) PRIMARY KEY\r\n\r\n");
+					scriptString.Append("[ICM_RowID] [int] IDENTITY (1, 1) PRIMARY KEY\r\n\r\n");
 
 					int fieldCounter = 1;
 

@@ -39,7 +39,7 @@ namespace LORBEFEN.Processing
 
         private XmlDatasource XmlDS { get { return Datasource<XmlDatasource>(); } }
 
-        /// <summary>The XSD source named by the mapping target, with its field tree loaded.</summary>
+        /// <summary>The XSD source named by the mapping target; its field tree loads on first use.</summary>
         private XmlSource TargetSource
         {
             get
@@ -47,10 +47,6 @@ namespace LORBEFEN.Processing
                 if (_target == null || _target.Name != _mappings.Target)
                 {
                     _target = (XmlSource)XmlDS.FindDSSource(_mappings.Target, null);
-                    if (_target.RootField == null)
-                    {
-                        XmlDS.GetFields(_target);
-                    }
                 }
                 return _target;
             }
@@ -153,6 +149,10 @@ namespace LORBEFEN.Processing
                     if (link.DisplayOnly || (_ignoreEmpty && string.IsNullOrEmpty(pivot.NewValues[j]))) continue;
                     record[link.TargetColumn] = pivot.NewValues[j];
                 }
+                // The writer reads every attribute of the schema: those left out go in empty.
+                foreach (HierarchicalField field in TargetSource.Fields)
+                    if (field.FieldType == "Attribute" && !record.ContainsKey(field.Name))
+                        record[field.Name] = string.Empty;
                 WriteRecord(record);
                 progressEntry.AddAmount(1);
             }

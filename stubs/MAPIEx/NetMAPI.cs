@@ -1,6 +1,7 @@
-// Plain stand-in for MAPIEx (NetMAPI, MAPIObject, MAPIMessage, MAPIAttachment), the .NET wrapper of
-// Outlook's Extended MAPI. MAPI is not on these machines: Init reports that it is not available,
-// and the session, message and attachment calls that follow a successful Init throw.
+// Plain stand-in for MAPIEx (NetMAPI, MAPIObject, MAPIFolder, MAPIMessage, MAPIAttachment), the .NET
+// wrapper of Outlook's Extended MAPI. MAPI is not on these machines: Init reports that it is not
+// available, and the session, message and attachment calls that follow a successful Init throw.
+// There is no message store: the folder and message readers find nothing.
 using System;
 
 namespace MAPIEx
@@ -24,14 +25,30 @@ namespace MAPIEx
         public bool OpenMessageStore() { throw NotAvailable(); }
         public bool OpenOutbox() { throw NotAvailable(); }
         public void Logout() { throw NotAvailable(); }
+        /// <summary>A top folder of the message store by name.</summary>
+        public MAPIFolder OpenFolder(string name) { return null; }
     }
 
     public class MAPIObject
     {
         public enum Importance
         {
-            IMPORTANCE_NORMAL
+            IMPORTANCE_LOW,
+            IMPORTANCE_NORMAL,
+            IMPORTANCE_HIGH
         }
+
+        public string GetEntryID() { return null; }
+    }
+
+    public class MAPIFolder : MAPIObject
+    {
+        public MAPIFolder OpenSubFolder(string name) { return null; }
+        public bool GetHierarchy() { return false; }
+        public bool GetNextSubFolder(out MAPIFolder folder, out string name) { folder = null; name = null; return false; }
+        public bool GetContents() { return false; }
+        public int GetRowCount() { return 0; }
+        public bool GetNextMessage(out MAPIMessage message) { message = null; return false; }
     }
 
     public class MAPIMessage : MAPIObject, IDisposable
@@ -50,6 +67,21 @@ namespace MAPIEx
         public void AddRecipient(string email, RecipientType type) { throw NetMAPI.NotAvailable(); }
         public void AddAttachment(out MAPIAttachment attachment) { throw NetMAPI.NotAvailable(); }
         public void Send() { throw NetMAPI.NotAvailable(); }
+        public bool IsUnread() { return false; }
+        public void MarkAsRead() { }
+        public string GetSenderName() { return null; }
+        public string GetSenderEmail() { return null; }
+        public string GetSubject() { return null; }
+        public DateTime GetSubmitTime() { return DateTime.MinValue; }
+        public DateTime GetReceivedTime() { return DateTime.MinValue; }
+        public Importance GetImportance() { return Importance.IMPORTANCE_NORMAL; }
+        public int GetMessageSize() { return 0; }
+        public string GetBody() { return null; }
+        public string GetHTML() { return null; }
+        public bool GetRecipients() { return false; }
+        public bool GetNextRecipient(out string name, out string email, out RecipientType type) { name = null; email = null; type = RecipientType.TO; return false; }
+        public int GetAttachmentCount() { return 0; }
+        public MAPIAttachment OpenAttachment(int index) { return null; }
         public void Dispose() { }
     }
 
@@ -63,5 +95,9 @@ namespace MAPIEx
         public void Write(byte[] data, int count) { throw NetMAPI.NotAvailable(); }
         public void CloseStream() { throw NetMAPI.NotAvailable(); }
         public void Save() { throw NetMAPI.NotAvailable(); }
+        public string GetLongFileName() { return null; }
+        public string GetCID() { return null; }
+        public string GetMimeTag() { return null; }
+        public int Read(byte[] buffer, int count) { return 0; }
     }
 }
