@@ -214,6 +214,16 @@ namespace ICM.Tests
 			Assert.Equal("", new DataSourceEntity { DataSourceType = 40 }.LicenseInfo);
 		}
 
+		[Fact]
+		public void SqlClientImportConnectionStringIsTakenBySqlClient()
+		{
+			foreach (string login in new[] { "User ID=icm;Password=icm", "Integrated Security=SSPI" })
+			{
+				var ds = new DataSourceEntity { Name = "Staging", DataSourceType = 20, ConnectionString = "Provider=SQLOLEDB.1;Data Source=db1;Initial Catalog=ICM_DATA;" + login };
+				Assert.Equal("ICM_DATA", new SqlConnection(DataSourceEntity.SqlClientImportConnectionString(ds.ConnectionString)).Database);
+			}
+		}
+
 		class FeedBack : IImportFeedBack
 		{
 			public Exception Error;

@@ -55,8 +55,10 @@ namespace LORBEFEN.Core
 			{
 				return Encryption.DecryptAsBase64(value);
 			}
-			catch (Exception e) when (e is FormatException || e is ArgumentException || e is CryptographicException)
+			catch (Exception e)
 			{
+				if (!(e is FormatException || e is ArgumentException || e is CryptographicException))
+					throw;
 				return value;
 			}
 		}

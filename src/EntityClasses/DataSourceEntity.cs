@@ -335,7 +335,7 @@ END
                 {
                     Server = server,
                     Database = database,
-                    UserId = username,
+                    User__Id = username,
                     Password = password
                 });
             else
@@ -343,7 +343,7 @@ END
                 {
                     Server = server,
                     Database = database,
-                    IntegratedSecurity = "SSPI"
+                    Integrated__Security = "SSPI"
                 });
             if (encrypt)
                 csh.Append(new
