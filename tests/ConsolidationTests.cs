@@ -289,6 +289,51 @@ namespace ICM.Tests
 			Assert.False(changed(UpdateAction.IgnoreAlways));
 		}
 
+		// ---- ServiceDesk consolidation: the mapping's fields as read from the repository ----
+
+		/// <summary>The repository database: SQL Server's SQL, whose label table has a language and a language-pack column.</summary>
+		private class RepositoryDatabase : DatasourceBase
+		{
+			public List<string> Sql;
+			public override LocalizedSQL LocalizedSQL { get { return new LocalizedSQLServer("SD", 10); } }
+			public override string FormatSQL(Query query, LORBEFEN.CodeLibrary.SQLBuilder.FormatContext ctx = null) { return query.ToString(LocalizedSQL); }
+			public override DSSource FindDSSource(string name, string owner) { return new DSSource(name, "dbo", null); }
+			public override DataTable ExecuteTable(string query)
+			{
+				Sql.Add(query);
+				var table = new DataTable();
+				if (!query.Contains("COL_NAME")) return table;
+				table.Columns.Add("TAB_NAME");
+				table.Columns.Add("COL_NAME");
+				table.Rows.Add("rep_labels_locale", "lal_lng_oid");
+				table.Rows.Add("rep_labels_locale", "lal_lngpack_na");
+				return table;
+			}
+			public override Sources GetSources(string sourceGroup) { return null; }
+			public override string[] SourceGroups { get { return new string[0]; } }
+			public override Fields GetFields(DSSource source) { return null; }
+			public override Owners GetOwners() { return null; }
+		}
+
+		[Fact]
+		public void ServiceDeskMappingFieldsAreReadForTheEntityInTheLanguagePack()
+		{
+			// The ServiceDesk data source made without its licence (its constructor runs on it and is refused).
+			var sd = (SDDataSource)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(SDDataSource));
+			Record.Exception(() => typeof(SDDataSource).GetConstructor(Type.EmptyTypes).Invoke(sd, null));
+			sd.SetConnectionOption("DependsOn", "1");
+			sd.SetConnectionOption("LanguagePack", "EN");
+			var db = (RepositoryDatabase)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(RepositoryDatabase));
+			db.Sql = new List<string>();
+			sd.DependsOn = db;
+
+			Assert.Empty(new SDMapping("Persons", "Person", "42", "7", sd).GetSDMappingFields());
+			string sql = db.Sql[db.Sql.Count - 1];
+			// The entity's attributes, with labels of the language pack (a4 is the label table).
+			Assert.Contains("WHERE  (  a0.[rea_ree_oid] = '42' AND a0.[rea_name] IS NOT NULL AND ", sql);
+			Assert.Contains("AND  upper(a4.[lal_lngpack_na]) like upper('%EN%')) \r\n", sql);
+		}
+
 		// ---- XML consolidation's writer ----
 
 		private static HierarchicalField Field(string name, string type, HierarchicalField parent)

@@ -212,9 +212,7 @@ namespace LORBEFEN.Datasource
                     // The pack value "N.A." in any letter case turns off the language pack filter.
                     if (pk.ToUpper() != "N.A.")
                                             {
-                        // This condition refers to source "l", which is not one of the aliases
-                        // added above.
-                        q.AddJoinCondition("l", packCol, Operator.LikeUpper, "%" + pk + "%", "comp1", BoolOperator.And);
+                        q.AddJoinCondition("lbl", packCol, Operator.LikeUpper, "%" + pk + "%", "comp1", BoolOperator.And);
                                             }
                 }
                                                 }
@@ -226,7 +224,7 @@ namespace LORBEFEN.Datasource
             q.AddCompositeCondition("a");
             // Group "a" keeps attributes of this external entity that have a name; group "b" is
             // ANDed into it and keeps attributes whose atr_dependent is NULL or "0".
-            q.AddWhereCondition("rea", "rea_ree_oid", Operator.Equals, _ree_oid, "a");
+            q.AddWhereCondition("rea", "rea_ree_oid", Operator.Equals, _ree_oid, "a", BoolOperator.None);
             q.AddWhereCondition("rea", "rea_name", UnaryOperator.NotIsNull, "a", BoolOperator.And);
 
             q.AddCompositeCondition("b", "a", BoolOperator.And);
