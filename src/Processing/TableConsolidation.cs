@@ -689,12 +689,13 @@ namespace LORBEFEN.Processing
 
         private string getCreateIndexAndKeys(string indexTable)
         {
+            List<string> ttColumns = TargetColumns;
             string keyList = "";
             foreach (MappingLinkEntity mti in MappingLinks)
             {
                 if (!mti.DisplayOnly && mti.IsKey)
                 {
-                    keyList += "[" + mti.TargetColumn + "], ";
+                    keyList += "[" + ((SourceItemEntity)_sourceItemMappings[mti.TargetColumn]).Name + "], ";
                 }
             }
             return createIndex(indexTable, keyList);

@@ -97,6 +97,7 @@ namespace LORBEFEN.Processing
                         for (int i = 0; i < actions.Count; i++)
                         {
                             Pivot rec = actions[i];
+                            int parameterIndex = 0; //only the links that are not auxiliary have a parameter
                             for (int j = 0; j < MappingLinks.Count; j++)
                             {
                                 MappingLinkEntity mappingLinkEntity = MappingLinks[j];
@@ -109,17 +110,18 @@ namespace LORBEFEN.Processing
                                     {
                                         if (columnType == typeof(byte[]))
                                         {
-                                            ((Array)insertCommand.Parameters[j].Value).SetValue(Encryption.StringToBytes(value), i);
+                                            ((Array)insertCommand.Parameters[parameterIndex].Value).SetValue(Encryption.StringToBytes(value), i);
                                         }
                                         else
                                         {
-                                            ((Array)insertCommand.Parameters[j].Value).SetValue(Convert.ChangeType(value, columnType), i);
+                                            ((Array)insertCommand.Parameters[parameterIndex].Value).SetValue(Convert.ChangeType(value, columnType), i);
                                         }
                                     }
                                     else
                                     {
-                                        ((Array)insertCommand.Parameters[j].Value).SetValue(null, i);
+                                        ((Array)insertCommand.Parameters[parameterIndex].Value).SetValue(null, i);
                                     }
+                                    parameterIndex++;
                                 }
                             }
                         }
@@ -519,6 +521,7 @@ namespace LORBEFEN.Processing
                         for (int i = 0; i < actions.Count; i++)
                         {
                             Pivot rec = actions[i];
+                            int parameterIndex = 0; //only the links that are not auxiliary have a parameter
                             for (int j = 0; j < MappingLinks.Count; j++)
                             {
                                 MappingLinkEntity mappingLinkEntity = MappingLinks[j];
@@ -531,17 +534,18 @@ namespace LORBEFEN.Processing
                                     {
                                         if (columnType == typeof(byte[]))
                                         {
-                                            insertCommand.Parameters[j].Value = Encryption.StringToBytes(value);
+                                            insertCommand.Parameters[parameterIndex].Value = Encryption.StringToBytes(value);
                                         }
                                         else
                                         {
-                                            insertCommand.Parameters[j].Value = Convert.ChangeType(value, columnType);
+                                            insertCommand.Parameters[parameterIndex].Value = Convert.ChangeType(value, columnType);
                                         }
                                     }
                                     else 
                                     {
-                                        insertCommand.Parameters[j].Value = null;
+                                        insertCommand.Parameters[parameterIndex].Value = null;
                                     }
+                                    parameterIndex++;
                                 }
                             }
                             insertCommand.ExecuteNonQuery();
