@@ -46,14 +46,15 @@ namespace ICM.Tests
 		}
 
 		[Fact]
-		public void DiagramOverJetFilesIsRefusedAtItsDataSourceLicence()
+		public void OdbcSourceWithoutDsnHandsOpenRowSetAQuotedDriverString()
 		{
-			var solution = ImportFixture.Solution();
-			// Access and Excel files through Jet OLE DB: type 12, to which Versioning moves them.
-			var report = DiagramTask(solution, "Report", Source(14, DataSourceType.MSExcelDAO));
-			var e = Assert.IsType<NotLicensedException>(ImportFixture.Run(solution,
-				() => new Performer(Context.Empty).Perform_diagram(ImportFixture.Step("Recursive=false"), report)));
-			Assert.Contains("JetDatasource", e.Message);
+			// MySQL and Frontbase over an ODBC driver (no DSN), set up as GetDatasource does, without their (licence-checking) constructors.
+			var mysql = (MySqlODBCDatasource)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MySqlODBCDatasource));
+			mysql.ReInit("ODBCDriver=MySQL;Server=db;User=o'neil");
+			Assert.Equal("'Driver={MySQL};Option=512;Server=db;Port=;User=\"o''neil\";Password='", mysql.OpenRowSetConnectionString);
+			var frontbase = (FrontbaseDatasource)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(FrontbaseDatasource));
+			frontbase.ReInit("ODBCDriver=FrontBase;Server=db;Database=crm");
+			Assert.Equal("'Driver={FrontBase};Option=512;Database=crm;Server=db;DatabasePassword=;User=;Password='", frontbase.OpenRowSetConnectionString);
 		}
 
 		[Fact]
@@ -225,7 +226,7 @@ namespace ICM.Tests
 			ct.Task = mail;
 			ct.Mapping = mapping;
 
-			var e = Assert.IsType<NotLicensedException>(ImportFixture.Run(solution,
+			Assert.IsType<NotLicensedException>(ImportFixture.Run(solution,
 				() => new Performer(Context.Empty).Perform_email(ImportFixture.Step("<none>"), mail)));
 		}
 

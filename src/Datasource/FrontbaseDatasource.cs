@@ -67,8 +67,9 @@ namespace LORBEFEN.Datasource
                 var mUid = GetConnectionOption("User");
                 var mPwd = GetConnectionOption("Password");
 
-                return new ConnectionStringHelper()
-                    .Assign((mDriver, 512, mDb, mServer, mDatabasePW, mUid, mPwd)).SafeConnectionString();
+                string connectionString = new ConnectionStringHelper()
+                    .Assign(new { Driver = mDriver, Option = 512, Database = mDb, Server = mServer, DatabasePassword = mDatabasePW, User = mUid, Password = mPwd }).SafeConnectionString();
+                return string.Format("'{0}'", connectionString.Replace("'", "''"));
             }
 		}
 

@@ -54,7 +54,7 @@ namespace LORBEFEN.Datasource
 
                     string connectionString = new ConnectionStringHelper().Assign(new { Driver = driver, Option = 512, Server = server, Port = port, User = username, Password = password }).SafeConnectionString();
 
-                    return connectionString;
+                    return string.Format("'{0}'", connectionString.Replace("'", "''"));
                 }
             }
         }
