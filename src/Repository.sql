@@ -767,3 +767,7 @@ INSERT [Setting] (Name, Description, Value, [Key], DataType) VALUES ('MS DBCC TR
 -- Provider=SQLOLEDB.1;Data Source=localhost;Initial Catalog=ICM_DATA;User ID=icm;Password=icm
 INSERT [DataSource] (ContextID, Name, DataSourceType, Encrypted, ConnectionString) VALUES (0, 'ICM_DATA', 20, 1, '1pKhgEdbm+ccuIwWm1JT5HpMPE+3tTg5R0Lw9Mi+43vJYdqbDy4uyUVVeLHD3qu90aVZsBcMf/Ae8cnWPwMBGt7sjtWwX5O1m4mjS8H2CPSRgcp/oSkp2AspDXXSqIdhuP5ZHz/QvltVzXZCqE4QZQ==')
 GO
+
+-- 2.1.744.1: deleting a schedule step deletes its custom action
+CREATE TRIGGER [TR_DeleteCustomAction] ON [dbo].[ScheduleStep] AFTER DELETE AS BEGIN 	SET NOCOUNT ON 	DELETE ca FROM CustomAction ca INNER JOIN deleted d on ca.RowID = d.CustomActionID END
+GO
