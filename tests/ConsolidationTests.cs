@@ -289,6 +289,31 @@ namespace ICM.Tests
 			Assert.False(changed(UpdateAction.IgnoreAlways));
 		}
 
+		[Fact]
+		public void TableConsolidationIndexNamesTheKeyColumnsAndNotTheirCaptions()
+		{
+			// The target table Persons has the items PersId and PersName, captioned Id and Name as the links name them.
+			MappingEntity mapping = Mapping("K:Id:3", "V:Name:0");
+			SolutionEntity solution = ImportFixture.Solution();
+			var diagram = ImportFixture.New<DiagramEntity>();
+			diagram.Task = ImportFixture.Task(solution, "Tgt", "Diagram");
+			var persons = ImportFixture.New<SourceEntity>(SourceFieldIndex.Name, "Persons");
+			persons.Diagram = diagram;
+			foreach (string item in new[] { "PersId:Id", "PersName:Name" })
+				ImportFixture.New<SourceItemEntity>(SourceItemFieldIndex.Name, item.Split(':')[0], SourceItemFieldIndex.Caption, item.Split(':')[1],
+					SourceItemFieldIndex.IsSelected, true).Source = persons;
+			var ct = ImportFixture.New<ConsolidationTaskEntity>(ConsolidationTaskFieldIndex.Options, "createClusteredIndex=true");
+			ct.Task = ImportFixture.Task(solution, "T1", "consolidation");
+			ct.Mapping = mapping;
+			// The service, made without its (licence-checking) constructor; StartConsolidate runs the SQL built here.
+			var table = (TableConsolidation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(TableConsolidation));
+			typeof(MappingMetaEngine).GetField("_mappings", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(table, mapping);
+			typeof(MappingMetaEngine).GetField("_sourceItemMappings", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(table, new System.Collections.Hashtable());
+			string sql = null;
+			Assert.Null(ImportFixture.Run(solution, () => sql = (string)typeof(TableConsolidation).GetMethod("getCreateIndexString", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, null)));
+			Assert.EndsWith("CREATE INDEX[Persons_PersId_idx] ON [Persons]([PersId]) ON [PRIMARY]", sql);
+		}
+
 		// ---- ServiceDesk consolidation: the mapping's fields as read from the repository ----
 
 		/// <summary>The repository database: SQL Server's SQL, whose label table has a language and a language-pack column.</summary>
@@ -332,31 +357,6 @@ namespace ICM.Tests
 			// The entity's attributes, with labels of the language pack (a4 is the label table).
 			Assert.Contains("WHERE  (  a0.[rea_ree_oid] = '42' AND a0.[rea_name] IS NOT NULL AND ", sql);
 			Assert.Contains("AND  upper(a4.[lal_lngpack_na]) like upper('%EN%')) \r\n", sql);
-		}
-
-		[Fact]
-		public void TableConsolidationIndexNamesTheKeyColumnsAndNotTheirCaptions()
-		{
-			// The target table Persons has the items PersId and PersName, captioned Id and Name as the links name them.
-			MappingEntity mapping = Mapping("K:Id:3", "V:Name:0");
-			SolutionEntity solution = ImportFixture.Solution();
-			var diagram = ImportFixture.New<DiagramEntity>();
-			diagram.Task = ImportFixture.Task(solution, "Tgt", "Diagram");
-			var persons = ImportFixture.New<SourceEntity>(SourceFieldIndex.Name, "Persons");
-			persons.Diagram = diagram;
-			foreach (string item in new[] { "PersId:Id", "PersName:Name" })
-				ImportFixture.New<SourceItemEntity>(SourceItemFieldIndex.Name, item.Split(':')[0], SourceItemFieldIndex.Caption, item.Split(':')[1],
-					SourceItemFieldIndex.IsSelected, true).Source = persons;
-			var ct = ImportFixture.New<ConsolidationTaskEntity>(ConsolidationTaskFieldIndex.Options, "createClusteredIndex=true");
-			ct.Task = ImportFixture.Task(solution, "T1", "consolidation");
-			ct.Mapping = mapping;
-			// The service, made without its (licence-checking) constructor; StartConsolidate runs the SQL built here.
-			var table = (TableConsolidation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(TableConsolidation));
-			typeof(MappingMetaEngine).GetField("_mappings", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(table, mapping);
-			typeof(MappingMetaEngine).GetField("_sourceItemMappings", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(table, new System.Collections.Hashtable());
-			string sql = null;
-			Assert.Null(ImportFixture.Run(solution, () => sql = (string)typeof(TableConsolidation).GetMethod("getCreateIndexString", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, null)));
-			Assert.EndsWith("CREATE INDEX[Persons_PersId_idx] ON [Persons]([PersId]) ON [PRIMARY]", sql);
 		}
 
 		// ---- XML consolidation's writer ----
