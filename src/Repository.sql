@@ -614,6 +614,78 @@ CREATE TABLE [dbo].[UnionMapping] (
 )
 GO
 
+-- Foreign keys: one for each relation of src/RelationClasses, from the referencing column to the key
+-- (the test RepositoryScriptDeclaresEveryColumnOfTheDataLayer holds the two together); ImportExport
+-- finds a solution's rows and remaps their references through them. Named as Versioning's upgrade
+-- steps name them, else FK_<table>_<referenced table>, or FK_<table>_<column> where a table references
+-- one table twice. Cascading: Task to GridCustomization and Email as Versioning gives them, and
+-- ScheduleLog to ScheduleLogItem, since Procedures.CleanupScheduleLogGlobal deletes the logs first.
+ALTER TABLE [dbo].[TaskOutput] ADD CONSTRAINT [FK_TaskOutput_Output] FOREIGN KEY ([OutputID]) REFERENCES [dbo].[Output] ([RowID])
+ALTER TABLE [dbo].[TaskOutput] ADD CONSTRAINT [FK_TaskOutput_Task] FOREIGN KEY ([TaskID]) REFERENCES [dbo].[Task] ([RowID])
+ALTER TABLE [dbo].[SourceRelation] ADD CONSTRAINT [FK_SourceRelation_SourceItem1] FOREIGN KEY ([SourceItem1]) REFERENCES [dbo].[SourceItem] ([RowID])
+ALTER TABLE [dbo].[SourceRelation] ADD CONSTRAINT [FK_SourceRelation_SourceItem2] FOREIGN KEY ([SourceItem2]) REFERENCES [dbo].[SourceItem] ([RowID])
+ALTER TABLE [dbo].[SourceRelation] ADD CONSTRAINT [FK_SourceRelation_SourceSource] FOREIGN KEY ([SourceSourceID]) REFERENCES [dbo].[SourceSource] ([SourceSourceID])
+ALTER TABLE [dbo].[Diagram] ADD CONSTRAINT [FK_Diagram_Task] FOREIGN KEY ([TaskID]) REFERENCES [dbo].[Task] ([RowID])
+ALTER TABLE [dbo].[Task] ADD CONSTRAINT [FK_Task_DataSource] FOREIGN KEY ([DataSourceID]) REFERENCES [dbo].[DataSource] ([RowID])
+ALTER TABLE [dbo].[Task] ADD CONSTRAINT [FK_Task_Solution] FOREIGN KEY ([SolutionID]) REFERENCES [dbo].[Solution] ([RowID])
+ALTER TABLE [dbo].[Output] ADD CONSTRAINT [FK_Output_Task] FOREIGN KEY ([TaskID]) REFERENCES [dbo].[Task] ([RowID])
+ALTER TABLE [dbo].[Solution] ADD CONSTRAINT [FK_Solution_Task] FOREIGN KEY ([StartupTaskID]) REFERENCES [dbo].[Task] ([RowID])
+ALTER TABLE [dbo].[Source] ADD CONSTRAINT [FK_Source_CustomSource] FOREIGN KEY ([CustomSourceID]) REFERENCES [dbo].[CustomSource] ([RowID])
+ALTER TABLE [dbo].[Source] ADD CONSTRAINT [FK_Source_Diagram] FOREIGN KEY ([DiagramID]) REFERENCES [dbo].[Diagram] ([RowID])
+ALTER TABLE [dbo].[SourceItem] ADD CONSTRAINT [FK_SourceItem_Source] FOREIGN KEY ([SourceID]) REFERENCES [dbo].[Source] ([RowID])
+ALTER TABLE [dbo].[SourceSource] ADD CONSTRAINT [FK_SourceSource_Source1ID] FOREIGN KEY ([Source1ID]) REFERENCES [dbo].[Source] ([RowID])
+ALTER TABLE [dbo].[SourceSource] ADD CONSTRAINT [FK_SourceSource_Source2ID] FOREIGN KEY ([Source2ID]) REFERENCES [dbo].[Source] ([RowID])
+ALTER TABLE [dbo].[ParamValueSource] ADD CONSTRAINT [FK_ParamValueSource_Functoid] FOREIGN KEY ([FunctoidID]) REFERENCES [dbo].[Functoid] ([RowID])
+ALTER TABLE [dbo].[ParamValueSource] ADD CONSTRAINT [FK_ParamValueSource_Source] FOREIGN KEY ([SourceID]) REFERENCES [dbo].[Source] ([RowID])
+ALTER TABLE [dbo].[ParamValueSourceItem] ADD CONSTRAINT [FK_ParamValueSourceItem_Functoid] FOREIGN KEY ([FunctoidID]) REFERENCES [dbo].[Functoid] ([RowID])
+ALTER TABLE [dbo].[ParamValueSourceItem] ADD CONSTRAINT [FK_ParamValueSourceItem_SourceItem] FOREIGN KEY ([SourceItemID]) REFERENCES [dbo].[SourceItem] ([RowID])
+ALTER TABLE [dbo].[ParamValueFunctoid] ADD CONSTRAINT [FK_ParamValueFunctoid_FunctoidID] FOREIGN KEY ([FunctoidID]) REFERENCES [dbo].[Functoid] ([RowID])
+ALTER TABLE [dbo].[ParamValueFunctoid] ADD CONSTRAINT [FK_ParamValueFunctoid_ValueFunctoidID] FOREIGN KEY ([ValueFunctoidID]) REFERENCES [dbo].[Functoid] ([RowID])
+ALTER TABLE [dbo].[ParamValueLiteral] ADD CONSTRAINT [FK_ParamValueLiteral_Functoid] FOREIGN KEY ([FunctoidID]) REFERENCES [dbo].[Functoid] ([RowID])
+ALTER TABLE [dbo].[Functoid] ADD CONSTRAINT [FK_Functoid_Diagram] FOREIGN KEY ([DiagramID]) REFERENCES [dbo].[Diagram] ([RowID])
+ALTER TABLE [dbo].[ExcelSheet] ADD CONSTRAINT [FK_ExcelSheet_ExcelSource] FOREIGN KEY ([ExcelSourceID]) REFERENCES [dbo].[ExcelSource] ([RowID])
+ALTER TABLE [dbo].[ExcelSource] ADD CONSTRAINT [FK_ExcelSource_Task] FOREIGN KEY ([TaskID]) REFERENCES [dbo].[Task] ([RowID])
+ALTER TABLE [dbo].[Category] ADD CONSTRAINT [FK_Category_Task] FOREIGN KEY ([TaskID]) REFERENCES [dbo].[Task] ([RowID])
+ALTER TABLE [dbo].[CategoryType] ADD CONSTRAINT [FK_CategoryType_CategoryTypeGroup] FOREIGN KEY ([GroupID]) REFERENCES [dbo].[CategoryTypeGroup] ([RowID])
+ALTER TABLE [dbo].[CustomSource] ADD CONSTRAINT [FK_CustomSource_DataSource] FOREIGN KEY ([ConnectionID]) REFERENCES [dbo].[DataSource] ([RowID])
+ALTER TABLE [dbo].[AttributesCustomSource] ADD CONSTRAINT [FK_AttributesCustomSource_CustomSource] FOREIGN KEY ([CustomSourceID]) REFERENCES [dbo].[CustomSource] ([RowID])
+ALTER TABLE [dbo].[AttributesCustomSource] ADD CONSTRAINT [FK_AttributesCustomSource_Task] FOREIGN KEY ([TaskID]) REFERENCES [dbo].[Task] ([RowID])
+ALTER TABLE [dbo].[ScheduleStep] ADD CONSTRAINT [FK_ScheduleStep_CustomAction] FOREIGN KEY ([CustomActionID]) REFERENCES [dbo].[CustomAction] ([RowID])
+ALTER TABLE [dbo].[ScheduleStep] ADD CONSTRAINT [FK_ScheduleStep_ErrorHandlingID] FOREIGN KEY ([ErrorHandlingID]) REFERENCES [dbo].[ScheduleStep] ([RowID])
+ALTER TABLE [dbo].[ScheduleStep] ADD CONSTRAINT [FK_ScheduleStep_ScheduleJob] FOREIGN KEY ([JobID]) REFERENCES [dbo].[ScheduleJob] ([RowID])
+ALTER TABLE [dbo].[ScheduleStep] ADD CONSTRAINT [FK_ScheduleStep_Task] FOREIGN KEY ([TaskID]) REFERENCES [dbo].[Task] ([RowID])
+ALTER TABLE [dbo].[ScheduleLogItem] ADD CONSTRAINT [FK_ScheduleLogItem_ScheduleLog] FOREIGN KEY ([LogID]) REFERENCES [dbo].[ScheduleLog] ([RowID]) ON DELETE CASCADE
+ALTER TABLE [dbo].[CategoryNode] ADD CONSTRAINT [FK_CategoryNode_Category] FOREIGN KEY ([CategoryID]) REFERENCES [dbo].[Category] ([RowID])
+ALTER TABLE [dbo].[CategoryNode] ADD CONSTRAINT [FK_CategoryNode_CategoryNode] FOREIGN KEY ([ParentID]) REFERENCES [dbo].[CategoryNode] ([RowID])
+ALTER TABLE [dbo].[ActiveDirectorySource] ADD CONSTRAINT [FK_ActiveDirectorySource_Task] FOREIGN KEY ([TaskID]) REFERENCES [dbo].[Task] ([RowID])
+ALTER TABLE [dbo].[CustomImportSetting] ADD CONSTRAINT [FK_CustomImportSetting_CustomImportSource] FOREIGN KEY ([CustomImportID]) REFERENCES [dbo].[CustomImportSource] ([RowID])
+ALTER TABLE [dbo].[CustomImportField] ADD CONSTRAINT [FK_CustomImportField_CustomImportSource] FOREIGN KEY ([CustomImportID]) REFERENCES [dbo].[CustomImportSource] ([RowID])
+ALTER TABLE [dbo].[CustomImportSource] ADD CONSTRAINT [FK_CustomImportSource_Task] FOREIGN KEY ([TaskID]) REFERENCES [dbo].[Task] ([RowID])
+ALTER TABLE [dbo].[MappingAction] ADD CONSTRAINT [FK_MappingAction_Mapping] FOREIGN KEY ([MappingID]) REFERENCES [dbo].[Mapping] ([RowID])
+ALTER TABLE [dbo].[MappingLink] ADD CONSTRAINT [FK_MappingLink_Mapping] FOREIGN KEY ([MappingID]) REFERENCES [dbo].[Mapping] ([RowID])
+ALTER TABLE [dbo].[ConsolidationTask] ADD CONSTRAINT [FK_ConsolidationTask_Mapping] FOREIGN KEY ([MappingID]) REFERENCES [dbo].[Mapping] ([RowID])
+ALTER TABLE [dbo].[ConsolidationTask] ADD CONSTRAINT [FK_ConsolidationTask_Task] FOREIGN KEY ([TaskID]) REFERENCES [dbo].[Task] ([RowID])
+ALTER TABLE [dbo].[AuditAttribute] ADD CONSTRAINT [FK_AuditAttribute_AuditConsolidate] FOREIGN KEY ([AuditID]) REFERENCES [dbo].[AuditConsolidate] ([RowID])
+ALTER TABLE [dbo].[AuditRelation] ADD CONSTRAINT [FK_AuditRelation_AuditConsolidate] FOREIGN KEY ([AuditID]) REFERENCES [dbo].[AuditConsolidate] ([RowID])
+ALTER TABLE [dbo].[TaskAuditOptions] ADD CONSTRAINT [FK_TaskAuditOptions_Task] FOREIGN KEY ([TaskID]) REFERENCES [dbo].[Task] ([RowID])
+ALTER TABLE [dbo].[GridCustomization] ADD CONSTRAINT [FK_GridCustomization_Task] FOREIGN KEY ([TaskID]) REFERENCES [dbo].[Task] ([RowID]) ON DELETE CASCADE
+ALTER TABLE [dbo].[LDAPTask] ADD CONSTRAINT [FK_ADTask_Task] FOREIGN KEY ([TaskID]) REFERENCES [dbo].[Task] ([RowID])
+ALTER TABLE [dbo].[LDAPEntry] ADD CONSTRAINT [FK_LDAPNodeOption_LDAPRootOption] FOREIGN KEY ([LDAPTaskID]) REFERENCES [dbo].[LDAPTask] ([RowID])
+ALTER TABLE [dbo].[LDAPField] ADD CONSTRAINT [FK_LDAPField_LDAPTask] FOREIGN KEY ([LDAPTaskID]) REFERENCES [dbo].[LDAPTask] ([RowID])
+ALTER TABLE [dbo].[DaylightSavingTimeZone] ADD CONSTRAINT [FK_DaylightSavingTimeZone_DaylightSavingRule] FOREIGN KEY ([DaylightSavingRuleID]) REFERENCES [dbo].[DaylightSavingRule] ([RowID])
+ALTER TABLE [dbo].[JobGroupItem] ADD CONSTRAINT [FK_JobGroupItem_JobGroup] FOREIGN KEY ([GroupID]) REFERENCES [dbo].[JobGroup] ([RowID])
+ALTER TABLE [dbo].[JobGroupItem] ADD CONSTRAINT [FK_JobGroupItem_ScheduleJob] FOREIGN KEY ([JobID]) REFERENCES [dbo].[ScheduleJob] ([RowID])
+ALTER TABLE [dbo].[JobGroup] ADD CONSTRAINT [FK_JobGroup_JobGroup] FOREIGN KEY ([ParentGroupID]) REFERENCES [dbo].[JobGroup] ([RowID])
+ALTER TABLE [dbo].[Union] ADD CONSTRAINT [FK_Union_Task] FOREIGN KEY ([TaskID]) REFERENCES [dbo].[Task] ([RowID])
+ALTER TABLE [dbo].[Email] ADD CONSTRAINT [FK_Email_DataSource] FOREIGN KEY ([DataSourceID]) REFERENCES [dbo].[DataSource] ([RowID])
+ALTER TABLE [dbo].[Email] ADD CONSTRAINT [FK_Email_Mapping] FOREIGN KEY ([MappingID]) REFERENCES [dbo].[Mapping] ([RowID])
+ALTER TABLE [dbo].[Email] ADD CONSTRAINT [FK_Email_Task] FOREIGN KEY ([TaskID]) REFERENCES [dbo].[Task] ([RowID]) ON DELETE CASCADE
+ALTER TABLE [dbo].[UnionItem] ADD CONSTRAINT [FK_UnionItem_Union] FOREIGN KEY ([UnionID]) REFERENCES [dbo].[Union] ([RowID])
+ALTER TABLE [dbo].[UnionSource] ADD CONSTRAINT [FK_UnionSource_Union] FOREIGN KEY ([UnionID]) REFERENCES [dbo].[Union] ([RowID])
+ALTER TABLE [dbo].[UnionMapping] ADD CONSTRAINT [FK_UnionMapping_UnionItem] FOREIGN KEY ([UnionItemID]) REFERENCES [dbo].[UnionItem] ([RowID])
+ALTER TABLE [dbo].[UnionMapping] ADD CONSTRAINT [FK_UnionMapping_UnionSource] FOREIGN KEY ([UnionSourceID]) REFERENCES [dbo].[UnionSource] ([RowID])
+GO
+
 INSERT [Version] (DatabaseVersion, ApplicationVersion) VALUES ('2.4.1720.1', '2.4.1720.1')
 
 -- Settings, as Versioning's upgrade steps write them

@@ -89,16 +89,20 @@ namespace ICM.Tests
 			WithSchedulerState(() => Assert.Throws<SqlException>(() => Program.Main(new[] { "5" })));
 		}
 
-		/// <summary>src/Repository.sql creates every table and column that the data layer maps, with its type and nullability.</summary>
+		/// <summary>src/Repository.sql creates every table and column that the data layer maps, with its type and nullability,
+		/// and a foreign key for each relation of the data layer, as ImportExport follows them.</summary>
 		[Fact]
 		public void RepositoryScriptDeclaresEveryColumnOfTheDataLayer()
 		{
 			var declared = new Dictionary<string, string>();
+			var keys = new HashSet<string>();
 			string table = null;
 			foreach (string line in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Repository.sql")))
 			{
 				Match m = Regex.Match(line, @"^CREATE TABLE \[dbo\]\.\[(\w+)\]");
 				if (m.Success) { table = m.Groups[1].Value; continue; }
+				m = Regex.Match(line, @"^ALTER TABLE \[dbo\]\.\[(\w+)\] ADD CONSTRAINT \[\w+\] FOREIGN KEY \(\[(\w+)\]\) REFERENCES \[dbo\]\.\[(\w+)\] \(\[(\w+)\]\)");
+				if (m.Success) { keys.Add(m.Groups[1].Value + "." + m.Groups[2].Value + " -> " + m.Groups[3].Value + "." + m.Groups[4].Value); continue; }
 				m = Regex.Match(line, @"^\t\[(\w+)\] (\[\w+\](?:\([\w, ]+\))?).*?(NOT NULL|NULL)");
 				if (m.Success) { declared[table + "." + m.Groups[1].Value] = m.Groups[2].Value + " " + m.Groups[3].Value; }
 			}
@@ -118,6 +122,20 @@ namespace ICM.Tests
 				}
 			}
 			Assert.NotEqual(0, fields);
+			foreach (Type relations in typeof(EntityFieldFactory).Assembly.GetTypes())
+			{
+				if (relations.Namespace != "LORBEFEN.RelationClasses") { continue; }
+				foreach (PropertyInfo p in relations.GetProperties())
+				{
+					if (p.PropertyType != typeof(IEntityRelation)) { continue; }
+					var r = (IEntityRelation)p.GetValue(Activator.CreateInstance(relations));
+					for (int i = 0; i < r.AmountFields; i++)
+					{
+						IEntityField pk = r.GetPKEntityFieldCore(i), fk = r.GetFKEntityFieldCore(i);
+						Assert.Contains(fk.SourceObjectName + "." + fk.SourceColumnName + " -> " + pk.SourceObjectName + "." + pk.SourceColumnName, keys);
+					}
+				}
+			}
 		}
 
 		[Fact]
