@@ -50,11 +50,11 @@ namespace ICM.Tests
 		{
 			// MySQL and Frontbase over an ODBC driver (no DSN), set up as GetDatasource does, without their (licence-checking) constructors.
 			var mysql = (MySqlODBCDatasource)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MySqlODBCDatasource));
-			mysql.ReInit("ODBCDriver=MySQL;Server=db;User=o'neil");
-			Assert.Equal("'Driver={MySQL};Option=512;Server=db;Port=;User=\"o''neil\";Password='", mysql.OpenRowSetConnectionString);
+			mysql.ReInit("ODBCDriver=MariaDB Unicode;Server=db;User=icm;Password=\"pa;ss'w\"");
+			Assert.Equal("'Driver={MariaDB Unicode};Option=512;Server=db;Port=;User=icm;Password={pa;ss''w}'", mysql.OpenRowSetConnectionString);
 			var frontbase = (FrontbaseDatasource)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(FrontbaseDatasource));
-			frontbase.ReInit("ODBCDriver=FrontBase;Server=db;Database=crm");
-			Assert.Equal("'Driver={FrontBase};Option=512;Database=crm;Server=db;DatabasePassword=;User=;Password='", frontbase.OpenRowSetConnectionString);
+			frontbase.ReInit("ODBCDriver=FrontBase ODBC;Server=db;Database=crm;Password=\"pa;ss'w\"");
+			Assert.Equal("'Driver={FrontBase ODBC};Option=512;Database=crm;Server=db;DatabasePassword=;User=;Password={pa;ss''w}'", frontbase.OpenRowSetConnectionString);
 		}
 
 		[Fact]

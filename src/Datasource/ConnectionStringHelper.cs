@@ -124,5 +124,11 @@ namespace LORBEFEN.Datasource
         public ConnectionStringHelper()
         {
         }
+
+        // useOdbcRules: written in ODBC's syntax (values in braces), as an ODBC driver manager reads it.
+        public ConnectionStringHelper(bool useOdbcRules)
+        {
+            _connectionOptions = new DbConnectionStringBuilder(useOdbcRules);
+        }
     }
 }

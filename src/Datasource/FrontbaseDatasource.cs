@@ -67,7 +67,7 @@ namespace LORBEFEN.Datasource
                 var mUid = GetConnectionOption("User");
                 var mPwd = GetConnectionOption("Password");
 
-                string connectionString = new ConnectionStringHelper()
+                string connectionString = new ConnectionStringHelper(true)
                     .Assign(new { Driver = mDriver, Option = 512, Database = mDb, Server = mServer, DatabasePassword = mDatabasePW, User = mUid, Password = mPwd }).SafeConnectionString();
                 return string.Format("'{0}'", connectionString.Replace("'", "''"));
             }

@@ -52,7 +52,7 @@ namespace LORBEFEN.Datasource
                     string password = this.GetConnectionOption("Password");
                     string defaultDb = this.GetConnectionOption("DefaultSchema");
 
-                    string connectionString = new ConnectionStringHelper().Assign(new { Driver = driver, Option = 512, Server = server, Port = port, User = username, Password = password }).SafeConnectionString();
+                    string connectionString = new ConnectionStringHelper(true).Assign(new { Driver = driver, Option = 512, Server = server, Port = port, User = username, Password = password }).SafeConnectionString();
 
                     return string.Format("'{0}'", connectionString.Replace("'", "''"));
                 }

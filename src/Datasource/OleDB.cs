@@ -375,7 +375,7 @@ namespace LORBEFEN.Datasource
 				}
 				if( encrypt == true )
 				{
-					csb.Append( new { Encrypt = "yes", TrustServerCertificate = trustServerCertificate ? "yes" : "no" } );
+					csb.Append( new { Encrypt = bool.TrueString, TrustServerCertificate = trustServerCertificate ? bool.TrueString : bool.FalseString } );
 				}
 
 				SqlConnection conn = new SqlConnection(DataSourceEntity.SqlClientImportConnectionString(csb.SafeConnectionString()));
