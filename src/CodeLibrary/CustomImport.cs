@@ -90,11 +90,11 @@ namespace LORBEFEN.CodeLibrary
         }
 
         /// <summary>
-        /// This constructor does not create Data, so Data stays null and AddRow throws
-        /// NullReferenceException.
+        /// This constructor creates an empty Data list and copies the given column infos.
         /// </summary>
         public DataBlock(IList<ColumnInfo> infos, string tableName)
         {
+            Data = new List<object[]>();
             Meta = new ColumnInfo[infos.Count];
             infos.CopyTo(Meta, 0);
             Name = tableName;
@@ -265,7 +265,7 @@ namespace LORBEFEN.CodeLibrary
         public static string FilePreview(string fileName, int lines, int skipLines)
         {
             Encoding enc = null;
-            return (FilePreview(fileName, lines, skipLines, ref enc, false));
+            return (FilePreview(fileName, lines, skipLines, ref enc, true));
         }
 
         public static string FilePreview(string fileName, int lines, int skipLines, Encoding enc)
