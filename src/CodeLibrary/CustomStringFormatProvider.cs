@@ -14,7 +14,7 @@ namespace LORBEFEN.CodeLibrary
 
         public string Format(string format, object arg, IFormatProvider formatProvider)
         {
-            string value = ((string) arg).ToString();
+            string value = Convert.ToString(arg);
             return value.Length > _length ? value.Substring(0, _length) : value;
         }
 
