@@ -95,6 +95,7 @@ namespace LORBEFEN.CodeLibrary
       }
       if (Protocol == EmailSendProtocol.MAPI)
       {
+        bool sent = false;
         if (NetMAPI.Init())
         {
           NetMAPI mapi = new NetMAPI();
@@ -154,6 +155,7 @@ namespace LORBEFEN.CodeLibrary
                       ma.Save();
                     }
                     mm.Send();
+                    sent = true;
                   }
                 }
                 finally
@@ -166,6 +168,8 @@ namespace LORBEFEN.CodeLibrary
           }
           NetMAPI.Term();
         }
+        if (!sent)
+          throw new Exception("Sending via MAPI failed");
       }
       else
       {
@@ -426,6 +430,10 @@ namespace LORBEFEN.CodeLibrary
               {
                 contentID = reader.GetString(contentIDIndex);
               }
+              else
+              {
+                contentID = null;
+              }
               break;
           }
         }
@@ -436,6 +444,7 @@ namespace LORBEFEN.CodeLibrary
           {
             if (!Path.IsPathRooted(fileName))
               fileName = Path.Combine(sourceDatasource.AttachmentStore, fileName);
+            binaryData = null;
             if (File.Exists(fileName))
             {
               binaryData = File.ReadAllBytes(fileName);
@@ -447,7 +456,9 @@ namespace LORBEFEN.CodeLibrary
           }
 
           string filenamePart = Path.GetFileName(fileName);
-          if (!string.IsNullOrWhiteSpace(contentID) && contentID != "<NULL>")
+          if (attachmentsFromFilesystem && binaryData == null)
+          { }
+          else if (!string.IsNullOrWhiteSpace(contentID) && contentID != "<NULL>")
           { message.UnknownDispositionMimeParts.Add(binaryData, filenamePart, contentID); }
           else
           { message.Attachments.Add(binaryData, filenamePart, null); }
