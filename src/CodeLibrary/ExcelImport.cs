@@ -250,6 +250,7 @@ namespace LORBEFEN.CodeLibrary
 			}            
 			catch
 			{
+				throw;
 			}
 			finally
 			{
