@@ -248,17 +248,17 @@ namespace LORBEFEN.CodeLibrary
 
                 string dataSource = sourceFilter.Substring(index + 8, sepIndex - index - 8).Trim().ToLower();
                 string query = sourceFilter.Substring(sepIndex+1, end - sepIndex - 1);
-                IDataReader readRes = EntityClasses.DataSourceEntity.DataSourcesDict[dataSource].GetDatasource().ExecuteReader(query);
-
                 string lookupRes;
-                if (readRes.Read() && !readRes.IsDBNull(0)) {
-                    object val = readRes.GetValue(0);
-                    lookupRes = readRes.GetValue(0).ToString();
-                    if(val is DateTime || val is String || val is Char) {
-                        lookupRes = "'" + lookupRes.Replace("'", "''") + "'";
+                using (IDataReader readRes = EntityClasses.DataSourceEntity.DataSourcesDict[dataSource].GetDatasource().ExecuteReader(query)) {
+                    if (readRes.Read() && !readRes.IsDBNull(0)) {
+                        object val = readRes.GetValue(0);
+                        lookupRes = readRes.GetValue(0).ToString();
+                        if(val is DateTime || val is String || val is Char) {
+                            lookupRes = "'" + lookupRes.Replace("'", "''") + "'";
+                        }
+                    } else {
+                        lookupRes = "NULL";
                     }
-                } else {
-                    lookupRes = "NULL";
                 }
                 sourceFilter = sourceFilter.Remove(index, end - index + 1).Insert(index, lookupRes);
                 index += lookupRes.Length;
