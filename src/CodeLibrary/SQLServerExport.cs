@@ -165,8 +165,8 @@ EXEC sp_xml_removedocument @idoc";
         /// The two arrays pair by index. '&amp;' comes first so the entities added later are not
         /// escaped again.
         /// </summary>
-        char[] escapes = new char[] { '&', '<', '>', '"', '\'' };
-        string[] escapes_codes = new string[] { "&amp;", "&lt;", "&gt;", "&quot;", "&apos;" };
+        char[] escapes = new char[] { '&', '<', '>', '"', '\'', '\r', '\n', '\t' };
+        string[] escapes_codes = new string[] { "&amp;", "&lt;", "&gt;", "&quot;", "&apos;", "&#xD;", "&#xA;", "&#x9;" };
 
         public string EscapeXml(string str)
         {
@@ -244,6 +244,7 @@ EXEC sp_xml_removedocument @idoc";
             }
             catch
             {
+                throw;
             }
         }
 
@@ -258,6 +259,7 @@ EXEC sp_xml_removedocument @idoc";
             }
             catch
             {
+                throw;
             }
         }
 
@@ -300,8 +302,14 @@ EXEC sp_xml_removedocument @idoc";
 
         public void ExportToSQL(DataBlock block) { 
             ExportToSQLStart(block);
-            ExportToSQLPushData();
-            ExportToSQLClose();
+            try
+            {
+                ExportToSQLPushData();
+            }
+            finally
+            {
+                ExportToSQLClose();
+            }
         }
     }
 
