@@ -66,7 +66,7 @@ namespace LORBEFEN.CodeLibrary
 				string password=Settings.Setting("CMDB.Password","");
 				string options=Settings.Setting("CMDB.Settings");
 
-				string arguments=String.Format("{0} {1} {2} -data={3} -mapping=\"{4}\" -logfile=\"{5}\"",user, password,server,dataFile,mapping,loggingFolder+"\\"+logFile+".log");
+				string arguments=String.Format("{0} {1} {2} -data=\"{3}\" -mapping=\"{4}\" -logfile=\"{5}\"",user, password,server,dataFile,mapping,loggingFolder+"\\"+logFile+".log");
 
 				if (options!=null) arguments+=" \"/settings="+options+"\"";
 
