@@ -286,8 +286,9 @@ where o.xtype = 'U' and u.name <> 'dbo'
 		// perform upgrade step by step
 		while (!firstRun)
 		{
-			// The version is read from the in-memory entity, not from the database; the new
-			// version is stored only by SaveMulti after the loop ends.
+			// The version is read from the in-memory entity, not from the database; the version
+			// reached by the previous step is stored here before the next step runs.
+			vc.SaveMulti(true);
 			String version = vc[0].DatabaseVersion;
 
 			switch (version)
@@ -1370,7 +1371,7 @@ where o.xtype = 'U' and u.name <> 'dbo'
 				break;
 
 			// Any version without a matching case stops the upgrade; the steps already run are not
-			// undone and the stored version is not saved.
+			// undone and the stored version is the one reached by the last completed step.
 			default:
 				throw new Exception ("Dont know how to upgrade this database (" + vc[0].DatabaseVersion + ") !" );
 				
