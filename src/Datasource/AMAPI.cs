@@ -154,16 +154,15 @@ namespace LORBEFEN.Datasource
         public void SetFieldStrValue(int handle, string fieldname, string value)
         {
             int result = _amapi.AmApiSetFieldStrValue(handle, fieldname, value);
-            // Checked as a handle, so only a zero return is reported, and it is logged without an
-            // error code.
-            CheckHandle(result, "SetFieldStrValue", false);
+            // Checked as a status code, so a non-zero return is logged with its error code.
+            CheckResult(result, "SetFieldStrValue", false);
         }
 
         // Set a long value for a field
         public void SetFieldLongValue(int handle, string fieldname, int value)
         {
             int result = _amapi.AmApiSetFieldLongValue(handle, fieldname, value);
-            CheckHandle(result, "SetFieldLongValue", false);
+            CheckResult(result, "SetFieldLongValue", false);
         }
 
         // Set a double value for a field
@@ -335,8 +334,13 @@ namespace LORBEFEN.Datasource
             int recordToHandle = _amapi.AmApiGetRecordFromMainId(_handle, toTableName, toID);
 
             // Returns -1 without calling the API when either record is missing; any record handle
-            // that was opened is not released on this path.
-            if (recordFromHandle == 0 || recordToHandle == 0) return -1;
+            // that was opened is released on this path.
+            if (recordFromHandle == 0 || recordToHandle == 0)
+            {
+                if (recordFromHandle != 0) _amapi.AmApiReleaseHandle(recordFromHandle);
+                if (recordToHandle != 0) _amapi.AmApiReleaseHandle(recordToHandle);
+                return -1;
+            }
             // Result is 0 on success; a non-zero code is logged and returned to the caller.
             int result = _amapi.AmApiCreateLink(recordFromHandle, relationName, recordToHandle);
             CheckResult(result, "CreateLink", false);
@@ -356,7 +360,12 @@ namespace LORBEFEN.Datasource
             String toTableName = ctx.linkToToTableName[relationName];
             int recordToHandle = _amapi.AmApiGetRecordFromMainId(_handle, toTableName, toID);
 
-            if (recordFromHandle == 0 || recordToHandle == 0) return -1;
+            if (recordFromHandle == 0 || recordToHandle == 0)
+            {
+                if (recordFromHandle != 0) _amapi.AmApiReleaseHandle(recordFromHandle);
+                if (recordToHandle != 0) _amapi.AmApiReleaseHandle(recordToHandle);
+                return -1;
+            }
             int result = _amapi.AmApiDeleteLink(recordFromHandle, relationName, recordToHandle);
             CheckResult(result, "DeleteLink", false);
             _amapi.AmApiReleaseHandle(recordFromHandle);
