@@ -301,6 +301,8 @@ namespace LORBEFEN.Datasource.Connector
 
 			_sources = new Sources();
 
+			try
+			{
 			switch (Protocol)
 			{
 				case EmailProtocol.POP3:
@@ -328,6 +330,12 @@ namespace LORBEFEN.Datasource.Connector
 					_sources.AddRange(ParseMailBox(mailbox, Protocol.Value));
 
 					break;
+			}
+			}
+			catch
+			{
+				_sources = null;
+				throw;
 			}
 
 			return _sources;
@@ -361,7 +369,7 @@ namespace LORBEFEN.Datasource.Connector
 
 			subs.Add(new EmailSource(boxName, username, Catalog));
 
-			foreach (Mailbox box in ((Imap4Client)client).GetMailboxes(boxName, "*"))
+			foreach (Mailbox box in ((Imap4Client)client).GetMailboxes(boxName, "%"))
 			{
 				subs.AddRange(ParseMailBox(box.Name));
 			}
