@@ -90,7 +90,10 @@ namespace LORBEFEN.Datasource.Connector
 			ParseRawStructure(xmlRoot, ref fields, xmlsource.RootField);
 			foreach (HierarchicalField field in fields)
 			{
-				field.Name = field.Name.Replace(xmlsource.RootField.Name + PATH_DEL, "");
+				if (!string.IsNullOrEmpty(xmlsource.RootField.Name))
+				{
+					field.Name = field.Name.Replace(xmlsource.RootField.Name + PATH_DEL, "");
+				}
 			}
 			return fields;
 		}
@@ -106,7 +109,7 @@ namespace LORBEFEN.Datasource.Connector
 
 					if (string.IsNullOrEmpty(rootField.Name))
 					{
-						rootField = recField;
+						rootField.Name = TableRoot.Name;
 					}
 
 					if (fields.Find(x => x.Name == recField.Name) == null)
