@@ -87,7 +87,7 @@ namespace LORBEFEN.Datasource.Connector
             {
                 XmlSchemaSet xs = new XmlSchemaSet();
 
-                xs.Add(null, reader);
+                ActiveSchema = xs.Add(null, reader);
 
                 xs.Compile();
                 var schemas = xs.Schemas();
@@ -133,6 +133,7 @@ namespace LORBEFEN.Datasource.Connector
 			if (string.IsNullOrEmpty(elementName))
 			{
 				elementName = walkElement.RefName.Name;
+				walkElement = ActiveSchema.Elements[walkElement.RefName] as XmlSchemaElement ?? walkElement;
 			}
 
 			if (currentField.Name == string.Empty)
@@ -182,7 +183,7 @@ namespace LORBEFEN.Datasource.Connector
 				XmlSchemaComplexType complexElement = (XmlSchemaComplexType)type;
 				if (complexElement.Attributes.Count > 0)
 				{
-					foreach (XmlSchemaAttribute attrb in complexElement.Attributes)
+					foreach (XmlSchemaAttribute attrb in complexElement.AttributeUses.Values)
 					{
 						HierarchicalField rf = new XmlField
                             (string.IsNullOrEmpty(currentField.FullPath) 
@@ -215,7 +216,7 @@ namespace LORBEFEN.Datasource.Connector
 				{
 					if (complexElement.Attributes.Count > 0)
 					{
-						foreach (XmlSchemaAttribute attrb in complexElement.Attributes)
+						foreach (XmlSchemaAttribute attrb in complexElement.AttributeUses.Values)
 						{
 							HierarchicalField rf = new XmlField
                                 (string.IsNullOrEmpty(currentField.FullPath) 
