@@ -28,6 +28,7 @@ namespace LORBEFEN.Datasource.Connector
                 IgnoreWhitespace = true,
                 XmlResolver = null,
                 IgnoreProcessingInstructions = true,
+                IgnoreComments = true,
                 ProhibitDtd = false
             };
 
@@ -182,7 +183,8 @@ namespace LORBEFEN.Datasource.Connector
 
                     if (!currentField.IsArray && !currentField.IsStructure)
                     {
-                        reader.Read();
+                        if (!reader.IsEmptyElement)
+                            reader.Read();
                         yield return new FieldValue(currentField, reader.Value);
                     }
                     break;
