@@ -113,7 +113,7 @@ namespace LORBEFEN.Datasource
                 string userId = GetConnectionOption("User ID");
                 // Builds the argument list for OPENROWSET: the quoted driver string, then the user
                 // id, then the password.
-                return string.Format("'Driver={0};Protocol=TCPIP;Database={1};Hostname={2};Port={3}';'{4}';'{5}'", provider, initialCatalog, ipAddressServer, port, userId, password);
+                return string.Format("'Driver={0};Protocol=TCPIP;Database={1};Hostname={2};Port={3}';'{4}';'{5}'", provider, initialCatalog, ipAddressServer, port, userId.Replace("'", "''"), password.Replace("'", "''"));
             }
         }
 
