@@ -760,10 +760,10 @@ namespace LORBEFEN.Datasource
                 if (i < Fields.Count - 1) sb.Append(", ");
             }
 		
-		// With no primary key, where stays empty and the text ends in a bare WHERE.
+		// With no primary key, where stays empty and no WHERE is added.
 		sb.Append (Environment.NewLine ); 
 		sb.Append("FROM "+TableName+" "+TableAlias);
-		sb.Append (Environment.NewLine + "WHERE "+where );
+		if (where != "") sb.Append (Environment.NewLine + "WHERE "+where );
 		return sb.ToString(); 
         }
 
