@@ -281,7 +281,7 @@ namespace LORBEFEN.Datasource
                             {
                                 if (nullValue != storePath)
                                 {
-                                    attachment.ContentLocation = Path.Combine(storePath,attachment.Filename);
+                                    attachment.ContentLocation = Path.Combine(storePath,Path.GetFileName(attachment.Filename));
                                 }
                                 else
                                 {
@@ -306,9 +306,9 @@ namespace LORBEFEN.Datasource
                         case EmailAttachmentFields.Data:
                             {
                                 yield return new FieldValue(field,attachment.BinaryContent);
-                                if (locationSelected && nullValue != storePath)
+                                if (locationSelected && nullValue != storePath && !String.IsNullOrEmpty(Path.GetFileName(attachment.Filename)))
                                 {
-                                        attachment.StoreToFile(Path.Combine(storePath, attachment.Filename));
+                                        attachment.StoreToFile(Path.Combine(storePath, Path.GetFileName(attachment.Filename)));
                                 }
                                 
                             }
