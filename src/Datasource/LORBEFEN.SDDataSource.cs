@@ -198,6 +198,8 @@ namespace LORBEFEN.Datasource
             }
             catch (Exception)
             {
+                dataReaderSource.Close();
+                throw;
             }
             try
             {
@@ -589,7 +591,14 @@ namespace LORBEFEN.Datasource
 
         public void RemoveFromEntities(cEntity entity)
         {
-            this._entities.Remove(entity);
+            foreach (DictionaryEntry de in this._entities)
+            {
+                if (de.Value == entity)
+                {
+                    this._entities.Remove(de.Key);
+                    break;
+                }
+            }
         }
 
         /// <summary>
