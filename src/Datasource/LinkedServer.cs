@@ -263,9 +263,9 @@ namespace LORBEFEN.Datasource
                                     break;
                                 case "SERVICENOW":
                                 case "SERVICENOW ODBC":
-                                    // Returned without caching, so each access creates a new
-                                    // dialect object.
-                                    return (new LocalizedServiceNowServer());
+                                    // Cached, so later accesses reuse the same dialect object.
+                                    _localizedSql = new LocalizedServiceNowServer();
+                                    break;
                                 default:
                                     throw new Exception("This (" + odbcDriverName + ") provider has not been implemented yet!");
                             }
@@ -353,6 +353,7 @@ namespace LORBEFEN.Datasource
                 while (oracleDateTypeReader.Read()) {
                     oracleDateTypeFieldNames[oracleDateTypeReader.GetString(0)] = 1;
                 }
+                oracleDateTypeReader.Close();
 
                 // Names must match exactly, including case, as returned by all_tab_columns.
                 foreach (DSField key in fieldsToReturn) {
@@ -488,13 +489,13 @@ namespace LORBEFEN.Datasource
         #region ExecuteTable
         public override DataTable ExecuteTable(string query)
         {
+            // The prefix check runs on the inner query before the command is built, so its
+            // result is part of the command that runs.
+            System.Procedures.CheckTablePrefixes(ref query, this);
             // The inner query is escaped by doubling quotes so it fits in the N'...' literal, and
             // the server name by doubling "]".
             string command = string.Format("SELECT * FROM OPENQUERY([{0}], N'{1}')", EscapeBracketedName(LinkedServerName), query.Replace("'", "''"));
-            // The prefix check runs on the inner query after the command has been built, so its
-            // result does not change the command that runs.
-            System.Procedures.CheckTablePrefixes(ref query, this);
-            WriteLog(29, query, GetPassword(), "ICM.Datasource.LinkedServer.ExecuteTable");
+            WriteLog(29, command, GetPassword(), "ICM.Datasource.LinkedServer.ExecuteTable");
             OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(command, DataSourceEntity.ImportConnection(-1));
             DataTable result = new DataTable();
             myDataAdapter.SelectCommand.CommandTimeout = LORBEFEN.Core.Settings.GetSqlTimeOut_ICM_DATA;
@@ -604,11 +605,10 @@ namespace LORBEFEN.Datasource
                     if (providerString != null && providerString != "")
                     {
                         int ptr = providerString.IndexOf("Data Source", 0);
-                        // Throws when datasource is null, because IndexOf is called on it.
-                        if (_dataSource.IndexOf(";", 0) < 0)
+                        // Skipped when the provider string has no "Data Source" key.
+                        if (ptr > -1 && (_dataSource == null || _dataSource.IndexOf(";", 0) < 0))
                         {
-                            // Takes the text after "Data Source=" (12 characters); when the key is
-                            // missing, ptr is -1 and this takes from index 11.
+                            // Takes the text after "Data Source=" (12 characters).
                             _dataSource = providerString.Substring(ptr + 12);
                             _ODBCDsn = ODBCInfo.GetSystemDSN((_dataSource as string));
                             _ODBC_DriverName = _ODBCDsn.GetDSNDriverName();
