@@ -267,15 +267,17 @@ namespace LORBEFEN.Datasource
 
 			using (Impersonation.CheckAndLogonUser(this, ref connectionString))
 			{
-				// The connection is not disposed here; it stays open after the table is filled.
-				SqlConnection conn = new SqlConnection(connectionString);
-				conn.Open();
-				SqlDataAdapter adap = new SqlDataAdapter(query, conn);
-				adap.SelectCommand.CommandTimeout = Settings.GetSqlTimeOut_ICM_DATA;
+				// The connection is disposed once the table is filled.
+				using (SqlConnection conn = new SqlConnection(connectionString))
+				{
+					conn.Open();
+					SqlDataAdapter adap = new SqlDataAdapter(query, conn);
+					adap.SelectCommand.CommandTimeout = Settings.GetSqlTimeOut_ICM_DATA;
 
-				DataTable dt = new DataTable();
-				adap.Fill(dt);
-				return dt;
+					DataTable dt = new DataTable();
+					adap.Fill(dt);
+					return dt;
+				}
 			}
 		}
 
@@ -296,9 +298,8 @@ namespace LORBEFEN.Datasource
 				SqlConnection conn = new SqlConnection(connectionString);
 				conn.Open();
 				// The reader is returned after the impersonation scope has been disposed, and
-				// closing it does not close the connection because no CloseConnection behavior is
-				// given.
-				return new SqlCommand(query, conn) { CommandTimeout = Settings.GetSqlTimeOut_ICM_DATA}.ExecuteReader();
+				// closing it closes the connection because CloseConnection behavior is given.
+				return new SqlCommand(query, conn) { CommandTimeout = Settings.GetSqlTimeOut_ICM_DATA}.ExecuteReader(CommandBehavior.CloseConnection);
 			}
 		}
 
@@ -315,9 +316,11 @@ namespace LORBEFEN.Datasource
 
 			using (Impersonation.CheckAndLogonUser(this, ref connectionString))
 			{
-				SqlConnection conn = new SqlConnection(connectionString);
-				conn.Open();
-				new SqlCommand(query, conn) { CommandTimeout = Settings.GetSqlTimeOut_ICM_DATA}.ExecuteNonQuery(); 
+				using (SqlConnection conn = new SqlConnection(connectionString))
+				{
+					conn.Open();
+					new SqlCommand(query, conn) { CommandTimeout = Settings.GetSqlTimeOut_ICM_DATA}.ExecuteNonQuery(); 
+				}
 			}
 		}
 		
