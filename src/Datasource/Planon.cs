@@ -699,7 +699,8 @@ namespace LORBEFEN.Datasource {
 
         public void FixTable(String table, FixTableEntry fte, Dictionary<String, String> fieldAliasses)
         {
-            var conn = DataSourceEntity.ImportConnection(-1);
+            using (var conn = DataSourceEntity.ImportConnection(-1))
+            {
             conn.Open();
 
             string sql = "select c.name, size= case c.xtype when 34 then 0 else c.Length end  from syscolumns c inner join sysobjects o on o.id = c.id" +
@@ -763,6 +764,7 @@ namespace LORBEFEN.Datasource {
                 Job.ExecuteDirectNQ(conn, sbUpdate.ToString(), true);
                 Job.ExecuteDirectNQ(conn, sbDrop.ToString(), true);
                 Job.ExecuteDirectNQ(conn, sbRename.ToString(), true);
+            }
             }
 
         }
