@@ -295,7 +295,7 @@ namespace LORBEFEN.Datasource
 				case BoolOperator.Or:
 					return "OR";
 				case BoolOperator.OrNot:
-					return "NOT OR";
+					return "OR NOT";
 				case BoolOperator.Xor:
 					return "XOR";
 				case BoolOperator.XorNot:
@@ -438,7 +438,7 @@ namespace LORBEFEN.Datasource
 		}
 
 		/// <summary>
-		/// Without an owner, a single dot is prepended so the database qualifier below yields
+		/// Without an owner but with a database name, a single dot is prepended so the database qualifier below yields
 		/// "[db]..[Table] ", leaving the schema to the server default. With an owner,
 		/// "[db].dbo.[Table] ".
 		/// </summary>
@@ -446,7 +446,7 @@ namespace LORBEFEN.Datasource
 		{
 			if(table.Owner != null && table.Owner != "")
 				result = base.PrefixTable(table, result);
-			else
+			else if(_databaseName != null && _databaseName != "")
 				result = "." + result;
 
 			if(_databaseName != null && _databaseName != "")
@@ -765,13 +765,20 @@ namespace LORBEFEN.Datasource
 		public override string SelectTablesFormat
 		{
 			// Tables and views share one statement. The owner is used here as the database name,
-			// without quoting.
-			get { return "SHOW TABLES FROM " + DefaultOwner; }
+			// quoted as an identifier.
+			get { return ShowTablesStatement(); }
 		}
 
 		public override string SelectViewsFormat
 		{
-			get { return "SHOW TABLES FROM " + DefaultOwner; }
+			get { return ShowTablesStatement(); }
+		}
+
+		private string ShowTablesStatement()
+		{
+			if (DefaultOwner == null || DefaultOwner == "")
+				return "SHOW TABLES";
+			return "SHOW TABLES FROM " + ObjectStartToken + DefaultOwner.Replace("`", "``") + ObjectEndToken;
 		}
 
 		public override string SelectOwnersFormat
