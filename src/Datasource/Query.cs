@@ -239,7 +239,8 @@ namespace LORBEFEN.Datasource
       this.Column = column;
       // The Source setter already adds this field to source.Fields.
       this.Source = source;
-      this.Source.Fields.Add(this);
+      if (!this.Source.Fields.Contains(this))
+        this.Source.Fields.Add(this);
       query.Fields.Add(this);
     }
 
@@ -408,7 +409,10 @@ namespace LORBEFEN.Datasource
         // The From source is "a0", and joins are "a1", "a2", … by their position in From.Joins. If
         // Query.From is null, an exception is thrown and caught, and the fallback aliases are
         // used.
-        return (this == this.Query.From ? "a0" : ("a" + (this.Query.From.Joins.IndexOf(this) + 1)));
+        int joinIndex = this.Query.From.Joins.IndexOf(this);
+        if (this != this.Query.From && joinIndex < 0)
+          throw new InvalidOperationException("Source is not part of the query's From or Joins");
+        return (this == this.Query.From ? "a0" : ("a" + (joinIndex + 1)));
       }
       catch
       {
