@@ -310,7 +310,10 @@ namespace LORBEFEN.Datasource
                     string exprstring = this.GetNumToOperand(exp.Opcode);
                     while (counter > 0)
                     {
-                        e.MoveNext();
+                        if (!e.MoveNext())
+                        {
+                            break;
+                        }
                         o = e.Current;
                         string cur;
                         if (o is Expression)
