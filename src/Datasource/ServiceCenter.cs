@@ -378,7 +378,7 @@ namespace LORBEFEN.Datasource
             }
             else
               alias = (string)h[scff.ShadowTable.TableName];
-            qf.AddField(alias, f.Column);
+            qf.AddField(alias, f.Column, f.Alias ?? f.Column);
           }
         }
       return qf.query;
