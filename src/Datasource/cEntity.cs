@@ -555,9 +555,9 @@ namespace LORBEFEN.Datasource
 					{
 						atrObj.Caption = lal_text;
 						
-						// int.Parse throws if atr_defaultshow is null; an explicit default from
+						// A null atr_defaultshow counts as not default; an explicit default from
 						// AlteredDefaultValues takes priority over the repository flag.
-						if (int.Parse(atr_defaultshow) != 0 && prefix == "" && !(_vds.AlteredDefaultValues.ContainsKey(OID)))
+						if (atr_defaultshow != null && int.Parse(atr_defaultshow) != 0 && prefix == "" && !(_vds.AlteredDefaultValues.ContainsKey(OID)))
 							SetDefaultAttribute(belongsTo, atrObj);
 
 						cTable myTable1 = null;
@@ -630,7 +630,7 @@ namespace LORBEFEN.Datasource
 							prefixname += name + ";";
 				}
 				prefix = prefixname + atrName;
-				if(prefix.Length > 30)
+				if(prefix.Length > VDS.DependsOn.MaxAllowedFieldLength)
 					prefix = prefixname + atrName.Substring(0, VDS.DependsOn.MaxAllowedFieldLength - prefixname.Length);
 				prefix = prefix ?? "";
 			}
