@@ -104,7 +104,7 @@ namespace LORBEFEN.Datasource
                 // Owner and name are quoted into the literal with single quotes doubled, so a name
                 // containing an apostrophe still gives valid SQL; a null owner or name becomes an
                 // empty string.
-                var reader = ExecuteReader(string.Format(sqlDates, (source.Owner ?? string.Empty).Replace("'", "''"), (source.Name ?? string.Empty).Replace("'", "''")));
+                using (var reader = ExecuteReader(string.Format(sqlDates, (source.Owner ?? string.Empty).Replace("'", "''"), (source.Name ?? string.Empty).Replace("'", "''"))))
                 while(reader.Read())
                 {
                     // The dictionary is used as a set, so a column name returned twice is stored
