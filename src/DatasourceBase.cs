@@ -190,8 +190,8 @@ namespace LORBEFEN
         try {
           string lwStr = passWord;
           if (string.IsNullOrWhiteSpace(lwStr)) ret = text;
-          // mask password with asterisk
-          else ret = text.Replace(lwStr, "*******");
+          // mask password with asterisk, also as quoted (quotes doubled) into OPENROWSET
+          else ret = text.Replace(lwStr.Replace("'", "''"), "*******").Replace(lwStr, "*******");
         } catch {
           //Ignore
         }
