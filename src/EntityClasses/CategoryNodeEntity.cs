@@ -68,8 +68,12 @@ namespace LORBEFEN.EntityClasses
           public override string ToString()
           {
             // Shows the caption followed by the parent's caption, for example "Red (Colors)".
-            // Parent must be set, otherwise this throws NullReferenceException. Any UI that lists
+            // Without a parent, only the caption is shown. Any UI that lists
             // nodes through ToString depends on this.
+            if (this.Parent == null)
+            {
+              return this.Caption;
+            }
             return this.Caption + " (" + this.Parent.Caption + ")";
           }
 
