@@ -147,7 +147,7 @@ namespace LORBEFEN.EntityClasses
 				StringBuilder sb = new StringBuilder();
 				foreach (string key in options.Keys)
 				{
-					char sep = options[key].Contains("=") ? '\u0001' : '=';
+					char sep = (options[key] ?? "").Contains("=") ? '\u0001' : '=';
 					sb.AppendFormat("{0}{1}{2}\0", key, sep, options[key]);
 				}
 				sb.Length--; //remove last NUL
