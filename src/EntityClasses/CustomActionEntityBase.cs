@@ -292,8 +292,12 @@ public abstract class CustomActionEntityBase : SD.LLBLGen.Pro.ORMSupportClasses.
 		/// <returns>true if no schedule steps are present, otherwise false</returns>
 		public bool UnsetRelatedEntities()
 		{
-			// A collection that was never fetched is empty, so this check can pass even when steps
-			// exist in the database.
+			// A collection that was never fetched is loaded first, so steps that exist in the
+			// database are counted too.
+			if(!this.IsNew)
+			{
+				GetMultiScheduleStep(false);
+			}
 			if(_scheduleStep.Count > 0)
 			{
 				return false;
