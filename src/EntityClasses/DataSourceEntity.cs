@@ -27,6 +27,7 @@ namespace LORBEFEN.EntityClasses
         public static void ClearDataSources()
         {
             _dataSources = null;
+            _dataSourcesDict = null;
             _datasourceInstances.Clear();
         }
 
@@ -134,7 +135,8 @@ namespace LORBEFEN.EntityClasses
             {
 	                try
 	                {
-    	                var conn = ImportConnection(5);
+    	                using (var conn = ImportConnection(5))
+    	                {
 		                conn.Open();
 				                            
                         var functionMatchSubnet = @"create function dbo.fn_MatchSubnet(@ip bigint, @mask bigint) returns bit
@@ -185,6 +187,7 @@ END
                             "EXEC('" + functionMatchSubnet + "')", conn).ExecuteNonQuery();
                         new System.Data.OleDb.OleDbCommand(storedProcCleanup, conn).ExecuteNonQuery();
                         new System.Data.OleDb.OleDbCommand(storedProc, conn).ExecuteNonQuery();
+    	                }
                      }
                     catch
                     {
