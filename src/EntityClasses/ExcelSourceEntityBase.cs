@@ -655,7 +655,7 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>True if succeeded, false when related sheets still exist</returns>		
 		public bool UnsetRelatedEntities()
 		{
-			if(_sheets.Count > 0)
+			if(GetMultiSheets(false).Count > 0)
 			{
 				return false;
 			}
