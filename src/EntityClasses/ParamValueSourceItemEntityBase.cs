@@ -135,10 +135,16 @@ namespace LORBEFEN.EntityClasses
 				bool toReturn = base.Save(updateRestriction, recurse);
 				if(savePerformed)
 				{
-					// The commit happens only when this call created the transaction. Its result
-					// is not checked against toReturn, so a save that returns false is still
-					// committed.
-					topLevelTransaction.Commit();
+					// The commit happens only when this call created the transaction and the save
+					// returned true. A save that returns false is rolled back.
+					if(toReturn)
+					{
+						topLevelTransaction.Commit();
+					}
+					else
+					{
+						topLevelTransaction.Rollback();
+					}
 				}
 				return toReturn;
 			}
