@@ -311,7 +311,7 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>true if the related entities were unset, false otherwise</returns>
 		public bool UnsetRelatedEntities()
 		{
-			if(_relationItems.Count > 0)
+			if(GetMultiRelationItems(false).Count > 0)
 			{
 				return false;
 			}
