@@ -176,7 +176,16 @@ namespace LORBEFEN.Processing {
 			_targetFieldTypes = new Dictionary<string, AMFieldTypes>();
 			_targetFields = new Dictionary<string, string>();
 			var source = TargetDataSource.FindDSSource(_mappings.Target) as AmSource;
-			_pkField = (AmField)source.Fields.FindField(source.PrimaryKeys[0].Name);
+			string pkName = source.PrimaryKeys != null && source.PrimaryKeys.Count > 0 ? source.PrimaryKeys[0].Name : null;
+			if (pkName == null) {
+				foreach (MappingLinkEntity ml in Mappings.MappingLink) {
+					if (ml.IsKey) {
+						pkName = ml.TargetColumn;
+						break;
+					}
+				}
+			}
+			_pkField = (AmField)source.Fields.FindField(pkName);
 			foreach (AmField item in source.Fields) {
 				_targetFieldTypes[item.Name] = item.FieldType;
 				_targetFields[item.Name] = item.SqlField;
@@ -233,7 +242,7 @@ namespace LORBEFEN.Processing {
 								if (rec == 0) {
 									rec = _conn.CreateRecord(sqlTable);
 									if (modification == ModificationType.Update) {
-										_conn.SetFieldValue(rec, _pkField.Name, pivot.RealPK["__$PK0"].ToString(), AMFieldTypes.amInt);
+										_conn.SetFieldValue(rec, _pkField.SqlField, pivot.RealPK["__$PK0"].ToString(), AMFieldTypes.amInt);
 									}
 								}
 								// Column names are translated to their SQL field names and native
