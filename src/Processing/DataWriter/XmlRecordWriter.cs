@@ -114,19 +114,24 @@ namespace LORBEFEN.Processing.DataWriter
              
             XmlWriter.WriteStartElement(field.PhysicalName);
 
+            foreach (HierarchicalField childField in field.ChildFields)
+            {
+                // Attributes are written before the element value and child elements; a missing
+                // or null attribute field is written empty.
+                if (childField.FieldType == "Attribute")
+                {
+                    object attributeValue;
+                    Record.TryGetValue(childField.Name, out attributeValue);
+                    XmlWriter.WriteAttributeString(childField.PhysicalName, (attributeValue ?? string.Empty).ToString());
+                }
+            }
+
             if (Record.ContainsKey(field.Name))
                 XmlWriter.WriteValue(Record[field.Name] ?? string.Empty);
             
             foreach (HierarchicalField childField in field.ChildFields)
             {
-                // Attributes are written after the element value; the lookup throws when an
-                // attribute field is missing from the record.
-                if (childField.FieldType == "Attribute")
-                {
-                    object attributeValue = Record[childField.Name];
-                    XmlWriter.WriteAttributeString(childField.PhysicalName, attributeValue.ToString());
-                }
-                else
+                if (childField.FieldType != "Attribute")
                     WriteXmlElement(childField);
             }
             XmlWriter.WriteEndElement();
