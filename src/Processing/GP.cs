@@ -16,7 +16,7 @@ namespace LORBEFEN.Processing
             // NumberStyles.Integer allows surrounding whitespace and a leading sign but no decimal
             // point or group separators, so "  -42 " gives -42 while "4.5" and "1,000" fail. A
             // null provider uses the current culture.
-            if (Double.TryParse(param, NumberStyles.Integer, null, out value))
+            if (Double.TryParse(param, NumberStyles.Integer, null, out value) && value >= int.MinValue && value <= int.MaxValue)
             {
                 intX = (int)value;
                 return true;
@@ -28,7 +28,7 @@ namespace LORBEFEN.Processing
         {
             intX = 0;
             double value;
-            if (Double.TryParse(param, NumberStyles.Integer, null, out value))
+            if (Double.TryParse(param, NumberStyles.Integer, null, out value) && value >= 0 && value <= UInt32.MaxValue)
             {
                 intX = (UInt32)value;
                 return true;
@@ -45,7 +45,8 @@ namespace LORBEFEN.Processing
             int1 = 0;
             int2 = 0;
             double X, Y;
-            if (Double.TryParse(paramA, NumberStyles.Integer, null, out X) && Double.TryParse(paramB, NumberStyles.Integer, null, out Y))
+            if (Double.TryParse(paramA, NumberStyles.Integer, null, out X) && Double.TryParse(paramB, NumberStyles.Integer, null, out Y)
+                && X >= int.MinValue && X <= int.MaxValue && Y >= int.MinValue && Y <= int.MaxValue)
             {
                 int1 = (int)X;
                 int2 = (int)Y;
