@@ -15,10 +15,14 @@ namespace LORBEFEN.Processing
 		{
 			StringBuilder sbSQL = new StringBuilder();
 			sbSQL.AppendFormat("IF (SELECT COUNT(1) FROM sysobjects WHERE name = '{0}') = 1 DROP TABLE {0}", _tableName);
-			sbSQL.AppendFormat("\r\nCREATE TABLE dbo.[{0}] (ICM_RowID INT IDENTITY(1,1)", _tableName);
-			foreach(DataColumn dc in ((_rowsToInsert as ArrayList)[0] as DataRow).Table.Columns)
+			DataTable sourceTable = ((_rowsToInsert as ArrayList)[0] as DataRow).Table;
+			bool hasRowID = sourceTable.Columns.Contains("ICM_RowID");
+			sbSQL.AppendFormat("\r\nCREATE TABLE dbo.[{0}] ({1}", _tableName, hasRowID ? "" : "ICM_RowID INT IDENTITY(1,1)");
+			string separator = hasRowID ? "" : ",";
+			foreach(DataColumn dc in sourceTable.Columns)
 			{
-				sbSQL.Append(",\r\n " + dc.Caption + " nvarchar(255)");
+				sbSQL.Append(separator + "\r\n [" + dc.Caption.Replace("]", "]]") + "] nvarchar(255)");
+				separator = ",";
 			}
 			sbSQL.Append(")");
 			return sbSQL.ToString();
