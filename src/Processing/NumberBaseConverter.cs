@@ -46,16 +46,16 @@ namespace LORBEFEN.Processing
       if (uintNumber == 0)
         return "0";
 
-      int indexBeforeFirstChar = 31;
+      int indexBeforeFirstChar = 63;
 
-      char[] toBase = new char[32];
+      char[] toBase = new char[64];
       while (uintNumber != 0)
       {
         int rem = (int)(uintNumber % (UInt64)radix);
         toBase[indexBeforeFirstChar--] = Digits[rem];
         uintNumber = uintNumber / (UInt64)radix;
       }
-      return new string(toBase, indexBeforeFirstChar + 1, 32 - indexBeforeFirstChar - 1);
+      return new string(toBase, indexBeforeFirstChar + 1, 64 - indexBeforeFirstChar - 1);
     }
 
     internal UInt64 OtherToDecimal(string otherNumber)
