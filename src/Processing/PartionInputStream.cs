@@ -402,13 +402,9 @@ namespace LORBEFEN.Processing
                 if (_queuedBuffer.Count >= maxQueueSize)
                 {
                     slowDown = true;
+                    // lock the input process until buffer is consumed and buffer ready for next chunk.
+                    throttle = true;
                 }
-            }
-
-            if (slowDown)
-            {
-                // lock the input process until buffer is consumed and buffer ready for next chunk.
-                throttle = true;
             }
 
             // Data is signalled before the producer waits, so the consumer can wake and release
