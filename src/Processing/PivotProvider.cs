@@ -89,6 +89,7 @@ namespace LORBEFEN.Processing
 		public PivotProvider(MappingEntity mappings)
 		{
 			_mappings = mappings;
+			_columnNames = new string[0];
 			// Runs once per provider, so every pivot it creates uses the same NewLineCorrection
 			// setting.
 			_mappings.CalcNewLineCorrection();
