@@ -169,11 +169,14 @@ namespace LORBEFEN.Processing
                     rowsToInsert.Sort();
                     string tableSql = string.Format("ALTER TABLE [{0}] ADD [__$parentRowID$__] int", armTable);
                     Job.ExecuteDirectNQ(this.Connection, tableSql, true);
+                    Job.ExecuteDirectNQ(this.Connection, string.Format("UPDATE [{0}] SET [__$parentRowID$__] = NULL", armTable), true);
                     rowsInserted = true;
                     tableNameTempCounts = string.Format("{0}__tmp_count__", System.Prefix.Value);
+                    Job.ExecuteDirectNQ(this.Connection, SQLBuilder.DropObject(tableNameTempCounts, "table"), true);
                     tableSql = string.Format("CREATE TABLE [{0}] (RowID int, ExtraCount int)", tableNameTempCounts);
                     Job.ExecuteDirectNQ(this.Connection, tableSql, true);
                     tableNameCountNumbers = string.Format("{0}__countNumbers__", System.Prefix.Value);
+                    Job.ExecuteDirectNQ(this.Connection, SQLBuilder.DropObject(tableNameCountNumbers, "table"), true);
                     tableSql = string.Format("CREATE TABLE [{0}] (ExtraCount int)", tableNameCountNumbers);
                     Job.ExecuteDirectNQ(this.Connection, tableSql, true);
                     // Example: parent 5 with 2 copies gives a count row (5, 2), and the number
@@ -558,9 +561,9 @@ namespace LORBEFEN.Processing
                             // position than the one that created it, so it is not split again.
                             if (row.RowState == DataRowState.Added && transpose.ContainsKey(functoid))
                             {
-                                FunctoidEntity prev = (FunctoidEntity)toDupRowBy[row];
+                                FunctoidEntity prev = toDupRowBy[row] as FunctoidEntity;
 
-                                if ((int)transpose[prev] >= (int)transpose[functoid])
+                                if (prev != null && transpose.ContainsKey(prev) && (int)transpose[prev] >= (int)transpose[functoid])
                                 {
                                     continue;
                                 }
@@ -588,7 +591,8 @@ namespace LORBEFEN.Processing
                                             string[] paramStringArray = new string[functoid.ParamValuesCount - i];
                                             for (int j = 0; j < functoid.ParamValuesCount - i; j++)
                                             {
-                                                paramStringArray[j] = (ParamToString(functoid.ParamValue(j + i + 1, row))).ToString(); //throw all object params into the 'string[] other' realm
+                                                object paramObj = ParamToString(functoid.ParamValue(j + i + 1, row));
+                                                paramStringArray[j] = paramObj != null ? paramObj.ToString() : null; //throw all object params into the 'string[] other' realm
                                             }
                                             param[i] = paramStringArray;
                                         }
