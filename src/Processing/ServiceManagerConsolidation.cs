@@ -425,8 +425,10 @@ namespace LORBEFEN.Processing
 									break; 
 								} 
 							}
+							List<string> data;
+							if (!fieldsData.TryGetValue(subFields[0], out data))
+								continue;
 							icmWse.InstanceProps[name] = arr;
-							List<string> data = fieldsData[subFields[0]];
 							int cnt = data.Count;
 							for (int k = 0; k < cnt; ++k)
 							{
@@ -438,7 +440,9 @@ namespace LORBEFEN.Processing
 							icmWse.InstanceProps[name] = arr;
 							int rows = 0;
 							foreach (LORBEFEN.Datasource.SmField field in subFields)
-							{ List<string> data = fieldsData[field];
+							{ List<string> data;
+								if (!fieldsData.TryGetValue(field, out data))
+									continue;
 								if (data.Count > rows)
 									rows = data.Count;
 							}
@@ -456,7 +460,9 @@ namespace LORBEFEN.Processing
 											break; 
 										} 
 									}
-									List<string> data = fieldsData[field];
+									List<string> data;
+									if (!fieldsData.TryGetValue(field, out data))
+										continue;
 									if (k < data.Count)
 										str[fieldname] = data[k];
 									else
@@ -723,7 +729,7 @@ namespace LORBEFEN.Processing
 						WsStructure str = new WsStructure();
 						fieldStack.Push(field);
 						idxStack.Push(fieldIdx);
-						if (typeStack.Peek() == LORBEFEN.Datasource.RcfmType.Array)
+						if (typeStack.Count > 0 && typeStack.Peek() == LORBEFEN.Datasource.RcfmType.Array)
 						{
 							arrayStack.Peek().Add(str);
 						}
