@@ -170,7 +170,7 @@ namespace LORBEFEN.Processing
                 string settings = this.sd.GetConnectionOption("SettingsFile");
 
                 logfile = directory + "\\CUSTOM_ICM_" + timestamp + ".log";
-                string parameters = string.Format("{0} {1} {2} -data={3} -mapping=\"{4}\" -debug -logfile=\"{5}\"", user, password, server, fileName, this.sd.GetSDMappings().FindSDMapping(this._mappings.Target).Name, logfile);
+                string parameters = string.Format("{0} {1} {2} -data=\"{3}\" -mapping=\"{4}\" -debug -logfile=\"{5}\"", user, password, server, fileName, this.sd.GetSDMappings().FindSDMapping(this._mappings.Target).Name, logfile);
                 if (settings != string.Empty)
                 {
                     parameters = parameters + string.Format(" \"/settings={0}\"", settings);
@@ -265,7 +265,8 @@ namespace LORBEFEN.Processing
                             this.FailList = new System.Collections.Generic.Dictionary<int, string>();
                         }
 
-                        this.FailList.Add(currentId, attributename);
+                        if (!this.FailList.ContainsKey(currentId))
+                            this.FailList.Add(currentId, attributename);
                     }
                     if (line == _entityCompleteString)
                     {
@@ -274,7 +275,7 @@ namespace LORBEFEN.Processing
                             this.FailList = new System.Collections.Generic.Dictionary<int, string>();
                         }
 
-                        this.FailList.Add(currentId, "##COMPLETEENTITY##");
+                        this.FailList[currentId] = "##COMPLETEENTITY##";
                     }
                 }
                 reader.Close();
@@ -469,6 +470,7 @@ namespace LORBEFEN.Processing
                     }
                     else if (valueChanged)
                     {
+                        string xmlValue = pivot.NewValues[j];
                         if (modification == ModificationType.Insert)
                         {
                             pivot.NewValues[j] = pivot.NewValues[j].Replace("'", "''");
@@ -476,11 +478,11 @@ namespace LORBEFEN.Processing
                         // if it's a date field, calculate diff in days
                         if (field.AttributeType == "17" || field.AttributeType == "25")
                         {
-                            AddDateTime(sb, field, pivot.OldValues[j], pivot.NewValues[j]);
+                            AddDateTime(sb, field, pivot.OldValues[j], xmlValue);
                         }
                         else
                         {
-                            sb.Append(insertInstanceInXml(field, pivot.NewValues[j]));
+                            sb.Append(insertInstanceInXml(field, xmlValue));
                         }
                     }
                 }
