@@ -27,6 +27,7 @@ namespace LORBEFEN.Processing.Streaming
         IDataReader baseReader;
         ConcurrentQueue<object[]> rowQueue = new System.Collections.Concurrent.ConcurrentQueue<object[]>();
         Thread loaderThread;
+        volatile bool stopRequested;
         Exception errorInLoader;
         int columnCount;
         object [] _singleCurrentBuffer;
@@ -60,7 +61,7 @@ namespace LORBEFEN.Processing.Streaming
             try
             {
                 int checkLoad = 0;
-                while (baseReader.Read())
+                while (!stopRequested && baseReader.Read())
                 {
                     checkLoad++;
                     // Queue length is checked only once every maxQueueSize rows, so the queue can
@@ -73,7 +74,7 @@ namespace LORBEFEN.Processing.Streaming
                             queueFullCounter++;
 
                             // if queue has some content, wait a little bit and drop
-                            while (rowQueue.Count > (maxQueueSize /2))
+                            while (rowQueue.Count > (maxQueueSize /2) && !stopRequested)
                             {
                                 Thread.Sleep(2);
                                 queueWaitDropCounter++;
@@ -181,6 +182,8 @@ namespace LORBEFEN.Processing.Streaming
 
         public void Dispose()
         {
+            stopRequested = true;
+            loaderThread.Join();
         }
 
         public int FieldCount => columnCount;
