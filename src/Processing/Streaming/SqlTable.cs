@@ -42,8 +42,8 @@ namespace LORBEFEN.Processing.Streaming
                     typeNm = "nvarchar(max)";
                     size = 0;
                 }
-                // Sizes over 8000 switch to (max) for any type.
-                if (size > 8000)
+                // Sizes over 8000 switch to (max) for char and binary types.
+                if (size > 8000 && precSize != "")
                 {
                     precSize = "(max)";
                 }
