@@ -362,7 +362,7 @@ namespace LORBEFEN.Processing
             try
             {
                 syl.Import(obj, selectedFields, impTable, _mappings.Target, linkName);
-                if (targetFilter != "" && !isServerFilter)
+                if (!String.IsNullOrEmpty(targetFilter) && !isServerFilter)
                 {
                     // Rows where the filter is false or NULL are deleted, since the CASE yields 0
                     // for both.
