@@ -491,7 +491,7 @@ namespace LORBEFEN.Processing
                 MappingLinkEntity mappinglink = MappingLinks[i];
 
                 if (!mappinglink.DisplayOnly && mappinglink.TargetColumn != "unid")
-                    result.AppendFormat("&field{0}={1}&value{0}=$(SRC_{1})", i, mappinglink.TargetColumn);
+                    result.AppendFormat("&field{0}={1}&value{0}=$(SRC_{2})", i, mappinglink.TargetColumn, mappinglink.SourceColumn);
             }
         }
 
