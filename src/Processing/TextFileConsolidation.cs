@@ -204,7 +204,7 @@ namespace LORBEFEN.Processing
           SqlDataAdapter da = new SqlDataAdapter("select FieldName from ExportFieldSelection where mappingid = @mappingid", con2);
           da.SelectCommand.Parameters.AddWithValue("@mappingid", _mappings.RowID);
           DataTable dt = new DataTable();
-          da.Fill(dt);
+          try { da.Fill(dt); } finally { con2.Dispose(); }
           foreach (DataRow row in dt.Rows)
           {
             string field = row["FieldName"].ToString();
@@ -238,7 +238,7 @@ namespace LORBEFEN.Processing
           SqlDataAdapter da = new SqlDataAdapter("select FieldName from ExportFieldSelection where mappingid = @mappingid", con2);
           da.SelectCommand.Parameters.AddWithValue("@mappingid", _mappings.RowID);
           DataTable dt = new DataTable();
-          da.Fill(dt);
+          try { da.Fill(dt); } finally { con2.Dispose(); }
           // The outer loop repeats the same marking for every column and does not change the
           // result.
           for (int i = 0; i < exportTable.Columns.Count; i++)
@@ -431,8 +431,8 @@ namespace LORBEFEN.Processing
             }
           }
           // Drops the trailing delimiter. A row with no exported column at all leaves the builder
-          // empty, and decrementing Length then throws.
-          exportLine.Length--;
+          // empty and is written as an empty line.
+          if (exportLine.Length > 0) exportLine.Length--;
           w.WriteLine(exportLine.ToString());
         }
         w.Close();
