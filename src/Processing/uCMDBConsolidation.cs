@@ -320,6 +320,8 @@ namespace LORBEFEN.Processing
                     }
                 }
 
+                if (sb.Length > 0)
+                {
                 sb.Length--;
                 string sIdentifiers = sb.ToString();
 
@@ -348,6 +350,7 @@ namespace LORBEFEN.Processing
                     sSQL = "UPDATE CDM_ROOT_1 SET A_ROOT_ISUPDATEDBYOWNER={0} WHERE CMDB_ID IN (" + sIdentifiersToRestore + ")";
 
                     this.md.ExecuteNQ(string.Format(sSQL, 0));
+                }
                 }
             }
 
@@ -662,7 +665,7 @@ namespace LORBEFEN.Processing
                 pivotSql.Append(" FROM (");
                 // STUFF removes the leading comma that FOR XML PATH leaves in front of the first
                 // value. For example, ,1,2 becomes 1,2.
-                pivotSql.Append("SELECT DISTINCT [CMDB_ID], [ATTR_NAME], STUFF(g.y, 1,1,N'') as [x] ");
+                pivotSql.Append("SELECT DISTINCT [CMDB_ID], [ATTR_NAME], STUFF(g.y.value(N'.', N'nvarchar(max)'), 1,1,N'') as [x] ");
                 pivotSql.AppendFormat("FROM [{0}] as i ", prefix + listsName);
                 pivotSql.AppendLine("CROSS APPLY (");
                 // List values are joined into one comma-separated string. Integer lists are
@@ -674,7 +677,7 @@ namespace LORBEFEN.Processing
                 pivotSql.Append("AND i.ATTR_NAME IN(");
                 pivotSql.Append(nameList.ToString());
                 pivotSql.Append(") ");
-                pivotSql.Append("FOR XML PATH(N'') ");
+                pivotSql.Append("FOR XML PATH(N''), TYPE ");
                 pivotSql.Append(") AS g(y) ");
                 pivotSql.Append(") as st ");
                 pivotSql.AppendLine("PIVOT (");
