@@ -148,8 +148,9 @@ namespace System
 					{
 						// Both streams are read to the end before waiting, so the output is
 						// complete by the time it is logged.
+						System.Threading.Tasks.Task<string> errTask = process.StandardError.ReadToEndAsync();
 						output = process.StandardOutput.ReadToEnd();
-						err = process.StandardError.ReadToEnd();
+						err = errTask.Result;
 					}
 					// Logging failures are swallowed so that the wait and Close below still run.
 					try
@@ -218,7 +219,7 @@ namespace System
 		public static string PrefixQuoted(this string inputString, bool fixLiteralInLiteral)
 		{
 			char[] array = inputString.ToCharArray();
-			char[] array2 = new char[(int)(array.Length * 1.3) + 2];
+			char[] array2 = new char[array.Length * 2 + 2];
 			int num = 0;
 			bool flag = false;
 			bool flag2 = false;
