@@ -679,14 +679,14 @@ namespace LORBEFEN.Webservices
                 mtn.Record.OtherSysValues.TryGetValue("__$SYS_SourceCI_", out sysVar);
                 mtn.Record.OtherSysValues.TryGetValue("__$SYS_Relation_", out relName);
                 // A relation is built only when both system values are present. end1 is the source
-                // CI ID as given, and end2 is this CI's ID flagged as temporary.
+                // CI ID as given, and end2 is this CI's ID with the same temporary flag.
                 if (sysVar != null && relName != null)
                 {
                     Relation rle = new Relation();
                     rle.end1ID = new ID();
                     rle.end1ID.Value = sysVar.ToString();
                     rle.end2ID = new ID();
-                    rle.end2ID.temp = true;
+                    rle.end2ID.temp = ci.ID.temp;
                     rle.end2ID.Value = ci.ID.Value;
                     rle.ID = new ID();
                     rle.ID.temp = true;
