@@ -121,7 +121,8 @@ namespace ICM.Tests
 		{
 			public readonly List<string> Sql = new List<string>();
 			public void ExecuteSQL(string sql) { Sql.Add(sql); }
-			public void ExecuteSP(string procedureName, SQLParam[] spparams) { }
+			public string Data;
+			public void ExecuteSP(string procedureName, SQLParam[] spparams) { Data = (string)spparams[0].Data; }
 		}
 
 		[Fact]
@@ -133,6 +134,18 @@ namespace ICM.Tests
 			var log = new SqlLog();
 			new SQLServerExport(log).ExportCreateTable(block);
 			Assert.StartsWith("CREATE TABLE dbo.[_7$IMPORTED_Users] (\r\n[ICM_RowID] [int] IDENTITY (1, 1) PRIMARY KEY", log.Sql[1]);
+		}
+
+		[Fact]
+		public void StagingExportKeepsLineBreaksAndTabsOfAValue()
+		{
+			// The rows go to the staging procedure as XML attributes, which the XML parser reads back.
+			var block = new DataBlock(1, "_7$IMPORTED_Users", "_7$IMPORTED_Users");
+			block.SetColumnInfo(0, "Note", typeof(string));
+			block.AddRow("line1\r\nline2\tend");
+			var log = new SqlLog();
+			new SQLServerExport(log).ExportToSQL(block);
+			Assert.Equal("line1\r\nline2\tend", System.Xml.Linq.XElement.Parse(log.Data).Element("x").Attribute("p0").Value);
 		}
 
 		private static List<object[]> ReadAll(CustomImportSourceEntity cis)
