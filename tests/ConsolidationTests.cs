@@ -395,6 +395,20 @@ namespace ICM.Tests
 		}
 
 		[Fact]
+		public void XmlRecordWriterWritesAttributesBeforeValueAndChildElements()
+		{
+			// The attributes follow the element's value and a child element in the field tree, as in an XSD.
+			var person = Field("Person", "Structure", null);
+			var name = Field("Name", "Element", person);
+			Field("Lang", "Attribute", name);
+			Field("Id", "Attribute", person);
+			var source = new XmlSource("persons", "", null) { RootField = person };
+			var ms = new MemoryStream();
+			new XmlRecordWriter(ms, false, false, true).TranslateToXmlDocument(source, new Dictionary<string, object> { { "Id", 7 }, { "Name", "Ann" }, { "Lang", "en" } });
+			Assert.Equal("<person id=\"7\"><name lang=\"en\">Ann</name></person>", new StreamReader(new MemoryStream(ms.ToArray())).ReadToEnd());
+		}
+
+		[Fact]
 		public void XmlConsolidationHandsTheWriterEveryAttributeOfTheSchema()
 		{
 			string dir = ImportFixture.TempDir();
