@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using LORBEFEN;
+using LORBEFEN.EntityClasses;
 using LORBEFEN.Processing;
 using Xunit;
 
@@ -34,6 +36,34 @@ namespace ICM.Tests
 			Assert.Equal("2020.03.04 05:06:07.008", pf.ParamToString(new DateTime(2020, 3, 4, 5, 6, 7, 8)));
 			Assert.Equal(string.Empty, pf.ParamToString(DBNull.Value));
 			Assert.Null(pf.ParamToString(BaseFunctoids.NullValue));
+		}
+
+		private static FunctoidEntity Functoid(string className, params string[] literals)
+		{
+			var f = ImportFixture.New<FunctoidEntity>(FunctoidFieldIndex.ClassName, className, FunctoidFieldIndex.Name, className, FunctoidFieldIndex.Include, true);
+			for (int i = 0; i < literals.Length; i++)
+				f.ParamValueLiteral.Add(ImportFixture.New<ParamValueLiteralEntity>(ParamValueLiteralFieldIndex.ParamCode, i + 1, ParamValueLiteralFieldIndex.Literal, literals[i]));
+			return f;
+		}
+
+		[Fact]
+		public void TransposeAfterAnAggregateSplitsTheRowsAnEarlierTransposeMade()
+		{
+			// Transpose, Count, Transpose: the second batch gets the copies that the first Transpose made.
+			var dest = new System.Collections.ArrayList { Functoid("Transpose", "a,b", ","), Functoid("Count", "x"), Functoid("Transpose", "c,d", ",") };
+			var table = new DataTable();
+			table.Columns.Add("ICM_RowID", typeof(int));
+			int n = 0;
+			foreach (FunctoidEntity f in dest)
+				table.Columns.Add(f.ParamName = "__SYS_ICM_FN" + ++n, typeof(string));
+			table.Rows.Add(1);
+			table.AcceptChanges();
+
+			new ProcessFunctoids(ImportFixture.New<DiagramEntity>(), null).CalculateFunctoids(dest, table.Rows);
+
+			var rows = new List<string>();
+			foreach (DataRow row in table.Rows) rows.Add(row[1] + " " + row[2] + " " + row[3]);
+			Assert.Equal(new[] { "a 2 c", "b 2 c", "a 2 d", "b 2 d" }, rows.ToArray());
 		}
 
 		/// <summary>Runs an aggregate as ProcessFunctoids.CalculateAggregateFunctoid does: (state, row, values...) per row, then FinalValue per row.</summary>
