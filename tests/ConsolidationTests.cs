@@ -314,6 +314,15 @@ namespace ICM.Tests
 			Assert.EndsWith("CREATE INDEX[Persons_PersId_idx] ON [Persons]([PersId]) ON [PRIMARY]", sql);
 		}
 
+		[Fact]
+		public void TOPdeskCustomUrlTemplateNamesTheSourceColumnsItIsFilledFrom()
+		{
+			// The service, made without its (licence-checking) constructor; a custom URL fills $(SRC_<source column>).
+			var topdesk = (TOPdeskConsolidation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(TOPdeskConsolidation));
+			typeof(MappingMetaEngine).GetField("_mappings", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(topdesk, Mapping("K:TK:3", "V:TV:0"));
+			Assert.EndsWith("&field0=TK&value0=$(SRC_K)&field1=TV&value1=$(SRC_V)", topdesk.GenerateInsertUrlParamsTemplate(false));
+		}
+
 		// ---- ServiceDesk consolidation: the mapping's fields as read from the repository ----
 
 		/// <summary>The repository database: SQL Server's SQL, whose label table has a language and a language-pack column.</summary>
