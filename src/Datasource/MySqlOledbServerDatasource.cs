@@ -75,7 +75,7 @@ namespace LORBEFEN.Datasource
 
 					string connectionString = new ConnectionStringHelper().Assign(new { Data__Source = defaultDb, User__Id = userId, Password = password, Location = location }).SafeConnectionString();
 
-					return string.Format("'{0}'", connectionString);
+					return string.Format("'{0}'", connectionString.Replace("'", "''"));
 				}
 			}
 		}
