@@ -110,14 +110,17 @@ namespace LORBEFEN.Datasource
 
 			WriteLog(37, query, GetPassword(), "ICM.Datasource.DatasourceBase.ExecuteTable");
 
-			// The adapter opens the connection from createNativeSqlConnection, and it is not
-			// closed afterwards.
-			SqlDataAdapter adap = new SqlDataAdapter(query, createNativeSqlConnection());
-			adap.SelectCommand.CommandTimeout = Settings.GetSqlTimeOut_ICM_DATA;
+			// The adapter uses the connection from createNativeSqlConnection, which is disposed
+			// once the table is filled.
+			using (SqlConnection conn = createNativeSqlConnection())
+			{
+				SqlDataAdapter adap = new SqlDataAdapter(query, conn);
+				adap.SelectCommand.CommandTimeout = Settings.GetSqlTimeOut_ICM_DATA;
 
-			DataTable dt = new DataTable();
-			adap.Fill(dt);
-            return dt;
+				DataTable dt = new DataTable();
+				adap.Fill(dt);
+				return dt;
+			}
 		}
 
 		public SqlDataReader ExecuteReader(string query)
@@ -141,7 +144,7 @@ namespace LORBEFEN.Datasource
             }
 
 			cmd.CommandTimeout = Settings.GetSqlTimeOut_ICM_DATA;
-			return cmd.ExecuteReader();
+			return cmd.ExecuteReader(CommandBehavior.CloseConnection);
 		}
 
 		public SqlDataReader ExecuteReader(string query, params string[] sqlparams)
