@@ -58,6 +58,18 @@ namespace ICM.Tests
 		}
 
 		[Fact]
+		public void OleDbSourcesHandOpenRowSetTheirCredentialsQuoted()
+		{
+			// DB2 and MySQL over OLE DB, set up as GetDatasource does, without their (licence-checking) constructors.
+			var db2 = (DB2DataSource)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(DB2DataSource));
+			db2.ReInit("Provider={IBM DB2 ODBC DRIVER};Location=db;Port=50000;DefaultSchema=crm;User ID=o'neil;Password=\"pa;ss'w\"");
+			Assert.Equal("'Driver={IBM DB2 ODBC DRIVER};Protocol=TCPIP;Database=crm;Hostname=db;Port=50000';'o''neil';'pa;ss''w'", db2.OpenRowSetConnectionString);
+			var mysql = (MySqlOledbServerDatasource)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MySqlOledbServerDatasource));
+			mysql.ReInit("Location=db;DefaultSchema=crm;User ID=o'neil;Password=\"pa;ss'w\"");
+			Assert.Equal("'Data Source=crm;User Id=\"o''neil\";Password=\"pa;ss''w\";Location=db'", mysql.OpenRowSetConnectionString);
+		}
+
+		[Fact]
 		public void XmlDiagramFindsTheSelectedFieldsInTheSchema()
 		{
 			string dir = ImportFixture.TempDir();
@@ -78,6 +90,27 @@ namespace ICM.Tests
 				var imports = new Imports(ImportFixture.Task(solution, "Calls", "Diagram"), Context.Empty);
 				ImportFixture.AssertStoppedAtStaging(ImportFixture.Run(solution, () => imports.GetSelectedItemsAndCreateXmlTable("_7$T1", source)));
 				Assert.Equal("what", ((XmlField)item.Field).PhysicalName);
+			}
+			finally { Directory.Delete(dir, true); }
+		}
+
+		[Fact]
+		public void XmlSourceFieldsFollowElementReferencesAndAttributeGroups()
+		{
+			string dir = ImportFixture.TempDir();
+			try
+			{
+				// The record element is declared globally and referenced; the root's attribute comes from a group.
+				File.WriteAllText(Path.Combine(dir, "calls.xsd"), "<xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\">" +
+					"<xs:element name=\"calls\" type=\"Calls\"/><xs:complexType name=\"Calls\"><xs:sequence><xs:element ref=\"call\" maxOccurs=\"unbounded\"/>" +
+					"</xs:sequence><xs:attributeGroup ref=\"stamp\"/></xs:complexType><xs:attributeGroup name=\"stamp\"><xs:attribute name=\"day\" type=\"xs:date\"/></xs:attributeGroup>" +
+					"<xs:element name=\"call\"><xs:complexType><xs:sequence><xs:element name=\"who\" type=\"xs:string\"/><xs:element name=\"what\" type=\"xs:string\"/></xs:sequence></xs:complexType></xs:element></xs:schema>");
+				var xml = (XmlDatasource)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(XmlDatasource));
+				xml.ReInit("SchemaPath=" + dir);
+				var fields = new List<string>();
+				foreach (XmlField field in xml.FindDSSource("calls", "XML").Fields)
+					fields.Add(field.PhysicalName + ":" + field.FieldType);
+				Assert.Equal(new[] { "day:Attribute", "call:Structure", "who:Element", "what:Element" }, fields);
 			}
 			finally { Directory.Delete(dir, true); }
 		}
@@ -366,6 +399,14 @@ namespace ICM.Tests
 				while (reader.Read())
 					rows.Add(string.Join("|", reader.GetValue(0), reader.GetValue(1), reader.GetValue(2), reader.GetValue(3)));
 			return rows;
+		}
+
+		[Fact]
+		public void XmlRowReaderReadsEmptyElementsAndSkipsComments()
+		{
+			var rows = ReadXmlRows("<calls><call id=\"1\"><who/><items><item>a</item></items><what>Printer</what></call>" +
+				"<call id=\"2\"><!-- moved --><who>Bob</who><items/></call></calls>");
+			Assert.Equal(new[] { "1||a|Printer", "2|Bob||" }, rows);
 		}
 
 		[Fact]
