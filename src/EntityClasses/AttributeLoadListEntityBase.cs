@@ -126,9 +126,16 @@ namespace LORBEFEN.EntityClasses
 				bool successful = base.Save(updateRestriction, recurse);
 				if(toReturn)
 				{
-					// Commit runs only after base.Save returns without throwing. The commit
-					// happens whether successful is true or false.
-					topLevelTransaction.Commit();
+					// Commit runs only after base.Save returns true without throwing. A false
+					// result is rolled back.
+					if(successful)
+					{
+						topLevelTransaction.Commit();
+					}
+					else
+					{
+						topLevelTransaction.Rollback();
+					}
 				}
 				return successful;
 			}

@@ -111,13 +111,20 @@ namespace LORBEFEN.EntityClasses
 
 			try
 			{
-				// A false result still commits the transaction this method started; only a thrown
-				// exception rolls it back.
+				// A false result or a thrown exception rolls back the transaction this method
+				// started.
 				bool successful = base.Save(updateRestriction, recurse);
 
 				if(startedTransaction)
 				{
-					toUse.Commit();
+					if(successful)
+					{
+						toUse.Commit();
+					}
+					else
+					{
+						toUse.Rollback();
+					}
 				}
 				return successful;
 			}

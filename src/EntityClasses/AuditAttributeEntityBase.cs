@@ -555,7 +555,14 @@ namespace LORBEFEN.EntityClasses
 						// The owned transaction is committed only after the whole branch has been
 						// saved. If the base save throws, the catch rolls back every element added
 						// to it.
-						toDispose.Commit();
+						if(parentCallSuccess)
+						{
+							toDispose.Commit();
+						}
+						else
+						{
+							toDispose.Rollback();
+						}
 					}
 					// ok, return 
 					return parentCallSuccess;

@@ -133,12 +133,19 @@ namespace LORBEFEN.EntityClasses
 
 			try
 			{
-				// The result is returned even when it is false, yet the owned transaction is still
-				// committed. Only an exception triggers a rollback.
+				// The result is returned even when it is false; the owned transaction is then
+				// rolled back, as it is on an exception.
 				bool saveResult=base.Save(updateRestriction, recurse);
 				if (successfullySavedFromRecursion)
 				{
-					transToUse.Commit();
+					if(saveResult)
+					{
+						transToUse.Commit();
+					}
+					else
+					{
+						transToUse.Rollback();
+					}
 				}
 				return saveResult;
 			}

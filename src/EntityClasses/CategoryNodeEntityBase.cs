@@ -183,7 +183,14 @@ namespace LORBEFEN.EntityClasses
 			    bool toReturn = base.Save(updateRestriction, recurse);
 			    if(newTransactionNeeded)
 			    {
-				    toUse.Commit();
+				    if(toReturn)
+				    {
+				    	toUse.Commit();
+				    }
+				    else
+				    {
+				    	toUse.Rollback();
+				    }
 			    }
 				return toReturn;
             }

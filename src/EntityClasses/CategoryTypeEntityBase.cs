@@ -125,7 +125,14 @@ namespace LORBEFEN.EntityClasses
 				// when the save fails.
 				if(rollbackWasOwnedBySaveRoutine)
 				{
-					trans.Commit();
+					if(toReturn)
+					{
+						trans.Commit();
+					}
+					else
+					{
+						trans.Rollback();
+					}
 				}
 				return toReturn;
 			}

@@ -141,7 +141,14 @@ public abstract class CustomActionEntityBase : SD.LLBLGen.Pro.ORMSupportClasses.
 				savedSuccessfully = base.Save(updateRestriction, recurse);
 				if(createdTransaction)
 				{
-					toUse.Commit();
+					if(savedSuccessfully)
+					{
+						toUse.Commit();
+					}
+					else
+					{
+						toUse.Rollback();
+					}
 				}
 				return savedSuccessfully;
 			}

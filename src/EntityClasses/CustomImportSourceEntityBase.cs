@@ -174,7 +174,14 @@ namespace LORBEFEN.EntityClasses
 				{
 					// Commit happens only after the whole recursive save has returned, so either
 					// all related rows are written or none are.
-					trans.Commit();
+					if(successful)
+					{
+						trans.Commit();
+					}
+					else
+					{
+						trans.Rollback();
+					}
 				}
 				return successful;
 			}

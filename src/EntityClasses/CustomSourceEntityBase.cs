@@ -169,9 +169,16 @@ namespace LORBEFEN.EntityClasses
 				bool toReturn = base.Save(updateRestriction, recurse);
 				if(startedTransaction)
 				{
-					// The commit happens whenever base.Save returns without throwing, including
-					// when it returns false.
-					csSaveTransaction.Commit();
+					// The commit happens only when base.Save returns true without throwing; a false
+					// result is rolled back.
+					if(toReturn)
+					{
+						csSaveTransaction.Commit();
+					}
+					else
+					{
+						csSaveTransaction.Rollback();
+					}
 				}
 				return toReturn;
 			}
@@ -179,7 +186,7 @@ namespace LORBEFEN.EntityClasses
 			{
 				if(startedTransaction)
 				{
-					// Rollback happens only on an exception, which is then rethrown unchanged.
+					// On an exception the rollback happens and the exception is rethrown unchanged.
 					csSaveTransaction.Rollback();
 				}
 				throw;

@@ -170,12 +170,19 @@ namespace LORBEFEN.EntityClasses
 				// Save recursively.
 				bool savedSuccessfully_ = base.Save(updateRestriction, recurse);
 				
-				// A commit happens only when base.Save returns without throwing. A false result is
-				// still committed and returned as false.
+				// A commit happens only when base.Save returns true without throwing. A false result
+				// is rolled back and returned as false.
 				if(successful_)
 				{
 					// Commit the outermost transaction only. The other scopes are Roll-up scopes.
-					transaction_.Commit();
+					if(savedSuccessfully_)
+					{
+						transaction_.Commit();
+					}
+					else
+					{
+						transaction_.Rollback();
+					}
 				}
 
 				return savedSuccessfully_;

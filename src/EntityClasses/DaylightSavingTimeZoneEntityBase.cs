@@ -180,9 +180,16 @@ namespace LORBEFEN.EntityClasses
 				bool successful= base.Save(updateRestriction, recurse);
 				if(userInitiatedTransaction)
 				{
-					// The commit runs even when base.Save returned false. Only an exception
-					// triggers the rollback below.
-					containingTransaction.Commit();
+					// The commit runs only when base.Save returned true; a false result is rolled
+					// back, as is an exception below.
+					if(successful)
+					{
+						containingTransaction.Commit();
+					}
+					else
+					{
+						containingTransaction.Rollback();
+					}
 				}
 				return successful;
 			}

@@ -145,7 +145,14 @@ namespace LORBEFEN.EntityClasses
 				bool	displayResult = base.Save(updateRestriction, recurse);
 				if(containTransaction)
 				{
-					containedTransaction.Commit();
+					if(displayResult)
+					{
+						containedTransaction.Commit();
+					}
+					else
+					{
+						containedTransaction.Rollback();
+					}
 				}
 				// __LLBLGENPRO_USER_CODE_REGION_START AfterSave
 
@@ -155,8 +162,7 @@ namespace LORBEFEN.EntityClasses
 			catch
 			{
 				// The private transaction is rolled back and the original exception is rethrown
-				// unchanged. A false result from base.Save is returned without rollback, and the
-				// transaction is still committed.
+				// unchanged. A false result from base.Save is rolled back above and returned.
 				if(containTransaction)
 				{
 					containedTransaction.Rollback();

@@ -118,13 +118,20 @@ namespace LORBEFEN.EntityClasses
 			}
 			try
 			{
-				// A false result from base.Save still commits the transaction started here; only
-				// an exception triggers the rollback.
+				// A false result from base.Save or an exception rolls back the transaction
+				// started here.
 				bool toReturn = base.Save(updateRestriction, recurse);
 				if(startedTransaction)
 				{
 					// Commit the transaction we started
-					transactionToUse.Commit();
+					if(toReturn)
+					{
+						transactionToUse.Commit();
+					}
+					else
+					{
+						transactionToUse.Rollback();
+					}
 				}
 				return toReturn;
 			}

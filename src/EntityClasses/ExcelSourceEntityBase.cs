@@ -137,7 +137,14 @@ namespace LORBEFEN.EntityClasses
 				bool toReturn = base.Save(updateRestriction, recurse);
 				if(transactionCreated)
 				{
-					toUse.Commit();
+					if(toReturn)
+					{
+						toUse.Commit();
+					}
+					else
+					{
+						toUse.Rollback();
+					}
 				}
 				return toReturn;
 			}

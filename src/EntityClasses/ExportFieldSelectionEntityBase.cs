@@ -119,7 +119,14 @@ namespace LORBEFEN.EntityClasses
 				{
 					// Commit happens only when this method created the transaction. A transaction
 					// supplied by the caller is left for the caller to commit or roll back.
-					contBlock.Commit();
+					if(successfulSave)
+					{
+						contBlock.Commit();
+					}
+					else
+					{
+						contBlock.Rollback();
+					}
 				}
 				return successfulSave;
 			}

@@ -197,11 +197,18 @@ namespace LORBEFEN.EntityClasses
 			try
 			{
 				bool successfull = base.Save(updateRestriction, recurse);
-				// A false result without an exception still reaches Commit, so whatever was
-				// written before it is kept.
+				// A false result without an exception is rolled back, so nothing written before
+				// it is kept.
 				if(transactionStarted)
 				{
-					topLevelTransaction.Commit();
+					if(successfull)
+					{
+						topLevelTransaction.Commit();
+					}
+					else
+					{
+						topLevelTransaction.Rollback();
+					}
 				}
 				return successfull;
 			}

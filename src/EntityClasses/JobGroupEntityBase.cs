@@ -169,7 +169,14 @@ namespace LORBEFEN.EntityClasses
 				bool successfullySaved = base.Save(updateRestriction, recurse);
 				if(successfullySavedInRecusiveCall)
 				{
-					txToUse.Commit();
+					if(successfullySaved)
+					{
+						txToUse.Commit();
+					}
+					else
+					{
+						txToUse.Rollback();
+					}
 				}
 				return successfullySaved;
 			}

@@ -146,7 +146,14 @@ namespace LORBEFEN.EntityClasses
 				{
 					// The commit runs only after base.Save returns. If the save throws, nothing is
 					// committed.
-					t.Commit();
+					if(result)
+					{
+						t.Commit();
+					}
+					else
+					{
+						t.Rollback();
+					}
 				}
 				return result;
 			}

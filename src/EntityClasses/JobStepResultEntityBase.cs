@@ -109,14 +109,21 @@ namespace LORBEFEN.EntityClasses
 
 			try
 			{
-				// The save result is returned as is; a false result still commits the transaction
+				// The save result is returned as is; a false result rolls back the transaction
 				// this method opened.
 				bool savedSuccessfully = base.Save(updateRestriction, recurse);
 				if (successful)
 				{
 					// Commit only when this method created the transaction; a caller's transaction
 					// is left for the caller to finish.
-					saveTransaction.Commit();
+					if(savedSuccessfully)
+					{
+						saveTransaction.Commit();
+					}
+					else
+					{
+						saveTransaction.Rollback();
+					}
 				}
 				return savedSuccessfully;
 			}

@@ -118,7 +118,14 @@ namespace LORBEFEN.EntityClasses
 				bool savedSuccessfully = base.Save(updateRestriction, recurse);
 				if (successful)
 				{
-					saveTransaction.Commit();
+					if(savedSuccessfully)
+					{
+						saveTransaction.Commit();
+					}
+					else
+					{
+						saveTransaction.Rollback();
+					}
 				}
 				return savedSuccessfully;
 			}

@@ -146,7 +146,10 @@ namespace LORBEFEN.EntityClasses
 			{
 				bool toReturn = base.Save(updateRestriction, recurse);
 				if(performNestedSave)
-					trans.Commit();
+					if(toReturn)
+						trans.Commit();
+					else
+						trans.Rollback();
 				
 				return toReturn;
 			}

@@ -169,7 +169,14 @@ namespace LORBEFEN.EntityClasses
 
 				if(toplevelTransaction!=null)
 				{
-					toplevelTransaction.Commit();
+					if(savedOk)
+					{
+						toplevelTransaction.Commit();
+					}
+					else
+					{
+						toplevelTransaction.Rollback();
+					}
 				}
 
 				// __LLBLGENPRO_USER_CODE_REGION_START SAVE_REFETCH

@@ -147,7 +147,14 @@ namespace LORBEFEN.EntityClasses
 				bool _result = base.Save(updateRestriction, recurse);
 				if (_successful)
 				{
-					_toBeRolledBack.Commit();
+					if(_result)
+					{
+						_toBeRolledBack.Commit();
+					}
+					else
+					{
+						_toBeRolledBack.Rollback();
+					}
 				}
 				return _result;
 			}

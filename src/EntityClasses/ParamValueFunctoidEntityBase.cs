@@ -801,7 +801,14 @@ namespace LORBEFEN.EntityClasses
 				bool toReturn = base.Save(updateRestriction, recurse);
 				if(startedTransaction)
 				{
-					toUse.Commit();
+					if(toReturn)
+					{
+						toUse.Commit();
+					}
+					else
+					{
+						toUse.Rollback();
+					}
 				}
 				return toReturn;
 			}

@@ -164,9 +164,16 @@ namespace LORBEFEN.EntityClasses
 			// __LLBLGENPRO_USER_CODE_REGION_START PostSave
 			if(contextInUse)
 			{
-				// The commit happens only when this method created the transaction. toReturn is
-				// still returned even when it is false.
-				usedTransaction.Commit();
+				// The commit happens only when this method created the transaction and toReturn
+				// is true; a false toReturn is rolled back and still returned.
+				if(toReturn)
+				{
+					usedTransaction.Commit();
+				}
+				else
+				{
+					usedTransaction.Rollback();
+				}
 			}
 			return toReturn;
 			}

@@ -125,9 +125,16 @@ namespace LORBEFEN.EntityClasses
 				bool toReturn = base.Save(updateRestriction, recurse);
 				if(successful)
 				{
-					// The commit runs whenever base.Save returns without throwing, whatever bool
-					// it returns.
-					trans.Commit();
+					// The commit runs only when base.Save returns true without throwing; a false
+					// result is rolled back.
+					if(toReturn)
+					{
+						trans.Commit();
+					}
+					else
+					{
+						trans.Rollback();
+					}
 				}
 				return toReturn;
 			}

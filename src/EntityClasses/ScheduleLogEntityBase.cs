@@ -151,12 +151,18 @@ namespace LORBEFEN.EntityClasses
 			try
 			{
 				// The result of base.Save is returned even when it is false. The created
-				// transaction is still committed in that case, because only an exception causes a
-				// rollback.
+				// transaction is rolled back in that case, as it is on an exception.
 				bool success = base.Save(updateRestriction, recurse);
 				if(transactionCreated)
 				{
-					toUse.Commit();
+					if(success)
+					{
+						toUse.Commit();
+					}
+					else
+					{
+						toUse.Rollback();
+					}
 				}
 				return success;
 			}

@@ -155,7 +155,14 @@ namespace LORBEFEN.EntityClasses
 				bool toReturn = base.Save(updateRestriction, recurse);
 				if(saveWithinSaveAction)
 				{
-					transactionForSave.Commit();
+					if(toReturn)
+					{
+						transactionForSave.Commit();
+					}
+					else
+					{
+						transactionForSave.Rollback();
+					}
 				}
 				return toReturn;
 			}

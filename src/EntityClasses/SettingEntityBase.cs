@@ -134,9 +134,15 @@ namespace LORBEFEN.EntityClasses
 				// if transaction was created here, commit. 
 				if(transactionCreated)
 				{
-					// A false result is not an exception, so this path still commits whatever the
-					// base save did.
-					transaction.Commit();
+					// A false result is not an exception, so it is rolled back on this path.
+					if(toReturn)
+					{
+						transaction.Commit();
+					}
+					else
+					{
+						transaction.Rollback();
+					}
 				}
 				return toReturn;
 			}

@@ -121,8 +121,15 @@ namespace LORBEFEN.EntityClasses
 				// if transaction was created here, commit. 
 				if(transactionCreated)
 				{
-					// A false return without an exception still commits.
-					transaction.Commit();
+					// A false return without an exception is rolled back.
+					if(toReturn)
+					{
+						transaction.Commit();
+					}
+					else
+					{
+						transaction.Rollback();
+					}
 				}
 				return toReturn;
 			}

@@ -141,9 +141,15 @@ namespace LORBEFEN.EntityClasses
 				bool success = base.Save(updateRestriction, recurse);
 				if(large)
 				{ 
-					// A false result from base.Save is still committed; only an exception rolls
-					// back.
-					structTransaction.Commit();
+					// A false result from base.Save is rolled back, as is an exception.
+					if(success)
+					{
+						structTransaction.Commit();
+					}
+					else
+					{
+						structTransaction.Rollback();
+					}
 				}
 				return success;
 			}

@@ -207,9 +207,16 @@ namespace LORBEFEN.EntityClasses
 				bool saveSuccessful = base.Save(updateRestriction, recurse);
 				if(toReturn)
 				{
-					// The commit runs whenever base.Save returns, whether it returns true or
-					// false. Only an exception rolls back.
-					toUse.Commit();
+					// The commit runs only when base.Save returns true. A false result or an
+					// exception rolls back.
+					if(saveSuccessful)
+					{
+						toUse.Commit();
+					}
+					else
+					{
+						toUse.Rollback();
+					}
 				}
 				return saveSuccessful;
 			}

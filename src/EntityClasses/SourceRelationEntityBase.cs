@@ -132,7 +132,14 @@ namespace LORBEFEN.EntityClasses
 				bool toReturn = base.Save(updateRestriction, recurse);
 				if(committedSuccesFully)
 				{
-					toUse.Commit();
+					if(toReturn)
+					{
+						toUse.Commit();
+					}
+					else
+					{
+						toUse.Rollback();
+					}
 				}
 				return toReturn;
 			}

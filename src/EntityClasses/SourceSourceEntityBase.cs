@@ -161,7 +161,14 @@ namespace LORBEFEN.EntityClasses
 				bool result = base.Save(updateRestriction, recurse);
 				if(transactionStartedInThisScope)
 				{
-					transactionManager.Commit();
+					if(result)
+					{
+						transactionManager.Commit();
+					}
+					else
+					{
+						transactionManager.Rollback();
+					}
 				}
 				return result;
 			}

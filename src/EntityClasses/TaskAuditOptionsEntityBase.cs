@@ -344,7 +344,14 @@ namespace LORBEFEN.EntityClasses
 				{
 					// The commit happens only for a transaction begun here; a caller-supplied
 					// transaction is left for the caller to commit.
-					transaction.Commit();
+					if(result)
+					{
+						transaction.Commit();
+					}
+					else
+					{
+						transaction.Rollback();
+					}
 				}
 				// __LLBLGENPRO_USER_CODE_REGION_START AfterSave
 

@@ -163,7 +163,14 @@ namespace LORBEFEN.EntityClasses
 				bool toReturn = base.Save(updateRestriction, recurse);
 				if(topLevel) 
 				{
-					toplevelTransaction.Commit();
+					if(toReturn)
+					{
+						toplevelTransaction.Commit();
+					}
+					else
+					{
+						toplevelTransaction.Rollback();
+					}
 				}
 				return toReturn;
 			}

@@ -172,7 +172,14 @@ public abstract class UnionItemEntityBase : EntityBase, ISerializable
 			bool toReturn = base.Save(updateRestriction, recurse);
 			if(startedTransaction)
 			{
+				if(toReturn)
+				{
 					saveTransaction.Commit();
+				}
+				else
+				{
+					saveTransaction.Rollback();
+				}
 			}
 			return toReturn;
 		}

@@ -146,8 +146,15 @@ namespace LORBEFEN.EntityClasses
 				bool toReturn = base.Save(updateRestriction, recurse);
 				if (didStartTransaction)
 				{
-					// Commit only after base.Save returns. A false result is still committed.
-					transaction.Commit();
+					// Commit only after base.Save returns true. A false result is rolled back.
+					if(toReturn)
+					{
+						transaction.Commit();
+					}
+					else
+					{
+						transaction.Rollback();
+					}
 				}
 
 				return toReturn;

@@ -168,7 +168,8 @@ namespace LORBEFEN.EntityClasses
 			try
 			{
 				bool toReturn = base.Save(updateRestriction, recurse);
-				if(rollback) trans.Commit();
+				if(rollback && toReturn) trans.Commit();
+				else if(rollback) trans.Rollback();
 				return toReturn;
 			}
 			catch

@@ -135,9 +135,16 @@ namespace LORBEFEN.EntityClasses
 				bool savedSuccessfully = base.Save(updateRestriction, recurse);
 				if(createdTransaction)
 				{
-					// Commit happens only after the whole base save returns. A false result, such
-					// as an unmet update restriction, is still committed and then returned as is.
-					transactionToUse.Commit();
+					// Commit happens only after the whole base save returns true. A false result, such
+					// as an unmet update restriction, is rolled back and then returned as is.
+					if(savedSuccessfully)
+					{
+						transactionToUse.Commit();
+					}
+					else
+					{
+						transactionToUse.Rollback();
+					}
 				}
 
 				return savedSuccessfully;
