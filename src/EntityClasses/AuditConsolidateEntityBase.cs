@@ -691,6 +691,11 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>True if all disconnects succeeded, otherwise false.</returns>
 		public bool UnsetRelatedEntities()
 		{
+			if(!this.IsNew)
+			{
+				GetMultiAuditAttribute(false);
+				GetMultiAuditRelation(false);
+			}
 			if(_auditAttribute.Count > 0)
 			{
 				return false;

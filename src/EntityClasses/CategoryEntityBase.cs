@@ -647,6 +647,10 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>True if all disconnects succeeded, otherwise false.</returns>
 		public bool UnsetRelatedEntities()
 		{
+			if(!this.IsNew)
+			{
+				GetMultiCategoryNodes(false);
+			}
 			if(_categoryNodes.Count > 0)
 			{
 				return false;

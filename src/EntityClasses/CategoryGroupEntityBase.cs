@@ -265,12 +265,16 @@ namespace LORBEFEN.EntityClasses
 			return Fetch(this.RowID);
 		}
 
-		/// <summary>Checks whether this entity can be deleted, which is only the case when no related category types are loaded.</summary>
+		/// <summary>Checks whether this entity can be deleted, which is only the case when no related category types exist.</summary>
 		/// <returns>true if there are no related category types, false otherwise</returns>
 		public bool UnsetRelatedEntities()
 		{
-			// This looks only at the in-memory collection and runs no query. If the types were
-			// never fetched or added, the count is 0 and deletion proceeds.
+			// A collection that was never fetched is loaded first, so types that exist in the
+			// database are counted too.
+			if(!this.IsNew)
+			{
+				GetMultiCategoryType(false);
+			}
 			if(_categoryType.Count > 0)
 			{
 				return false;

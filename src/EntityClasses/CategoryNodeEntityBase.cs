@@ -358,11 +358,15 @@ namespace LORBEFEN.EntityClasses
 		}
 
 		/// <summary>
-		/// Disconnects this entity from its related Category and Parent entities. If child nodes are loaded, nothing is disconnected.
+		/// Disconnects this entity from its related Category and Parent entities. If child nodes exist, nothing is disconnected.
 		/// </summary>
-		/// <returns>true if the entity was disconnected, false if it still has loaded child nodes</returns>
+		/// <returns>true if the entity was disconnected, false if it still has child nodes</returns>
         public bool UnsetRelatedEntities()
 		{
+			if(!this.IsNew)
+			{
+				GetMultiChilds(false);
+			}
 			if(_childs.Count > 0)
 			{
 				return false;

@@ -371,14 +371,17 @@ namespace LORBEFEN.EntityClasses
 		/// <remarks>This method is recursive in that it will invoke UnsetRelatedEntities() for every related entity available</remarks>
 		public bool UnsetRelatedEntities()
 		{
-			// A source that still has loaded fields or settings cannot be detached, so deletion
+			// A source that still has fields or settings cannot be detached, so deletion
 			// stops here and returns false rather than leaving those child rows orphaned.
+			if(!this.IsNew)
+			{
+				GetMultiCustomImportField(false);
+				GetMultiCustomImportSetting(false);
+			}
 			if(_customImportField.Count > 0)
 			{
 				return false;
 			}
-			// Only the collections as they are currently loaded in memory are checked; rows that
-			// were never fetched are not counted.
 			if(_customImportSetting.Count > 0)
 			{
 				return false;

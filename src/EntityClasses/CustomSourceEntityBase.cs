@@ -366,8 +366,13 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>True if all related entities can be unset, false otherwise. If false, this method won't unset any related entity</returns>
 		public bool UnsetRelatedEntities()
 		{
-			// Only the in-memory collections are checked, so related rows that were never fetched
-			// do not block the unset. Returning false leaves the DataSource attached.
+			// Collections that were never fetched are loaded first, so related rows in the database
+			// block the unset too. Returning false leaves the DataSource attached.
+			if(!this.IsNew)
+			{
+				GetMultiAttributesCustomSource(false);
+				GetMultiSource(false);
+			}
 			if(_attributesCustomSource.Count>0)
 			{
 				return false;
@@ -388,8 +393,8 @@ namespace LORBEFEN.EntityClasses
 		/// <param name="deleteRestriction">Extra filter to apply when deleting</param>
 		public override bool Delete(IPredicate deleteRestriction)
 		{
-			// A delete with attribute or source entities held in memory returns false before any
-			// storage call.
+			// A delete with related attribute or source entities returns false before any delete
+			// is sent.
 			if(!this.UnsetRelatedEntities())
 			{
 				return false;

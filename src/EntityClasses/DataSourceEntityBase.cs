@@ -659,6 +659,11 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>True if all disconnects succeeded, otherwise false.</returns>
 		public bool UnsetRelatedEntities()
 		{
+			if(!this.IsNew)
+			{
+				GetMultiCustomSource(false);
+				GetMultiTask(false);
+			}
 			if(_customSource.Count > 0)
 			{
 				return false;

@@ -1236,9 +1236,8 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>true if succeeded, false otherwise</returns>
 		public override bool Delete(IPredicate deleteRestriction)
 		{
-			// Delete refuses, returning false without touching the database, when the in-memory
-			// time zone collection holds any entries. Only rows already loaded are counted; time
-			// zones that were never fetched do not block this step.
+			// Delete refuses, returning false without deleting anything, when the time zone
+			// collection holds any entries. Time zones that were never fetched are loaded first.
 			if(!this.UnsetRelatedEntities())
 			{
 				return false;
@@ -1364,8 +1363,12 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>True if no relations with other entities are present, false otherwise</returns>
 		public bool UnsetRelatedEntities()
 		{
-			// This only inspects the collection's current count. It unsets nothing and performs no
-			// query.
+			// A collection that was never fetched is loaded first, so zones in the database are
+			// counted too. It unsets nothing.
+			if(!this.IsNew)
+			{
+				GetMultiDaylightSavingTimeZone(false);
+			}
 			if(_daylightSavingTimeZone.Count > 0)
 			{
 				return false;

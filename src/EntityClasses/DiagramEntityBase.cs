@@ -793,6 +793,11 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>True if all disconnects succeeded, otherwise false.</returns>
 		public bool UnsetRelatedEntities()
 		{
+			if(!this.IsNew)
+			{
+				GetMultiFunctoids(false);
+				GetMultiSources(false);
+			}
 			if(_functoids.Count > 0)
 			{
 				return false;

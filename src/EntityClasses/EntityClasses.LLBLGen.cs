@@ -332,6 +332,11 @@ namespace LORBEFEN.EntityClasses
 
 		{
 			// only delete/unset if none of the relations would be violated. Else return false.
+			if(!this.IsNew)
+			{
+				GetMultiLDAPEntry(false);
+				GetMultiLDAPField(false);
+			}
 			if(_lDAPEntry.Count > 0)
 			{
 				return false;

@@ -407,9 +407,16 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>true if the related entities were unset, false otherwise</returns>
 		public bool UnsetRelatedEntities()
 		{
-			// These counts cover only what is loaded in memory. A collection never read is empty
-			// here and does not block, whatever rows exist in storage. The SourceItem collection
-			// is not checked.
+			// A collection never read is loaded first, so rows that exist in storage block too.
+			// The SourceItem collection is not checked.
+			if(!this.IsNew)
+			{
+				GetMultiParamValueFunctoids(false);
+				GetMultiNestedParamValueFunctoids(false);
+				GetMultiParamValueLiteral(false);
+				GetMultiParamValueSource(false);
+				GetMultiParamValueSourceItem(false);
+			}
 			if(_paramValueFunctoids.Count > 0)
 			{
 				return false;
@@ -441,7 +448,7 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>true if Delete succeeded, false otherwise</returns>
 		public override bool Delete(IPredicate deleteRestriction)
 		{
-			// This returns false without touching storage when any loaded child collection still
+			// This returns false without deleting anything when any checked child collection still
 			// holds entities.
 			if(!UnsetRelatedEntities())
 			{

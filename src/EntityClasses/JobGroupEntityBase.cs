@@ -344,8 +344,13 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>true if the related entities were unset, false otherwise</returns>
 		public bool UnsetRelatedEntities()
 		{
-			// The counts come from the in-memory collections as they currently stand; nothing is
-			// fetched here. A group whose children were never loaded therefore passes this check.
+			// Collections that were never loaded are fetched first, so a group whose children
+			// exist only in the database fails this check too.
+			if(!this.IsNew)
+			{
+				GetMultiChildJobGroups(false);
+				GetMultiJobGroupItems(false);
+			}
 			if(_childJobGroups.Count > 0)
 			{
 				return false;

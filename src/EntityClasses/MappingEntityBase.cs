@@ -715,6 +715,12 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>True if all disconnects succeeded, otherwise false.</returns>
 		public bool UnsetRelatedEntities()
 		{
+			if(!this.IsNew)
+			{
+				GetMultiConsolidationTask(false);
+				GetMultiMappingAction(false);
+				GetMultiMappingLink(false);
+			}
 			if(_consolidationTask.Count > 0)
 			{
 				return false;

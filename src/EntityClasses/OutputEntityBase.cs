@@ -315,8 +315,8 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>True if succeeded, false otherwise</returns>
 		public override bool Delete(IPredicate deleteRestriction)
 		{
-			// Delete is refused, with no database call, while the in-memory TaskOutputs collection
-			// holds any entries. Rows not loaded into it are not checked here.
+			// Delete is refused, with no delete sent, while the TaskOutputs collection holds any
+			// entries. Rows not yet loaded into it are fetched first.
 			if(!this.UnsetRelatedEntities())
 			{
 				return false;
@@ -348,8 +348,12 @@ namespace LORBEFEN.EntityClasses
 		/// which checks the entity state.</remarks>
 		public bool UnsetRelatedEntities()
 		{
-			// Only the loaded collection is checked. A non-empty one blocks the unset, and the
+			// A collection never fetched is loaded first. A non-empty one blocks the unset, and the
 			// task link is left untouched.
+			if(!this.IsNew)
+			{
+				GetMultiTaskOutputs(false);
+			}
 			if(this._taskOutputs.Count>0)
 			{
 				return false;

@@ -595,6 +595,11 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>True if all disconnects succeeded, otherwise false.</returns>
 		public bool UnsetRelatedEntities()
 		{
+			if(!this.IsNew)
+			{
+				GetMultiJobGroupItem(false);
+				GetMultiScheduleStep(false);
+			}
 			if(_jobGroupItem.Count > 0)
 			{
 				return false;

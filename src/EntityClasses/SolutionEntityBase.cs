@@ -1107,8 +1107,11 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>false if tasks are still related to this entity, true otherwise.</returns>
 		public bool UnsetRelatedEntities()
 		{
-			// Only the in-memory collection is counted; tasks that were never fetched do not block
-			// this.
+			// Tasks that were never fetched are loaded first, so they block this too.
+			if(!this.IsNew)
+			{
+				GetMultiTasks(false);
+			}
 			if(this._tasks.Count > 0)
 			{
 				return false;
@@ -1123,7 +1126,7 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>True if succeeded, false otherwise</returns>
 		public override bool Delete(SD.LLBLGen.Pro.ORMSupportClasses.IPredicate deleteRestriction)
 		{
-			// With tasks held, Delete returns false without a database call. Otherwise the startup
+			// With related tasks, Delete returns false without deleting. Otherwise the startup
 			// task is detached before the delete runs, and it stays detached if the delete fails.
 			if(!UnsetRelatedEntities())
 			{

@@ -1347,6 +1347,13 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>True if all disconnects succeeded, otherwise false.</returns>
 		public bool UnsetRelatedEntities()
 		{
+			if(!this.IsNew)
+			{
+				GetMultiParamValueSource(false);
+				GetMultiSourceItems(false);
+				GetMultiSourceSourceAsParent(false);
+				GetMultiSourceSourceAsChild(false);
+			}
 			if(_paramValueSource.Count > 0)
 			{
 				return false;

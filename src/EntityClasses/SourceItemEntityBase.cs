@@ -408,8 +408,14 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>False if one or more referenced entities couldn't be disconnected because one of the related entity collections isn't empty, true otherwise.</returns>
 		public bool UnsetRelatedEntities()
 		{
-			// The checks look only at what is in memory. An unloaded collection has Count 0 and
-			// does not block, whatever rows exist in the database.
+			// A collection that was never fetched is loaded first, so rows that exist in the
+			// database block too.
+			if(!this.IsNew)
+			{
+				GetMultiParamValueSourceItems(false);
+				GetMultiSourceRelationsAsParent(false);
+				GetMultiSourceRelationsAsChild(false);
+			}
 			if(_paramValueSourceItems.Count>0)
 			{
 				// related entities found while they're not saved. Return false;

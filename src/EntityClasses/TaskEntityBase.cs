@@ -641,6 +641,23 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>false if one of the collections still holds entities, true otherwise</returns>
 		public bool UnsetRelatedEntities()
 		{
+			if(!this.IsNew)
+			{
+				GetMultiActiveDirectorySource(false);
+				GetMultiAttributesCustomSource(false);
+				GetMultiCategory(false);
+				GetMultiConsolidationTask(false);
+				GetMultiCustomImportSource(false);
+				GetMultiDiagram(false);
+				GetMultiExcelSource(false);
+				GetMultiLDAPTask(false);
+				GetMultiOutputs(false);
+				GetMultiScheduleStep(false);
+				GetMultiSolution_(false);
+				GetMultiTaskAuditOptions(false);
+				GetMultiTaskOutputs(false);
+				GetMultiUnion(false);
+			}
 			if(_activeDirectorySource.Count > 0)
 			{
 				return false;

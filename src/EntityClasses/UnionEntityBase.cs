@@ -330,8 +330,13 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>true if the related entities were unset, false otherwise</returns>
 		public bool UnsetRelatedEntities()
 		{
-			// Deletion is refused while any items or sources remain loaded, because those rows
-			// refer to this Union; only loaded collections are checked, not the database.
+			// Deletion is refused while any items or sources remain, because those rows refer to
+			// this Union; collections that were never fetched are loaded first.
+			if(!this.IsNew)
+			{
+				GetMultiUnionItem(false);
+				GetMultiUnionSource(false);
+			}
 			if(this._unionItem.Count > 0)
 			{
 				return false;

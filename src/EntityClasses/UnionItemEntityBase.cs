@@ -331,6 +331,10 @@ public abstract class UnionItemEntityBase : EntityBase, ISerializable
 	/// </summary>
 	public bool UnsetRelatedEntities()
 	{
+		if(!this.IsNew)
+		{
+			GetMultiUnionMapping(false);
+		}
 		if(_unionMapping.Count > 0)
 		{
 			return false;

@@ -329,8 +329,12 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>false if a related entity has to be saved to remove the dependency. In that case the operation should be aborted.</returns>
 		public bool UnsetRelatedEntities()
 		{
-			// Only the mappings already loaded in memory are checked. Any loaded mapping blocks
-			// the unset and leaves the union link untouched.
+			// Mappings that were never fetched are loaded first. Any mapping blocks the unset
+			// and leaves the union link untouched.
+			if(!this.IsNew)
+			{
+				GetMultiUnionMapping(false);
+			}
 			if(this._unionMapping.Count>0)
 			{
 				return false;
@@ -343,7 +347,7 @@ namespace LORBEFEN.EntityClasses
 		/// <summary>Will perform the delete of this entity in the persistent storage. Does not recurse.</summary>
 		public override bool Delete(SD.LLBLGen.Pro.ORMSupportClasses.IPredicate deleteRestriction) 
 		{
-			// When loaded mappings block the unset, Delete returns false without sending any
+			// When mappings block the unset, Delete returns false without sending any
 			// delete to the store.
 			if(!UnsetRelatedEntities())
 			{
