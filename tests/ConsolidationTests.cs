@@ -314,6 +314,15 @@ namespace ICM.Tests
 			Assert.EndsWith("CREATE INDEX[Persons_PersId_idx] ON [Persons]([PersId]) ON [PRIMARY]", sql);
 		}
 
+		[Fact]
+		public void TOPdeskCustomUrlTemplateNamesTheSourceColumnsItIsFilledFrom()
+		{
+			// The service, made without its (licence-checking) constructor; a custom URL fills $(SRC_<source column>).
+			var topdesk = (TOPdeskConsolidation)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(TOPdeskConsolidation));
+			typeof(MappingMetaEngine).GetField("_mappings", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(topdesk, Mapping("K:TK:3", "V:TV:0"));
+			Assert.EndsWith("&field0=TK&value0=$(SRC_K)&field1=TV&value1=$(SRC_V)", topdesk.GenerateInsertUrlParamsTemplate(false));
+		}
+
 		// ---- ServiceDesk consolidation: the mapping's fields as read from the repository ----
 
 		/// <summary>The repository database: SQL Server's SQL, whose label table has a language and a language-pack column.</summary>
@@ -392,6 +401,20 @@ namespace ICM.Tests
 			Assert.Equal("<persons><person id=\"7\"><name>A&amp;B</name></person></persons>", WriteXml(true, false, true, record));
 			// Preserving the structure keeps empty containers.
 			Assert.Equal("<persons><person id=\"7\"><name>A&amp;B</name><address /></person></persons>", WriteXml(true, true, true, record));
+		}
+
+		[Fact]
+		public void XmlRecordWriterWritesAttributesBeforeValueAndChildElements()
+		{
+			// The attributes follow the element's value and a child element in the field tree, as in an XSD.
+			var person = Field("Person", "Structure", null);
+			var name = Field("Name", "Element", person);
+			Field("Lang", "Attribute", name);
+			Field("Id", "Attribute", person);
+			var source = new XmlSource("persons", "", null) { RootField = person };
+			var ms = new MemoryStream();
+			new XmlRecordWriter(ms, false, false, true).TranslateToXmlDocument(source, new Dictionary<string, object> { { "Id", 7 }, { "Name", "Ann" }, { "Lang", "en" } });
+			Assert.Equal("<person id=\"7\"><name lang=\"en\">Ann</name></person>", new StreamReader(new MemoryStream(ms.ToArray())).ReadToEnd());
 		}
 
 		[Fact]

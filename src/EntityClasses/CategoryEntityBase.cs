@@ -133,7 +133,14 @@ namespace LORBEFEN.EntityClasses
 				bool toReturn = base.Save(updateRestriction, recurse);
 				if(saveWithinSaveAction)
 				{
-					transactionForSave.Commit();
+					if(toReturn)
+					{
+						transactionForSave.Commit();
+					}
+					else
+					{
+						transactionForSave.Rollback();
+					}
 				}
 				return toReturn;
 			}
@@ -640,6 +647,10 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>True if all disconnects succeeded, otherwise false.</returns>
 		public bool UnsetRelatedEntities()
 		{
+			if(!this.IsNew)
+			{
+				GetMultiCategoryNodes(false);
+			}
 			if(_categoryNodes.Count > 0)
 			{
 				return false;

@@ -129,7 +129,14 @@ namespace LORBEFEN.EntityClasses
 				bool toReturn = base.Save(updateRestriction, recurse);
 				if(saveWithinSaveAction)
 				{
-					transactionForSave.Commit();
+					if(toReturn)
+					{
+						transactionForSave.Commit();
+					}
+					else
+					{
+						transactionForSave.Rollback();
+					}
 				}
 				return toReturn;
 			}
@@ -652,6 +659,11 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>True if all disconnects succeeded, otherwise false.</returns>
 		public bool UnsetRelatedEntities()
 		{
+			if(!this.IsNew)
+			{
+				GetMultiCustomSource(false);
+				GetMultiTask(false);
+			}
 			if(_customSource.Count > 0)
 			{
 				return false;

@@ -137,7 +137,14 @@ namespace LORBEFEN.EntityClasses
 				bool toReturn = base.Save(updateRestriction, recurse);
 				if(transactionCreated)
 				{
-					toUse.Commit();
+					if(toReturn)
+					{
+						toUse.Commit();
+					}
+					else
+					{
+						toUse.Rollback();
+					}
 				}
 				return toReturn;
 			}
@@ -655,7 +662,7 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>True if succeeded, false when related sheets still exist</returns>		
 		public bool UnsetRelatedEntities()
 		{
-			if(_sheets.Count > 0)
+			if(GetMultiSheets(false).Count > 0)
 			{
 				return false;
 			}

@@ -125,7 +125,14 @@ namespace LORBEFEN.EntityClasses
 				bool toReturn = base.Save(updateRestriction, recurse);
 				if(saveWithinSaveAction)
 				{
-					transactionForSave.Commit();
+					if(toReturn)
+					{
+						transactionForSave.Commit();
+					}
+					else
+					{
+						transactionForSave.Rollback();
+					}
 				}
 				return toReturn;
 			}
@@ -588,6 +595,11 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>True if all disconnects succeeded, otherwise false.</returns>
 		public bool UnsetRelatedEntities()
 		{
+			if(!this.IsNew)
+			{
+				GetMultiJobGroupItem(false);
+				GetMultiScheduleStep(false);
+			}
 			if(_jobGroupItem.Count > 0)
 			{
 				return false;

@@ -177,7 +177,14 @@ namespace LORBEFEN.EntityClasses
 				bool toReturn = base.Save(updateRestriction, recurse);
 				if(saveWithinSaveAction)
 				{
-					transactionForSave.Commit();
+					if(toReturn)
+					{
+						transactionForSave.Commit();
+					}
+					else
+					{
+						transactionForSave.Rollback();
+					}
 				}
 				return toReturn;
 			}
@@ -1340,6 +1347,13 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>True if all disconnects succeeded, otherwise false.</returns>
 		public bool UnsetRelatedEntities()
 		{
+			if(!this.IsNew)
+			{
+				GetMultiParamValueSource(false);
+				GetMultiSourceItems(false);
+				GetMultiSourceSourceAsParent(false);
+				GetMultiSourceSourceAsChild(false);
+			}
 			if(_paramValueSource.Count > 0)
 			{
 				return false;

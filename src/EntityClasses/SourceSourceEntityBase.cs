@@ -161,7 +161,14 @@ namespace LORBEFEN.EntityClasses
 				bool result = base.Save(updateRestriction, recurse);
 				if(transactionStartedInThisScope)
 				{
-					transactionManager.Commit();
+					if(result)
+					{
+						transactionManager.Commit();
+					}
+					else
+					{
+						transactionManager.Rollback();
+					}
 				}
 				return result;
 			}
@@ -311,7 +318,7 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>true if the related entities were unset, false otherwise</returns>
 		public bool UnsetRelatedEntities()
 		{
-			if(_relationItems.Count > 0)
+			if(GetMultiRelationItems(false).Count > 0)
 			{
 				return false;
 			}

@@ -321,7 +321,14 @@ namespace LORBEFEN.EntityClasses
 				bool result = base.Save(updateRestriction, recurse);
 				if(transactionStartedInThisScope)
 				{
-					transactionManager.Commit();
+					if(result)
+					{
+						transactionManager.Commit();
+					}
+					else
+					{
+						transactionManager.Rollback();
+					}
 				}
 				return result;
 			}
@@ -634,6 +641,23 @@ namespace LORBEFEN.EntityClasses
 		/// <returns>false if one of the collections still holds entities, true otherwise</returns>
 		public bool UnsetRelatedEntities()
 		{
+			if(!this.IsNew)
+			{
+				GetMultiActiveDirectorySource(false);
+				GetMultiAttributesCustomSource(false);
+				GetMultiCategory(false);
+				GetMultiConsolidationTask(false);
+				GetMultiCustomImportSource(false);
+				GetMultiDiagram(false);
+				GetMultiExcelSource(false);
+				GetMultiLDAPTask(false);
+				GetMultiOutputs(false);
+				GetMultiScheduleStep(false);
+				GetMultiSolution_(false);
+				GetMultiTaskAuditOptions(false);
+				GetMultiTaskOutputs(false);
+				GetMultiUnion(false);
+			}
 			if(_activeDirectorySource.Count > 0)
 			{
 				return false;

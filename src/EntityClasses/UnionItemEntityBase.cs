@@ -172,7 +172,14 @@ public abstract class UnionItemEntityBase : EntityBase, ISerializable
 			bool toReturn = base.Save(updateRestriction, recurse);
 			if(startedTransaction)
 			{
+				if(toReturn)
+				{
 					saveTransaction.Commit();
+				}
+				else
+				{
+					saveTransaction.Rollback();
+				}
 			}
 			return toReturn;
 		}
@@ -324,6 +331,10 @@ public abstract class UnionItemEntityBase : EntityBase, ISerializable
 	/// </summary>
 	public bool UnsetRelatedEntities()
 	{
+		if(!this.IsNew)
+		{
+			GetMultiUnionMapping(false);
+		}
 		if(_unionMapping.Count > 0)
 		{
 			return false;
