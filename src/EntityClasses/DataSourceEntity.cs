@@ -205,7 +205,7 @@ END
                 if (_decryptedCS != null)
                     return _decryptedCS;
 
-                if ((DataSourceType >= 10 && DataSourceType < 30) || DataSourceType == 85)
+                if ((DataSourceType >= 10 && DataSourceType < 30) || DataSourceType == (int)LORBEFEN.Datasource.DataSourceType.Email)
                     _decryptedCS = Encryption.DecryptAsBase64(base.ConnectionString);
                 else
                     _decryptedCS = base.ConnectionString;
@@ -215,7 +215,7 @@ END
             {
                 _icm_data_checked = false;
                 _decryptedCS = value;
-                if ((DataSourceType >= 10 && DataSourceType < 30) || DataSourceType == 85)
+                if ((DataSourceType >= 10 && DataSourceType < 30) || DataSourceType == (int)LORBEFEN.Datasource.DataSourceType.Email)
                     base.ConnectionString = Encryption.EncryptAsBase64(_decryptedCS);
                 else
                     base.ConnectionString = value;

@@ -19,7 +19,7 @@ namespace LORBEFEN.Datasource.Connector
 {
     [ModuleRequireLicense(ModuleType.EnterpriseDatasources, LicenseType.Runtime)]
     [ModuleRequireLicense(ModuleType.EnterpriseDatasources, LicenseType.Designtime)]
-	[DSCatalogInfo("Email", "Media - Email", typeof(EmailDatasource),null, 85)]
+	[DSCatalogInfo("Email", "Media - Email", typeof(EmailDatasource),null, (int)DataSourceType.Email)]
     public class EmailDatasource : DatasourceBase
     {
         bool KeepMessagesUnread = true;

@@ -10,7 +10,7 @@ using System.Xml;
 namespace LORBEFEN.Datasource.Connector
 {
     [ModuleRequireLicense(ModuleType.XmlDatasources, LicenseType.Runtime)]
-    [DSCatalogInfo("Xml", "Media - XML", typeof(XmlDatasource), typeof(Processing.XmlConsolidation), 82)]
+    [DSCatalogInfo("Xml", "Media - XML", typeof(XmlDatasource), typeof(Processing.XmlConsolidation), (int)DataSourceType.XML)]
     public class XmlDatasource : SimpleXML
     {
         protected string schemaDefinition;
