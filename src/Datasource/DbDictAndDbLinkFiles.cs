@@ -294,7 +294,7 @@ namespace LORBEFEN.Datasource
 			TableName=Dequote(GetNextChunk()) ;
 			TableID=ToInt(GetNextChunk()); 
 			int dum1=ToInt(GetNextChunk());
-			string deusSex=(GetNextChunk());
+			string dumText=(GetNextChunk());
 			int dum7=ToInt(GetNextChunk());
 			int dum9=ToInt(GetNextChunk());
 			string dum10= (GetNextChunk());

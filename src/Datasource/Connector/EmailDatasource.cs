@@ -49,14 +49,14 @@ namespace LORBEFEN.Datasource.Connector
         {
             Disconnect();
             
-            server         = (string)null;
-            username        = (string)null;
-			password        = (string)null;
-			mailbox         = (string)null;
-			logfilelocation = (string)null;
+            server         = null;
+            username        = null;
+			password        = null;
+			mailbox         = null;
+			logfilelocation = null;
 
-            client = (TcpClient)null;
-            mClient = (MapiClient)null;
+            client = null;
+            mClient = null;
 
             SecureConnection = false;
 

@@ -19,9 +19,9 @@ namespace LORBEFEN.Datasource.Connector
 
         protected override void Cleanup()
         {
-            _path     = (string)null;
-            _rootNode  = (string)null;
-            _sources  = (Sources)null;
+            _path     = null;
+            _rootNode  = null;
+            _sources  = null;
             base.Cleanup();
         }
         #region INIT
