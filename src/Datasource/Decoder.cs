@@ -117,7 +117,7 @@ namespace LORBEFEN.Datasource
                 object eo = enumerator.Current;
                 if (eo != null)
                 {
-                    d.w(eo.ToString());
+                    DebugOutput.Write(eo.ToString());
                 }
                 if (eo is BlockTags)
                 {
@@ -159,7 +159,7 @@ namespace LORBEFEN.Datasource
                                 enumerator.MoveNext();
                                 if (enumerator.Current != null)
                                 {
-                                    d.w(enumerator.Current.ToString());
+                                    DebugOutput.Write(enumerator.Current.ToString());
                                 }
                             }
                         }

@@ -42,7 +42,7 @@ namespace LORBEFEN.Datasource
 			}
 			else
 			{
-            d.w("cQueryCorrector: Query From is Empty Stepping over Correct() method");
+            DebugOutput.Write("cQueryCorrector: Query From is Empty Stepping over Correct() method");
 			}
 
         }

@@ -106,7 +106,7 @@ namespace LORBEFEN.Processing
             }
             catch (Exception indexException)
             {
-                d.w(indexException.Message);
+                DebugOutput.Write(indexException.Message);
                 throw;
             }
 

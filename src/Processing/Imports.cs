@@ -991,7 +991,7 @@ namespace LORBEFEN.Processing
 
 		protected void XsdValidationEventHandle(object o, ValidationEventArgs vea)
 		{
-			System.d.w("Warning Validation Error");
+			System.DebugOutput.Write("Warning Validation Error");
 			throw vea.Exception;
 		}
 

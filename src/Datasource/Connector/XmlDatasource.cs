@@ -48,7 +48,7 @@ namespace LORBEFEN.Datasource.Connector
 
             if (string.IsNullOrEmpty(FilePath))
             {
-                System.d.w("No Sources Found");
+                System.DebugOutput.Write("No Sources Found");
             }
             else
             {
@@ -153,7 +153,7 @@ namespace LORBEFEN.Datasource.Connector
 				rootField.ChildFields.Add(currentField);
 			}
 
-			System.d.w("Name: " + elementName);
+			System.DebugOutput.Write("Name: " + elementName);
 			if (string.IsNullOrEmpty(walkElement.SchemaTypeName.Name))
 			{
 				if (walkElement.SchemaType == null)
@@ -162,7 +162,7 @@ namespace LORBEFEN.Datasource.Connector
 				}
 				else
 				{
-					System.d.w(walkElement.SchemaType.GetType().Name);
+					System.DebugOutput.Write(walkElement.SchemaType.GetType().Name);
 					currentField.DataType = walkElement.SchemaType.GetType().Name;
 				}
                 currentField.FieldType = "Element";
@@ -170,7 +170,7 @@ namespace LORBEFEN.Datasource.Connector
            }
 			else
 			{
-				System.d.w(walkElement.SchemaTypeName.Name);
+				System.DebugOutput.Write(walkElement.SchemaTypeName.Name);
 				currentField.DataType = walkElement.SchemaTypeName.Name;
 				currentField.FieldType = "Element";
 			}

@@ -156,7 +156,7 @@ namespace LORBEFEN.Datasource.Connector
             }
             if (currentField == null)
             {
-                System.d.w("null field");
+                System.DebugOutput.Write("null field");
 				throw new Exception("null Field");
             }
             lastRead = reader.Name;

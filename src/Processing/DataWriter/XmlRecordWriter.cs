@@ -56,7 +56,7 @@ namespace LORBEFEN.Processing.DataWriter
         /// <param name="vea"></param>
         protected void XsdValidationEventHandle(object o, ValidationEventArgs vea)
         {
-            System.d.w("Warning Validation Error");
+            System.DebugOutput.Write("Warning Validation Error");
             throw vea.Exception;
         }
         /// <summary>

@@ -1,11 +1,11 @@
 namespace System
 {
-    public static class d
+    public static class DebugOutput
     {
         /// <summary>
         /// The body is empty, so calls have no effect.
         /// </summary>
-        public static void w(string message)
+        public static void Write(string message)
         {
         }
     }
