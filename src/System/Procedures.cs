@@ -56,26 +56,26 @@ namespace System
 			{
 				return;
 			}
-			string text = string.Format("{0}: {1}", DateTime.Now.ToString("yyyy.MM.dd HH:mm:ss.fff"), msg);
+			string line = string.Format("{0}: {1}", DateTime.Now.ToString("yyyy.MM.dd HH:mm:ss.fff"), msg);
 			Assembly entryAssembly = Assembly.GetEntryAssembly();
-			string text2 = Path.GetTempPath();
-			text2 = Path.Combine(text2, "ICM");
+			string logPath = Path.GetTempPath();
+			logPath = Path.Combine(logPath, "ICM");
 			// The folder must exist before the writer opens the file; CreateDirectory does nothing
 			// if it already exists.
-			Directory.CreateDirectory(text2);
-			text2 = Path.Combine(text2, "ICM.log");
+			Directory.CreateDirectory(logPath);
+			logPath = Path.Combine(logPath, "ICM.log");
 			try
 			{
-				using (StreamWriter streamWriter = new StreamWriter(text2, true))
+				using (StreamWriter streamWriter = new StreamWriter(logPath, true))
 				{
-					streamWriter.WriteLine(text);
+					streamWriter.WriteLine(line);
 				}
 			}
 			catch
 			{
 				try
 				{
-					EventLog.WriteEntry("ICM", text, EventLogEntryType.Error);
+					EventLog.WriteEntry("ICM", line, EventLogEntryType.Error);
 				}
 				catch
 				{
@@ -95,7 +95,7 @@ namespace System
 		public static void RunProg(string exe, string workingdir, string args, bool useOSCheck, ref string err, ref string output, bool forceRedirect)
 		{
 			string consolidationDirectory = Settings.Setting("CMDB.ImportFolder", ".");
-			bool num = Convert.ToBoolean(Settings.Setting("CMDB.UseExternalProcessRedirect", "true")) | forceRedirect;
+			bool redirectOutput = Convert.ToBoolean(Settings.Setting("CMDB.UseExternalProcessRedirect", "true")) | forceRedirect;
 			// Each call creates its own log file, made unique by a GUID, in the import folder. It
 			// is opened before the try, so a failure here leaves the current directory unchanged.
 			StreamWriter streamWriter = new StreamWriter(consolidationDirectory + "\\JavaOutput_SD_Consolidation_" + Guid.NewGuid().ToString("n") + ".log", true);
@@ -117,7 +117,7 @@ namespace System
 				// used.
 				if (Settings.OsMinimalXP || !useOSCheck)
 				{
-					if (num)
+					if (redirectOutput)
 					{
 						processStartInfo.RedirectStandardError = true;
 					}
@@ -125,7 +125,7 @@ namespace System
 					{
 						processStartInfo.RedirectStandardError = false;
 					}
-					if (num)
+					if (redirectOutput)
 					{
 						processStartInfo.RedirectStandardOutput = true;
 					}
@@ -144,7 +144,7 @@ namespace System
 				try
 				{
 					process.Start();
-					if ((Settings.OsMinimalXP || !useOSCheck) && num)
+					if ((Settings.OsMinimalXP || !useOSCheck) && redirectOutput)
 					{
 						// Both streams are read to the end before waiting, so the output is
 						// complete by the time it is logged.
@@ -171,7 +171,7 @@ namespace System
 						streamWriter.WriteLine(DateTime.Now.ToString());
 						if (err == "")
 						{
-							if (num)
+							if (redirectOutput)
 							{
 								err = "No exceptions have been detected.";
 							}
@@ -188,14 +188,14 @@ namespace System
 					}
 					// The timeout is in milliseconds, and 0 waits without limit. After a timeout,
 					// Close only releases the handle; the process may keep running.
-					int num2 = Convert.ToInt32(Settings.Setting("CMDB.ProcessTimeOut", "0"));
-					if (num2 == 0)
+					int timeoutMs = Convert.ToInt32(Settings.Setting("CMDB.ProcessTimeOut", "0"));
+					if (timeoutMs == 0)
 					{
 						process.WaitForExit();
 					}
 					else
 					{
-						process.WaitForExit(num2);
+						process.WaitForExit(timeoutMs);
 					}
 				}
 				finally
@@ -218,37 +218,37 @@ namespace System
 		/// </summary>
 		public static string PrefixQuoted(this string inputString, bool fixLiteralInLiteral)
 		{
-			char[] array = inputString.ToCharArray();
-			char[] array2 = new char[array.Length * 2 + 2];
-			int num = 0;
-			bool flag = false;
-			bool flag2 = false;
-			char c = '\'';
-			char c2 = '\0';
-			char c3 = 'N';
-			for (int i = 0; i < array.Length; i++)
+			char[] chars = inputString.ToCharArray();
+			char[] result = new char[chars.Length * 2 + 2];
+			int length = 0;
+			bool inLiteral = false;
+			bool inNestedLiteral = false;
+			char quote = '\'';
+			char previous = '\0';
+			char prefix = 'N';
+			for (int i = 0; i < chars.Length; i++)
 			{
-				char c4 = array[i];
-				if (c4 == c)
+				char current = chars[i];
+				if (current == quote)
 				{
-					flag = !flag;
-					if (flag && c2 != c && c2 != c3)
+					inLiteral = !inLiteral;
+					if (inLiteral && previous != quote && previous != prefix)
 					{
-						array2[num++] = c3;
+						result[length++] = prefix;
 					}
-					else if (fixLiteralInLiteral && i + 1 != array.Length && c4 == c && array[i + 1] == c)
+					else if (fixLiteralInLiteral && i + 1 != chars.Length && current == quote && chars[i + 1] == quote)
 					{
-						flag2 = !flag2;
-						if (flag2 && c2 != c && c2 != c3)
+						inNestedLiteral = !inNestedLiteral;
+						if (inNestedLiteral && previous != quote && previous != prefix)
 						{
-							array2[num++] = c3;
+							result[length++] = prefix;
 						}
 					}
 				}
-				array2[num++] = c4;
-				c2 = c4;
+				result[length++] = current;
+				previous = current;
 			}
-			return new string(array2, 0, num);
+			return new string(result, 0, length);
 		}
 
 		/// <summary>
@@ -262,30 +262,30 @@ namespace System
 			{
 				return;
 			}
-			int num = sql.IndexOf(cPrefixOpen);
-			if (num == -1)
+			int markerStart = sql.IndexOf(cPrefixOpen);
+			if (markerStart == -1)
 			{
 				return;
 			}
 			while (true)
 			{
-				int num2 = sql.IndexOf(')', num);
-				if (num2 == -1)
+				int closeParen = sql.IndexOf(')', markerStart);
+				if (closeParen == -1)
 				{
 					break;
 				}
-				int num3 = num + cPrefixOpen.Length;
-				string text = sql.Substring(num3, num2 - num3);
-				sql = sql.Remove(num, num2 - num + 1);
-				DSSource dSSource = dsb.Catalog.FindDSSource(text, null);
-				if (dSSource == null)
+				int nameStart = markerStart + cPrefixOpen.Length;
+				string name = sql.Substring(nameStart, closeParen - nameStart);
+				sql = sql.Remove(markerStart, closeParen - markerStart + 1);
+				DSSource source = dsb.Catalog.FindDSSource(name, null);
+				if (source == null)
 				{
 					return;
 				}
-				text = dsb.LocalizedSQL.FormatSource(dSSource.Owner, dSSource.Name);
-				sql = sql.Insert(num, text);
-				num = sql.IndexOf(cPrefixOpen, num3);
-				if (num == -1)
+				name = dsb.LocalizedSQL.FormatSource(source.Owner, source.Name);
+				sql = sql.Insert(markerStart, name);
+				markerStart = sql.IndexOf(cPrefixOpen, nameStart);
+				if (markerStart == -1)
 				{
 					return;
 				}
@@ -349,18 +349,18 @@ delete ScheduleLog where Start < DATEADD(d, @days, getdate()) and JobID = @jobID
 		{
 			// A period of -1 disables deletion. The cutoff is written with the configured short date
 			// pattern; the data layer reads it back as the column's date with the current culture.
-			int num = Convert.ToInt32(Settings.Setting("General.Scheduler.CleanupPeriod"));
+			int cleanupDays = Convert.ToInt32(Settings.Setting("General.Scheduler.CleanupPeriod"));
 			ScheduleLogFieldIndex fieldIndex = ScheduleLogFieldIndex.Start;
 			ComparisonOperator op = ComparisonOperator.LesserThan;
 			DateTime dateTime = DateTime.Now;
-			dateTime = dateTime.AddDays((double)(-(double)num));
+			dateTime = dateTime.AddDays((double)(-(double)cleanupDays));
 			IPredicateExpression predicateScheduleLog = new PredicateExpression(PredicateFactory.CompareValue(fieldIndex, op, dateTime.ToString(Settings.Setting("General.CultureInfo.DateTimeFormat.ShortDatePattern"))));
 			ScheduleLogItemFieldIndex fieldIndex2 = ScheduleLogItemFieldIndex.LogDate;
 			ComparisonOperator op2 = ComparisonOperator.LesserThan;
 			dateTime = DateTime.Now;
-			dateTime = dateTime.AddDays((double)(-(double)num));
+			dateTime = dateTime.AddDays((double)(-(double)cleanupDays));
 			IPredicateExpression predicateScheduleLogItem = new PredicateExpression(PredicateFactory.CompareValue(fieldIndex2, op2, dateTime.ToString(Settings.Setting("General.CultureInfo.DateTimeFormat.ShortDatePattern"))));
-			if (num != -1)
+			if (cleanupDays != -1)
 			{
 				ScheduleLogCollection scheduleLogCollection = new ScheduleLogCollection();
 				scheduleLogCollection.DeleteMulti(predicateScheduleLog);
