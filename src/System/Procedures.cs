@@ -57,7 +57,6 @@ namespace System
 				return;
 			}
 			string line = string.Format("{0}: {1}", DateTime.Now.ToString("yyyy.MM.dd HH:mm:ss.fff"), msg);
-			Assembly entryAssembly = Assembly.GetEntryAssembly();
 			string logPath = Path.GetTempPath();
 			logPath = Path.Combine(logPath, "ICM");
 			// The folder must exist before the writer opens the file; CreateDirectory does nothing
@@ -350,16 +349,12 @@ delete ScheduleLog where Start < DATEADD(d, @days, getdate()) and JobID = @jobID
 			// A period of -1 disables deletion. The cutoff is written with the configured short date
 			// pattern; the data layer reads it back as the column's date with the current culture.
 			int cleanupDays = Convert.ToInt32(Settings.Setting("General.Scheduler.CleanupPeriod"));
-			ScheduleLogFieldIndex fieldIndex = ScheduleLogFieldIndex.Start;
-			ComparisonOperator op = ComparisonOperator.LesserThan;
 			DateTime dateTime = DateTime.Now;
-			dateTime = dateTime.AddDays((double)(-(double)cleanupDays));
-			IPredicateExpression predicateScheduleLog = new PredicateExpression(PredicateFactory.CompareValue(fieldIndex, op, dateTime.ToString(Settings.Setting("General.CultureInfo.DateTimeFormat.ShortDatePattern"))));
-			ScheduleLogItemFieldIndex fieldIndex2 = ScheduleLogItemFieldIndex.LogDate;
-			ComparisonOperator op2 = ComparisonOperator.LesserThan;
+			dateTime = dateTime.AddDays(-(double)cleanupDays);
+			IPredicateExpression predicateScheduleLog = new PredicateExpression(PredicateFactory.CompareValue(ScheduleLogFieldIndex.Start, ComparisonOperator.LesserThan, dateTime.ToString(Settings.Setting("General.CultureInfo.DateTimeFormat.ShortDatePattern"))));
 			dateTime = DateTime.Now;
-			dateTime = dateTime.AddDays((double)(-(double)cleanupDays));
-			IPredicateExpression predicateScheduleLogItem = new PredicateExpression(PredicateFactory.CompareValue(fieldIndex2, op2, dateTime.ToString(Settings.Setting("General.CultureInfo.DateTimeFormat.ShortDatePattern"))));
+			dateTime = dateTime.AddDays(-(double)cleanupDays);
+			IPredicateExpression predicateScheduleLogItem = new PredicateExpression(PredicateFactory.CompareValue(ScheduleLogItemFieldIndex.LogDate, ComparisonOperator.LesserThan, dateTime.ToString(Settings.Setting("General.CultureInfo.DateTimeFormat.ShortDatePattern"))));
 			if (cleanupDays != -1)
 			{
 				ScheduleLogCollection scheduleLogCollection = new ScheduleLogCollection();
