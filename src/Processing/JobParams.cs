@@ -28,14 +28,14 @@ namespace LORBEFEN.Processing
         {
             using (StreamReader reader = new StreamReader(fileName))
             {
-                string text2;
-                while ((text2 = reader.ReadLine()) != null)
+                string line;
+                while ((line = reader.ReadLine()) != null)
                 {
-                    if (text2.Trim().Length > 0)
+                    if (line.Trim().Length > 0)
                     {
                         // The line must hold a space: a lone command word leaves no second element
                         // and strArray[1] throws. Unknown commands are skipped.
-                        string[] strArray = Split(text2, ' ', 2);
+                        string[] strArray = Split(line, ' ', 2);
                         string cmd = strArray[0].ToLower();
                         string statement = strArray[1];
                         switch (cmd)
@@ -73,28 +73,28 @@ namespace LORBEFEN.Processing
         public static string Replace(string original, string pattern, string replacement)
         {
             int startIndex = 0;
-            int count = 0;
-            int num4 = 0;
+            int matchIndex = 0;
+            int length = 0;
             // Matching is done on upper-cased copies, but text is copied from the original so its
             // casing is kept outside the replaced spans.
-            string str = original.ToUpper();
-            string str2 = pattern.ToUpper();
+            string upperOriginal = original.ToUpper();
+            string upperPattern = pattern.ToUpper();
             // Buffer is sized for the worst case of every pattern-length chunk being a match, e.g.
             // original 10, pattern 2, replacement 5 gives 5*3 = 15 extra chars; shrinking
             // replacements add nothing. An empty pattern divides by zero.
-            int num6 = (original.Length / pattern.Length) * (replacement.Length - pattern.Length);
-            char[] chArray = new char[original.Length + Math.Max(0, num6)];
-            while ((count = str.IndexOf(str2, startIndex)) != -1)
+            int extraLength = (original.Length / pattern.Length) * (replacement.Length - pattern.Length);
+            char[] buffer = new char[original.Length + Math.Max(0, extraLength)];
+            while ((matchIndex = upperOriginal.IndexOf(upperPattern, startIndex)) != -1)
             {
-                for (int i = startIndex; i < count; i++)
+                for (int i = startIndex; i < matchIndex; i++)
                 {
-                    chArray[num4++] = original[i];
+                    buffer[length++] = original[i];
                 }
                 for (int j = 0; j < replacement.Length; j++)
                 {
-                    chArray[num4++] = replacement[j];
+                    buffer[length++] = replacement[j];
                 }
-                startIndex = count + pattern.Length;
+                startIndex = matchIndex + pattern.Length;
             }
             // With no match the original instance is returned unchanged rather than a copy.
             if (startIndex == 0)
@@ -103,9 +103,9 @@ namespace LORBEFEN.Processing
             }
             for (int k = startIndex; k < original.Length; k++)
             {
-                chArray[num4++] = original[k];
+                buffer[length++] = original[k];
             }
-            return new string(chArray, 0, num4);
+            return new string(buffer, 0, length);
         }
 
         public string Parse(string text)
@@ -114,55 +114,55 @@ namespace LORBEFEN.Processing
             // gets expanded too; a value that always yields another '@' pair never ends.
             while (true)
             {
-                int num = -1;
+                int closeIndex = -1;
                 int index = 0;
-                bool flag = false;
-                string str = "";
+                bool found = false;
+                string expanded = "";
                 while (index >= 0)
                 {
-                    index = text.IndexOf('@', num + 1);
+                    index = text.IndexOf('@', closeIndex + 1);
                     if (index == -1)
                     {
                         break;
                     }
-                    flag = true;
-                    str = str + text.Substring(num + 1, (index - num) - 1);
-                    num = text.IndexOf('@', index + 1);
-                    if (num == -1)
+                    found = true;
+                    expanded = expanded + text.Substring(closeIndex + 1, (index - closeIndex) - 1);
+                    closeIndex = text.IndexOf('@', index + 1);
+                    if (closeIndex == -1)
                     {
                         break;
                     }
-                    string varName = text.Substring(index + 1, (num - index) - 1);
+                    string varName = text.Substring(index + 1, (closeIndex - index) - 1);
                     if (!varName.StartsWith("!"))
                     {
                         // Variable names are looked up lower-cased; an unknown name or a
                         // non-string value inserts nothing.
-                        str = str + (this.Vars[varName.ToLower()] as string);
+                        expanded = expanded + (this.Vars[varName.ToLower()] as string);
                     }
                     else
                     {
                         // A leading "!" reads a property of the object given to the last Execute
                         // call, so Execute must come first.
                         varName = varName.Substring(1);
-                        str = str + CommandProp.GetPropValue(this._obj, varName);
+                        expanded = expanded + CommandProp.GetPropValue(this._obj, varName);
                     }
-                    index = text.IndexOf('@', num + 1);
+                    index = text.IndexOf('@', closeIndex + 1);
                 }
-                if (!flag)
+                if (!found)
                 {
                     return text;
                 }
                 // An unpaired '@' stops expansion and returns the text as of that pass, keeping
                 // what was already filled in.
-                if ((index != -1) && (num == -1))
+                if ((index != -1) && (closeIndex == -1))
                 {
                     return text;
                 }
-                if ((num != -1) && (index == -1))
+                if ((closeIndex != -1) && (index == -1))
                 {
-                    str = str + text.Substring(num + 1);
+                    expanded = expanded + text.Substring(closeIndex + 1);
                 }
-                text = str;
+                text = expanded;
             }
         }
     }
