@@ -1285,14 +1285,14 @@ namespace LORBEFEN.Processing
 				{
 					case "assetmanagerconsolidation":
 						{
-							ConsolidationTaskEntity Tk = task.ConsolidationTask[0];
+							ConsolidationTaskEntity consolidationTask = task.ConsolidationTask[0];
 							AssetManagerConsolidation amc = new AssetManagerConsolidation(the_context);
 							bool unrelateItems = Convert.ToBoolean(optionsTable["UnrelateItems"]);
 							bool relateItems = Convert.ToBoolean(optionsTable["RelateItems"]);
 							bool importRelations = Convert.ToBoolean(optionsTable["ImportRelations"]);
-							amc.Mappings = Tk.Mapping;
+							amc.Mappings = consolidationTask.Mapping;
 							string relatedType, basetable, baseref, action, linkedType, actionLinkName, actionr, actionLinkUp;
-							Tk.GetAssetManagerRelationOptions(out relatedType, out basetable, out baseref, out action, out linkedType, out actionLinkName, out actionr, out actionLinkUp);
+							consolidationTask.GetAssetManagerRelationOptions(out relatedType, out basetable, out baseref, out action, out linkedType, out actionLinkName, out actionr, out actionLinkUp);
 							
 							// Dataset to monitor refreshes.
 							HashSet<string> refreshCheck = new HashSet<string>();
@@ -1303,10 +1303,10 @@ namespace LORBEFEN.Processing
 
 							// Do all that needs to be done in such a way that it works fine for relations with or without the user performing the import.
 							if (importRelations)
-								foreach (TaskEntity taskEntity in Tk.Task.Solution.Tasks)
+								foreach (TaskEntity taskEntity in consolidationTask.Task.Solution.Tasks)
 									if (refreshCheck.Contains(taskEntity.Name.ToLower()))
 									{
-										Imports imports = new Imports(Tk.Task, the_context);
+										Imports imports = new Imports(consolidationTask.Task, the_context);
 										imports.RecursiveImport(taskEntity, true, RecurseFlags.ForceRecurse);
 										break;
 									}
@@ -1331,7 +1331,7 @@ namespace LORBEFEN.Processing
 
 					case "syllabusplusconsolidation":
 						{
-							ConsolidationTaskEntity Tk = task.ConsolidationTask[0];
+							ConsolidationTaskEntity consolidationTask = task.ConsolidationTask[0];
 							SyllabusPlusConsolidation spc = new SyllabusPlusConsolidation(the_context);
 							bool unrelateItems = Convert.ToBoolean(optionsTable["UnrelateItems"]);
 							bool relateItems = Convert.ToBoolean(optionsTable["RelateItems"]);
@@ -1346,10 +1346,10 @@ namespace LORBEFEN.Processing
 							if (maxLevelRelate == -1)
 								maxLevelRelate = Int32.MaxValue;
 
-							spc.Mappings = Tk.Mapping;
+							spc.Mappings = consolidationTask.Mapping;
 							bool relate_is_plus;
 							string unrelatedType, baseOU, bOUref, unlinkAction, unlinkRef, relatedType, actionOU, actionLink, actionRef, actionLinkName;
-							Tk.GetSyllabusRelationOptions(out relate_is_plus, out unrelatedType, out baseOU, out bOUref, out unlinkAction, out unlinkRef, out relatedType, out actionOU, out actionLink, out actionRef, out actionLinkName);
+							consolidationTask.GetSyllabusRelationOptions(out relate_is_plus, out unrelatedType, out baseOU, out bOUref, out unlinkAction, out unlinkRef, out relatedType, out actionOU, out actionLink, out actionRef, out actionLinkName);
 
 							// Dataset to monitor refreshes with their individual recursion level.
 							Dictionary<string, int> refreshCheck = new Dictionary<string, int>();
@@ -1369,10 +1369,10 @@ namespace LORBEFEN.Processing
 							// Do all that needs to be done in such a way that it works fine for relations with or without the user performing the import.
 							// Honor recursion depth and recursive import for this import.
 							if (importRelationsRelate || importRelationsUnrelate)
-								foreach (TaskEntity taskEntity in Tk.Task.Solution.Tasks)
+								foreach (TaskEntity taskEntity in consolidationTask.Task.Solution.Tasks)
 									if (refreshCheck.ContainsKey(taskEntity.Name.ToLower()))
 									{
-										Imports imports = new Imports(Tk.Task, the_context);
+										Imports imports = new Imports(consolidationTask.Task, the_context);
 										imports.MaxLevel = refreshCheck[taskEntity.Name.ToLower()];
 										imports.RecursiveImport(taskEntity, true, RecurseFlags.ForceRecurse);
 									}
@@ -1401,7 +1401,7 @@ namespace LORBEFEN.Processing
 
 							string action_type, actionLinkAttribute, actionPerson, actionBinder;
 							bool actionForRealUser, actionForBindUser, actionMandatory, actionProtectedAction;
-							Tk.GetSyllabusSchedulerOptions(out action_type, out actionLinkAttribute, out actionPerson, out actionBinder, out actionForRealUser, out actionForBindUser, out actionMandatory, out actionProtectedAction);
+							consolidationTask.GetSyllabusSchedulerOptions(out action_type, out actionLinkAttribute, out actionPerson, out actionBinder, out actionForRealUser, out actionForBindUser, out actionMandatory, out actionProtectedAction);
 
 
 							if (Convert.ToBoolean(optionsTable["ImportActions"]))
@@ -1411,10 +1411,10 @@ namespace LORBEFEN.Processing
 									maxLevelActions = Int32.MaxValue;
 
 								// Do all that needs to be done in such a way that it works fine for relations with or without the user performing the import.
-								foreach (TaskEntity taskEntity in Tk.Task.Solution.Tasks)
+								foreach (TaskEntity taskEntity in consolidationTask.Task.Solution.Tasks)
 									if (action_type.ToLower() == taskEntity.Name.ToLower())
 									{
-										Imports imports = new Imports(Tk.Task, the_context);
+										Imports imports = new Imports(consolidationTask.Task, the_context);
 										imports.MaxLevel = maxLevelActions;
 										imports.RecursiveImport(taskEntity, true, RecurseFlags.ForceRecurse);
 									}
@@ -1430,7 +1430,7 @@ namespace LORBEFEN.Processing
 					case "topdesk2consolidation":
 					case "topdeskapiconsolidation":
 					{
-						ConsolidationTaskEntity Tk = task.ConsolidationTask[0];
+						ConsolidationTaskEntity consolidationTask = task.ConsolidationTask[0];
 						bool unrelateItems = Convert.ToBoolean(optionsTable["UnrelateItems"]);
 
 						bool importRelations = Convert.ToBoolean(optionsTable["ImportRelations"]);
@@ -1438,14 +1438,14 @@ namespace LORBEFEN.Processing
 						bool unrelateFlag;
 						string unrelateTable;
 						string unrelateColumn;
-						Tk.GetTDOptions(out relatedType, out unrelateFlag, out unrelateTable, out unrelateColumn);
+						consolidationTask.GetTDOptions(out relatedType, out unrelateFlag, out unrelateTable, out unrelateColumn);
 						if (importRelations)
 							// Do all that needs to be done in such a way that it works fine for relations with or without the user performing the import.
 							// Honor recursion depth and recursive import for this import.
-							foreach (TaskEntity taskEntity in Tk.Task.Solution.Tasks)
+							foreach (TaskEntity taskEntity in consolidationTask.Task.Solution.Tasks)
 								if (taskEntity.Name.ToLower() == relatedType.ToLower())
 								{
-									Imports imports = new Imports(Tk.Task, the_context);
+									Imports imports = new Imports(consolidationTask.Task, the_context);
 									imports.RecursiveImport(taskEntity, true, RecurseFlags.ForceRecurse);
 									break;
 								}
@@ -1463,8 +1463,8 @@ namespace LORBEFEN.Processing
 							case "topdeskapiconsolidation": tdc = new TOPdeskAPIConsolidation(the_context); break;
 						    default: tdc = new TOPdeskConsolidation(the_context); break;
 						}
-						Tk = task.ConsolidationTask[0];
-						tdc.Mappings = Tk.Mapping;
+						consolidationTask = task.ConsolidationTask[0];
+						tdc.Mappings = consolidationTask.Mapping;
 
 						string query = string.Format("SELECT * FROM [{0}IMPORTED_{1}]", System.Prefix.Value, EscapeIdentifier(relatedType));
 						DataTable dataF = Job.ExecuteDirectDT(DataSourceEntity.ImportConnection(), query);
@@ -1474,7 +1474,7 @@ namespace LORBEFEN.Processing
 					}
 					case "servicedeskconsolidation":
 						{
-							ConsolidationTaskEntity Tk = task.ConsolidationTask[0];
+							ConsolidationTaskEntity consolidationTask = task.ConsolidationTask[0];
 							bool importRelations = Convert.ToBoolean(optionsTable["ImportRelations"]);
 							bool logOnly = Convert.ToBoolean(optionsTable["LogOnlyRelations"]);
 							bool unrelateItems = Convert.ToBoolean(optionsTable["UnrelateItems"]);
@@ -1485,14 +1485,14 @@ namespace LORBEFEN.Processing
 							string attachmentType;
 							string attachmentColumnName;
 							string attachmentModifierName;
-							Tk.GetSDOptions(out attachmentType, out attachmentColumnName, out attachmentModifierName, out supplierTaskName, out unrelatedType, out fkColumnNameOnOtherTable, out fkColumnNameOnRelationTable);
+							consolidationTask.GetSDOptions(out attachmentType, out attachmentColumnName, out attachmentModifierName, out supplierTaskName, out unrelatedType, out fkColumnNameOnOtherTable, out fkColumnNameOnRelationTable);
 							if (importRelations)
 								// Do all that needs to be done in such a way that it works fine for relations with or without the user performing the import.
 								// Honor recursion depth and recursive import for this import.
-								foreach (TaskEntity taskEntity in Tk.Task.Solution.Tasks)
+								foreach (TaskEntity taskEntity in consolidationTask.Task.Solution.Tasks)
 									if (taskEntity.Name.ToLower() == supplierTaskName.ToLower())
 									{
-										Imports imports = new Imports(Tk.Task, the_context);
+										Imports imports = new Imports(consolidationTask.Task, the_context);
 										imports.RecursiveImport(taskEntity, true, RecurseFlags.ForceRecurse);
 										break;
 									}
@@ -1504,14 +1504,14 @@ namespace LORBEFEN.Processing
 							ServiceDeskConsolidation sdc = new ServiceDeskConsolidation(the_context);
 							string query0 = string.Format("SELECT CAST(1 as bit) __Unrelate__, *, '->' as __Arrow__ FROM [{0}IMPORTED_{1}]", System.Prefix.Value, EscapeIdentifier(supplierTaskName));
 							DataTable dataF0 = Job.ExecuteDirectDT(DataSourceEntity.ImportConnection(), query0);
-							sdc.UnrelateEntities(attachmentType, Tk, attachmentColumnName, attachmentModifierName, unrelatedType, fkColumnNameOnOtherTable, fkColumnNameOnRelationTable, dataF0);
+							sdc.UnrelateEntities(attachmentType, consolidationTask, attachmentColumnName, attachmentModifierName, unrelatedType, fkColumnNameOnOtherTable, fkColumnNameOnRelationTable, dataF0);
 						}
 						
 						break;
 
 					case "ucmdbconsolidation":
 					{
-						ConsolidationTaskEntity Tk = task.ConsolidationTask[0];
+						ConsolidationTaskEntity consolidationTask = task.ConsolidationTask[0];
 						bool importRelations = Convert.ToBoolean(optionsTable["ImportRelations"]);
 						bool logOnly = Convert.ToBoolean(optionsTable["LogOnlyRelations"]);
 						bool unrelateItems = Convert.ToBoolean(optionsTable["UnrelateItems"]);
@@ -1525,15 +1525,15 @@ namespace LORBEFEN.Processing
 						string relationType;
 						string relateKeyColumn;
 						string cmdbidColumn;
-						Tk.GetUCMDBOptions(out unrelatedType, out fkColumnNameOnOtherTable, out fkColumnNameOnRelationTable, out otherKeyColumn, out unrelateIdColumn, out relatedType, out relationType, out relateKeyColumn, out cmdbidColumn);
+						consolidationTask.GetUCMDBOptions(out unrelatedType, out fkColumnNameOnOtherTable, out fkColumnNameOnRelationTable, out otherKeyColumn, out unrelateIdColumn, out relatedType, out relationType, out relateKeyColumn, out cmdbidColumn);
 						if (importRelations)
 							// Do all that needs to be done in such a way that it works fine for relations with or without the user performing the import.
 							// Honor recursion depth and recursive import for this import.
-							foreach (TaskEntity taskEntity in Tk.Task.Solution.Tasks)
+							foreach (TaskEntity taskEntity in consolidationTask.Task.Solution.Tasks)
 								if (taskEntity.Name.ToLower() == relatedType.ToLower() && relateItems ||
 									taskEntity.Name.ToLower() == unrelatedType.ToLower() && unrelateItems)
 								{
-									Imports imports = new Imports(Tk.Task, the_context);
+									Imports imports = new Imports(consolidationTask.Task, the_context);
 									imports.RecursiveImport(taskEntity, true, RecurseFlags.ForceRecurse);
 									break;
 								}
@@ -1542,8 +1542,8 @@ namespace LORBEFEN.Processing
 						if (unrelateItems)
 						{
 							uCMDBConsolidation cmdbc = new uCMDBConsolidation(the_context);
-							Tk = task.ConsolidationTask[0];
-							cmdbc.Mappings = Tk.Mapping;
+							consolidationTask = task.ConsolidationTask[0];
+							cmdbc.Mappings = consolidationTask.Mapping;
 
 							string query = string.Format("SELECT CAST(1 as bit) __Checked__, *, '->' as __Arrow__ FROM [{0}IMPORTED_{1}]", System.Prefix.Value, EscapeIdentifier(unrelatedType));
 							DataTable dataF = Job.ExecuteDirectDT(DataSourceEntity.ImportConnection(), query);
@@ -1556,8 +1556,8 @@ namespace LORBEFEN.Processing
 						if (relateItems)
 						{
 							uCMDBConsolidation cmdbc = new uCMDBConsolidation(the_context);
-							Tk = task.ConsolidationTask[0];
-							cmdbc.Mappings = Tk.Mapping;
+							consolidationTask = task.ConsolidationTask[0];
+							cmdbc.Mappings = consolidationTask.Mapping;
 							string query = string.Format("SELECT CAST(1 as bit) __Checked__, *, '->' as __Arrow__ FROM [{0}IMPORTED_{1}]", System.Prefix.Value, EscapeIdentifier(relatedType));
 							DataTable dataF = Job.ExecuteDirectDT(DataSourceEntity.ImportConnection(), query);
 							cmdbc.CreateLinks(dataF.Select("__Checked__ = True"), relationType, relateKeyColumn, cmdbidColumn);
