@@ -233,39 +233,39 @@ namespace LORBEFEN.Processing
 				{ // Else of failure type 
 
 					string str = "Dealing with failed step as: ";
-					string temp = "";
+					string failureHandling = "";
 
 					// The failure policy comes from CurrentStep.ErrorHandlingType; this first
 					// switch only builds the log text, and the second switch below acts on it.
 					switch ((ScheduleStepEntity.ErrorTypeOptions)CurrentStep.ErrorHandlingType)
 					{
 						case ScheduleStepEntity.ErrorTypeOptions.Stop:
-							temp = "Stop processing";
+							failureHandling = "Stop processing";
 							break;
 						case ScheduleStepEntity.ErrorTypeOptions.Resume:
-							temp = "Resume";
+							failureHandling = "Resume";
 							break;
 						case ScheduleStepEntity.ErrorTypeOptions.RetryOnce:
-							temp = "Retry Once";
+							failureHandling = "Retry Once";
 							break;
 						// RetryForever has no case in the acting switch below, so index is left
 						// unchanged and the loop runs the same failing step again until it
 						// succeeds.
 						case ScheduleStepEntity.ErrorTypeOptions.RetryForever:
-							temp = "Retry Always";
+							failureHandling = "Retry Always";
 							break;
 						case ScheduleStepEntity.ErrorTypeOptions.RunOtherStepOnce:
-							temp = "Run 1 other Step";
+							failureHandling = "Run 1 other Step";
 							break;
 						case ScheduleStepEntity.ErrorTypeOptions.Redirect:
-							temp = "Resume other Step";
+							failureHandling = "Resume other Step";
 							break;
 					}
 					if (TP.ETL_LOG_STEP_FAIL.Enabled)
 					{
-						T.Trace(TP.ETL_LOG_STEP_FAIL,new object[2]{step.DisplayValue,temp});
+						T.Trace(TP.ETL_LOG_STEP_FAIL,new object[2]{step.DisplayValue,failureHandling});
 					}
-					SimpleLog(str + temp, LogType.StepProcess);
+					SimpleLog(str + failureHandling, LogType.StepProcess);
 
 					// Stop returns the step number, negated when FinalOpt_AltStepError is set, so
 					// the caller can tell the two final-error modes apart; 0 always means success.
