@@ -229,7 +229,7 @@ namespace LORBEFEN.Processing
 						SimpleLog("$$" + (int)progressBarSteps[step], LogType.StepProcess);
 					}
 				}
-				else // if success
+				else
 				{ // Else of failure type 
 
 					string str = "Dealing with failed step as: ";
