@@ -55,8 +55,8 @@ namespace LORBEFEN.Processing
 		{
 			try
 			{
-				string swap = CleanUpQuery + "\r\n" + RawSourceQuery + "\r\n" + FinalMergeQuery;
-				DatasourceBase.WriteLog(85, swap, Diagram.DSB.GetPassword(), "ICM.Processing.ImportJob.Execute");
+				string loggedSql = CleanUpQuery + "\r\n" + RawSourceQuery + "\r\n" + FinalMergeQuery;
+				DatasourceBase.WriteLog(85, loggedSql, Diagram.DSB.GetPassword(), "ICM.Processing.ImportJob.Execute");
 			}
 			catch(Exception ex)
 			{
