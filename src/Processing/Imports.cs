@@ -722,7 +722,7 @@ namespace LORBEFEN.Processing
 							break;
 					}
 
-					//issue: #002: fixed tableprefixes
+					// Replaces #PREFIX(name) markers with the owner-qualified source names.
 					Procedures.CheckTablePrefixes(ref importSql, diagram.DSB);
 
 					mergeSql = builder.FinalMerge(true, customTargetName);
