@@ -462,10 +462,10 @@ namespace LORBEFEN.Processing
                         if (element.IsKey)
                         {
                             // Build keysSource and keysTarget
-                            string foo = FormatReadOrderByField(sourceStringColumns, element.SourceColumn, targetStringColumns);
-                            keysSource.AppendFormat(foo);
-                            foo = FormatReadOrderByField(targetStringColumns, element.TargetColumn, sourceStringColumns);
-                            keysTarget.AppendFormat(foo);
+                            string orderByField = FormatReadOrderByField(sourceStringColumns, element.SourceColumn, targetStringColumns);
+                            keysSource.AppendFormat(orderByField);
+                            orderByField = FormatReadOrderByField(targetStringColumns, element.TargetColumn, sourceStringColumns);
+                            keysTarget.AppendFormat(orderByField);
                         }
                     }
 
