@@ -1683,8 +1683,8 @@ namespace LORBEFEN.Processing
                                 UpdateActions actions = allActions[modification];
                                 // For an automatic update, every row is read, whatever actions
                                 // were chosen.
-                                bool bruteC = (modification == ModificationType.Update & auto);
-                                if (bruteC || !actions.IsEmpty)
+                                bool readAllRows = (modification == ModificationType.Update & auto);
+                                if (readAllRows || !actions.IsEmpty)
                                 {
                                     var SQLOrderBy = GetConsolidationOrderBy();
                                     if (viewName == Service.DeleteTableName)
@@ -1723,7 +1723,7 @@ namespace LORBEFEN.Processing
                                     }
 
                                     string SQLCmd;
-                                    if (bruteC)
+                                    if (readAllRows)
                                     {
                                         SQLCmd = string.Format("Select  A.* from [{0}] A {1}", viewName, SQLOrderBy);
                                     }
