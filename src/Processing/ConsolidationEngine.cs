@@ -1972,7 +1972,7 @@ namespace LORBEFEN.Processing
             catch (Exception e)
             {
                 string msg = e.Message;
-                bool didPinpoint = true;
+                bool failedItemUnknown = true;
                 const string TAG = "batchstart=";
                 // A database error text of the form "batchstart=N." gives the index of the failing
                 // item. The retry then starts at that item and runs it again on its own. Without
@@ -1986,7 +1986,7 @@ namespace LORBEFEN.Processing
                     if (ix != -1 && int.TryParse(msg.Substring(index, ix - index), out batchIndex))
                     {
                         actions.LastIndex = batchIndex;
-                        didPinpoint = false;
+                        failedItemUnknown = false;
                     }
                 }
 
@@ -2005,7 +2005,7 @@ namespace LORBEFEN.Processing
                     // row does not lose the rest of the batch.
                     for (int i = actions.LastIndex; i < actions.Count; i++)
                     {
-                        if (didPinpoint && i == actions.LastIndex)
+                        if (failedItemUnknown && i == actions.LastIndex)
                         {
                             Service.AddMsg(string.Format("Batch Item {0} of {1} Failed", i, batchSize));
                             Service.AddMsg(actions[i].KeyValue);
