@@ -738,7 +738,6 @@ namespace LORBEFEN.Processing
                 index++;
             }
 
-            Stopwatch chronos = Stopwatch.StartNew();
             NullKeyHandling nullKeyHandling = GetNullKeyHandling();
 
             // Prepare for comparing every row. this is the main class handling the steps needed for this part
