@@ -883,10 +883,10 @@ namespace LORBEFEN.Processing
             }
 
             StringBuilder sbSql;
-            StringBuilder sbSql2;
+            StringBuilder sbGroupBy;
 
             sbSql = new StringBuilder("SELECT ");
-            sbSql2 = new StringBuilder();
+            sbGroupBy = new StringBuilder();
 
             for (int i = 0; i < distinctKeys.Count; i++)
             {
@@ -895,31 +895,31 @@ namespace LORBEFEN.Processing
             sbSql.Length -= 2;
             sbSql.AppendFormat(" INTO {0}", GetTmpName);
             sbSql.Append("\r\n");
-            sbSql2.AppendFormat("FROM [{0}]", _sourceTable);
-            sbSql2.Append("\r\n");
-            sbSql2.Append("GROUP BY ");
+            sbGroupBy.AppendFormat("FROM [{0}]", _sourceTable);
+            sbGroupBy.Append("\r\n");
+            sbGroupBy.Append("GROUP BY ");
             for (int i = 0; i < distinctKeys.Count; i++)
             {
-                sbSql2.AppendFormat("[{0}], ", distinctKeys[i].ToString());
+                sbGroupBy.AppendFormat("[{0}], ", distinctKeys[i].ToString());
             }
-            sbSql2.Length -= 2;
-            sbSql2.Append("\r\n");
-            sbSql2.Append("HAVING (");
+            sbGroupBy.Length -= 2;
+            sbGroupBy.Append("\r\n");
+            sbGroupBy.Append("HAVING (");
             for (int i = 0; i < distinctKeys.Count; i++)
             {
                 // COUNT(column) ignores nulls, so a key group that contains a null in any key
                 // column never counts as a duplicate here. Null keys are handled by the nulls
                 // table instead.
-                sbSql2.AppendFormat("COUNT([{0}])>1 ", distinctKeys[i].ToString());
-                sbSql2.Append("AND ");
+                sbGroupBy.AppendFormat("COUNT([{0}])>1 ", distinctKeys[i].ToString());
+                sbGroupBy.Append("AND ");
             }
             // Removes the trailing "AND " inside HAVING.
-            sbSql2.Length -= 4;
-            sbSql2.Append(")");
-            sbSql2.Append("\r\n\r\n");
+            sbGroupBy.Length -= 4;
+            sbGroupBy.Append(")");
+            sbGroupBy.Append("\r\n\r\n");
 
-            dublicatePKTableSql = sbSql.ToString() + sbSql2.ToString();
-            return sbSql.ToString() + sbSql2.ToString();
+            dublicatePKTableSql = sbSql.ToString() + sbGroupBy.ToString();
+            return sbSql.ToString() + sbGroupBy.ToString();
         }
 
         public string GetExceptionTableName
@@ -957,80 +957,80 @@ namespace LORBEFEN.Processing
                 }
 
             }
-            StringBuilder sbSql2;
+            StringBuilder sbSql;
 
             string tableName1 = GetExceptionTableName;
 
-            sbSql2 = new StringBuilder();
-            sbSql2.Append("\r\n\r\n");
+            sbSql = new StringBuilder();
+            sbSql.Append("\r\n\r\n");
             // Appends to the exception table when it already exists as a user table; otherwise the
             // ELSE branch creates it with SELECT ... INTO.
-            sbSql2.AppendFormat("IF (SELECT COUNT(1) FROM sysobjects where name = N'{0}' AND xtype = N'U') = 1", tableName1);
-            sbSql2.Append("\r\n");
-            sbSql2.Append("BEGIN");
-            sbSql2.Append("\r\n");
-            sbSql2.Append("\t");
-            sbSql2.AppendFormat("INSERT INTO [{0}]", tableName1);
-            sbSql2.Append("\r\n");
-            sbSql2.Append("\t");
-            sbSql2.Append("SELECT T.*");
-            sbSql2.Append("\r\n");
-            sbSql2.Append("\t");
-            sbSql2.AppendFormat("FROM {0} TMP", GetTmpName);
-            sbSql2.Append("\r\n");
-            sbSql2.Append("\t");
-            sbSql2.AppendFormat("INNER JOIN [{0}] T ON ", _sourceTable);
+            sbSql.AppendFormat("IF (SELECT COUNT(1) FROM sysobjects where name = N'{0}' AND xtype = N'U') = 1", tableName1);
+            sbSql.Append("\r\n");
+            sbSql.Append("BEGIN");
+            sbSql.Append("\r\n");
+            sbSql.Append("\t");
+            sbSql.AppendFormat("INSERT INTO [{0}]", tableName1);
+            sbSql.Append("\r\n");
+            sbSql.Append("\t");
+            sbSql.Append("SELECT T.*");
+            sbSql.Append("\r\n");
+            sbSql.Append("\t");
+            sbSql.AppendFormat("FROM {0} TMP", GetTmpName);
+            sbSql.Append("\r\n");
+            sbSql.Append("\t");
+            sbSql.AppendFormat("INNER JOIN [{0}] T ON ", _sourceTable);
             for (int i = 0; i < distinctKeys.Count; i++)
             {
-                sbSql2.AppendFormat("T.[{0}] = TMP.[{0}] AND ", distinctKeys[i].ToString());
+                sbSql.AppendFormat("T.[{0}] = TMP.[{0}] AND ", distinctKeys[i].ToString());
             }
-            sbSql2.Length -= 4;
-            sbSql2.Append("\r\n");
-            sbSql2.Append("\t");
-            sbSql2.AppendFormat("LEFT JOIN [{0}] E ON ", tableName1);
+            sbSql.Length -= 4;
+            sbSql.Append("\r\n");
+            sbSql.Append("\t");
+            sbSql.AppendFormat("LEFT JOIN [{0}] E ON ", tableName1);
             for (int i = 0; i < distinctKeys.Count; i++)
             {
-                sbSql2.AppendFormat("E.[{0}] = TMP.[{0}] AND ", distinctKeys[i].ToString());
+                sbSql.AppendFormat("E.[{0}] = TMP.[{0}] AND ", distinctKeys[i].ToString());
             }
-            sbSql2.Length -= 4;
-            sbSql2.Append("\r\n");
-            sbSql2.Append("\t");
-            sbSql2.Append("WHERE ");
+            sbSql.Length -= 4;
+            sbSql.Append("\r\n");
+            sbSql.Append("\t");
+            sbSql.Append("WHERE ");
             for (int i = 0; i < distinctKeys.Count; i++)
             {
-                sbSql2.AppendFormat("E.[{0}] IS NULL AND ", distinctKeys[i].ToString());
+                sbSql.AppendFormat("E.[{0}] IS NULL AND ", distinctKeys[i].ToString());
             }
-            sbSql2.Length -= 4;
-            sbSql2.Append("\r\n");
-            sbSql2.Append("END");
-            sbSql2.Append("\r\n");
-            sbSql2.Append("ELSE");
-            sbSql2.Append("\r\n");
-            sbSql2.Append("BEGIN");
-            sbSql2.Append("\r\n");
-            sbSql2.Append("\t");
-            sbSql2.Append("SELECT T.*");
-            sbSql2.Append("\r\n");
-            sbSql2.Append("\t");
+            sbSql.Length -= 4;
+            sbSql.Append("\r\n");
+            sbSql.Append("END");
+            sbSql.Append("\r\n");
+            sbSql.Append("ELSE");
+            sbSql.Append("\r\n");
+            sbSql.Append("BEGIN");
+            sbSql.Append("\r\n");
+            sbSql.Append("\t");
+            sbSql.Append("SELECT T.*");
+            sbSql.Append("\r\n");
+            sbSql.Append("\t");
             // The exception table is created in dbo and gets all columns of the source table,
             // which is what the INSERT ... SELECT * statements elsewhere rely on.
-            sbSql2.AppendFormat("INTO [dbo].[{0}]", tableName1);
-            sbSql2.Append("\r\n");
-            sbSql2.Append("\t");
-            sbSql2.AppendFormat("FROM {0} TMP", GetTmpName);
-            sbSql2.Append("\r\n");
-            sbSql2.Append("\t");
-            sbSql2.AppendFormat("INNER JOIN [{0}] T ON ", _sourceTable);
+            sbSql.AppendFormat("INTO [dbo].[{0}]", tableName1);
+            sbSql.Append("\r\n");
+            sbSql.Append("\t");
+            sbSql.AppendFormat("FROM {0} TMP", GetTmpName);
+            sbSql.Append("\r\n");
+            sbSql.Append("\t");
+            sbSql.AppendFormat("INNER JOIN [{0}] T ON ", _sourceTable);
             for (int i = 0; i < distinctKeys.Count; i++)
             {
-                sbSql2.AppendFormat("T.[{0}] = TMP.[{0}] AND ", distinctKeys[i].ToString());
+                sbSql.AppendFormat("T.[{0}] = TMP.[{0}] AND ", distinctKeys[i].ToString());
             }
-            sbSql2.Length -= 4;
-            sbSql2.Append("\r\n");
-            sbSql2.Append("END");
-            sbSql2.Append("\r\n\r\n");
-            exceptionTableSql = sbSql2.ToString();
-            return sbSql2.ToString();
+            sbSql.Length -= 4;
+            sbSql.Append("\r\n");
+            sbSql.Append("END");
+            sbSql.Append("\r\n\r\n");
+            exceptionTableSql = sbSql.ToString();
+            return sbSql.ToString();
         }
 
         private String GenerateDeleteListSQL()
