@@ -416,14 +416,14 @@ namespace LORBEFEN.Datasource
       }
       catch
       {
-        string asd = _aliases[this] as string;
-        if (asd == null)
+        string alias = _aliases[this] as string;
+        if (alias == null)
         {
           // The count is read before insertion, so the first fallback alias is "aa0".
           _aliases[this] = "aa" + _aliases.Count;
-          asd = (string)_aliases[this];
+          alias = (string)_aliases[this];
         }
-        return asd;
+        return alias;
       }
     }
 
