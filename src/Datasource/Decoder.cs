@@ -25,22 +25,22 @@ namespace LORBEFEN.Datasource
 
         public void DumpFields(StreamWriter w, SmField field,int indent)
         {
-            string siglime = "";
+            string line = "";
             for (int i = 0; i < indent; i++)
             {
-                siglime += "  ";
+                line += "  ";
             }
-            siglime += String.Format("{0}: {1} [{2}]",field.Index,field.Name,field.TypeName);
-            for (int i = siglime.Length; i < 50; i++)
+            line += String.Format("{0}: {1} [{2}]",field.Index,field.Name,field.TypeName);
+            for (int i = line.Length; i < 50; i++)
             {
-                siglime += " ";
+                line += " ";
             }
 
-            siglime += String.Format("{0}  {1} {2}",(field.RcFormat)?"rc":"  " ,field.TableAlias,field.ColumnName);
+            line += String.Format("{0}  {1} {2}",(field.RcFormat)?"rc":"  " ,field.TableAlias,field.ColumnName);
 
 
 
-            w.WriteLine(siglime);
+            w.WriteLine(line);
 
             if (field.ChildFields.Count > 0)
             {
