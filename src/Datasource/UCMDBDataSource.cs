@@ -37,7 +37,7 @@ namespace LORBEFEN.Datasource
         private Sources _links;
         #endregion
 
-        #region CodeQualityReport.Public properties
+        #region Public properties
 
         public override bool HasConsolidation
         {
@@ -48,7 +48,7 @@ namespace LORBEFEN.Datasource
         }
         #endregion
 
-        #region CodeQualityReport.Public methods
+        #region Public methods
         protected override void Cleanup()
         {
             _owners = null;
@@ -511,7 +511,7 @@ namespace LORBEFEN.Datasource
         }
         #endregion
 
-        #region CodeQualityReport.Public properties
+        #region Public properties
 
         public override string GetPhysicalFieldName(SourceItemEntity sourceItem)
         {
@@ -740,7 +740,7 @@ namespace LORBEFEN.Datasource
 
         #endregion
 
-        #region CodeQualityReport.Public methods
+        #region Public methods
 
         /// <summary>
         /// This returns the class ID followed by each ancestor's ID up to the root, which is the
@@ -961,7 +961,7 @@ namespace LORBEFEN.Datasource
 
         #endregion
 
-        #region CodeQualityReport.Private fields
+        #region Private fields
 
         private Hashtable _entities = new Hashtable();
 
