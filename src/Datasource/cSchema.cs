@@ -11,7 +11,7 @@ namespace LORBEFEN.Datasource
         private string _locale;
 
         
-        #region Dictionaries and thesophy stuff
+        #region Dictionaries
 
         // de c_oid is ook gelijk
         private Hashtable _entities = new Hashtable();
