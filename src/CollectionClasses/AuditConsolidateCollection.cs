@@ -219,22 +219,22 @@ namespace LORBEFEN.CollectionClasses
 			if(!this.ParticipatesInTransaction)
 			{
 				// ReadCommitted isolation; the name only labels the transaction.
-				Transaction traction = new Transaction(IsolationLevel.ReadCommitted, "SaveMulti");
+				Transaction transaction = new Transaction(IsolationLevel.ReadCommitted, "SaveMulti");
 				// The collection must be added before saving so that every entity write goes
 				// through this transaction's connection.
-				traction.Add(this);
+				transaction.Add(this);
 				try
 				{
 					toReturn = base.SaveMulti(recurse);
 					// Commit runs only after all saves succeed, so a partial save is never
 					// committed.
-					traction.Commit();
+					transaction.Commit();
 				}
 				catch
 				{
 					// Rollback undoes any rows already written before the failure; the original
 					// exception is then rethrown with its stack trace kept.
-					traction.Rollback();
+					transaction.Rollback();
 					throw;
 				}
 			}
@@ -258,18 +258,18 @@ namespace LORBEFEN.CollectionClasses
 			// entities are removed or none are.
 			if(!this.ParticipatesInTransaction)
 			{
-				Transaction traction = new Transaction(IsolationLevel.ReadCommitted, "DeleteMulti");
-				traction.Add(this);
+				Transaction transaction = new Transaction(IsolationLevel.ReadCommitted, "DeleteMulti");
+				transaction.Add(this);
 				try
 				{
 					// The count returned is the number of rows the base class reports as deleted.
 					toReturn = base.DeleteMulti();
-					traction.Commit();
+					transaction.Commit();
 				}
 				catch
 				{
 					// Any delete that failed part way is undone before the exception is rethrown.
-					traction.Rollback();
+					transaction.Rollback();
 					throw;
 				}
 			}

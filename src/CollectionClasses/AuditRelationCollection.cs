@@ -278,21 +278,21 @@ namespace LORBEFEN.CollectionClasses
 			// the commit to its owner.
 			if(!this.ParticipatesInTransaction)
 			{
-				Transaction traction = new Transaction(IsolationLevel.ReadCommitted, "SaveMulti");
+				Transaction transaction = new Transaction(IsolationLevel.ReadCommitted, "SaveMulti");
 				// Adding the collection before the save routes all its writes through this
 				// transaction.
-				traction.Add(this);
+				transaction.Add(this);
 				try
 				{
 					toReturn = base.SaveMulti(recurse);
 					// Commit is reached only when the whole save succeeded.
-					traction.Commit();
+					transaction.Commit();
 				}
 				catch
 				{
 					// The rollback undoes partial writes, and the bare throw keeps the original
 					// exception.
-					traction.Rollback();
+					transaction.Rollback();
 					throw;
 				}
 			}
@@ -316,19 +316,19 @@ namespace LORBEFEN.CollectionClasses
 			// partial removal.
 			if(!this.ParticipatesInTransaction)
 			{
-				Transaction traction = new Transaction(IsolationLevel.ReadCommitted, "DeleteMulti");
-				traction.Add(this);
+				Transaction transaction = new Transaction(IsolationLevel.ReadCommitted, "DeleteMulti");
+				transaction.Add(this);
 				try
 				{
 					toReturn = base.DeleteMulti();
 					// The commit follows only after every delete succeeded.
-					traction.Commit();
+					transaction.Commit();
 				}
 				catch
 				{
 					// Rows deleted before the failure are restored, then the exception is
 					// rethrown.
-					traction.Rollback();
+					transaction.Rollback();
 					throw;
 				}
 			}

@@ -301,21 +301,21 @@ namespace LORBEFEN.CollectionClasses
 			// An existing transaction is reused, and its owner is responsible for committing it.
 			if(!this.ParticipatesInTransaction)
 			{
-				Transaction traction = new Transaction(IsolationLevel.ReadCommitted, "SaveMulti");
+				Transaction transaction = new Transaction(IsolationLevel.ReadCommitted, "SaveMulti");
 				// The collection must be in the transaction before saving so that every write uses
 				// it.
-				traction.Add(this);
+				transaction.Add(this);
 				try
 				{
 					toReturn = base.SaveMulti(recurse);
 					// Commit runs only after all entities have saved.
-					traction.Commit();
+					transaction.Commit();
 				}
 				catch
 				{
 					// Partial writes are undone, and the original exception continues to the
 					// caller.
-					traction.Rollback();
+					transaction.Rollback();
 					throw;
 				}
 			}
@@ -338,18 +338,18 @@ namespace LORBEFEN.CollectionClasses
 			// fail together.
 			if(!this.ParticipatesInTransaction)
 			{
-				Transaction traction = new Transaction(IsolationLevel.ReadCommitted, "DeleteMulti");
-				traction.Add(this);
+				Transaction transaction = new Transaction(IsolationLevel.ReadCommitted, "DeleteMulti");
+				transaction.Add(this);
 				try
 				{
 					toReturn = base.DeleteMulti();
 					// The commit is reached only after every delete succeeded.
-					traction.Commit();
+					transaction.Commit();
 				}
 				catch
 				{
 					// Any deletes done before the failure are undone before rethrowing.
-					traction.Rollback();
+					transaction.Rollback();
 					throw;
 				}
 			}
