@@ -506,8 +506,7 @@ namespace LORBEFEN.Datasource
             string classType = temp.SelectSingleNode("//Class-Type").InnerText;
             string extends = temp.SelectSingleNode("//Derived-From/@class-name").Value;
 
-            var rR = new ResourceData() { Doc = temp, ClassID = ClassId, BaseClass = extends, ObjectType = classType, ClassName = ResourceId, TableName = TableName };
-            return rR;
+            return new ResourceData() { Doc = temp, ClassID = ClassId, BaseClass = extends, ObjectType = classType, ClassName = ResourceId, TableName = TableName };
         }
         #endregion
 
