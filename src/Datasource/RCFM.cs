@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using System.Runtime.InteropServices;
 
 namespace LORBEFEN.Datasource
 {
@@ -97,16 +96,6 @@ namespace LORBEFEN.Datasource
              throw new Exception("Unknown Integer code "+code);
         }
 
-        [StructLayout(LayoutKind.Explicit)]
-        struct Int64ToDoubleStruct
-        {
-            [FieldOffset(0)]
-            public Int64 TheInt64;
-            [FieldOffset(0)]
-            public double TheDouble;
-        }
-        Int64ToDoubleStruct Int64ToDoubleConverter;
-
         private DateTime ConvertToDateTime(double minutes)
         {
             DateTime dt = DateTime.MinValue;
@@ -176,8 +165,7 @@ namespace LORBEFEN.Datasource
                     i++;
                 }
                
-                Int64ToDoubleConverter.TheInt64 = val;
-                return Int64ToDoubleConverter.TheDouble;
+                return BitConverter.Int64BitsToDouble(val);
             }
             throw new Exception("Unknown double code " + code);
 
