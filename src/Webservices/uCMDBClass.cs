@@ -478,17 +478,17 @@ namespace LORBEFEN.Webservices
                 
                 theCounts.Remove(AttributeAttrType.ENUM);
                 
-                BytesProp[] prop4 = new BytesProp[theCounts[AttributeAttrType.BYTES]];
-                DateProp[] prop5 = new DateProp[theCounts[AttributeAttrType.DATE]];
-                DoubleProp[] prop6 = new DoubleProp[theCounts[AttributeAttrType.DOUBLE]];
-                FloatProp[] prop7 = new FloatProp[theCounts[AttributeAttrType.FLOAT]];
-                IntProp[] prop1 = new IntProp[theCounts[AttributeAttrType.INTEGER]];
-                IntListProp[] prop8 = new IntListProp[theCounts[AttributeAttrType.INTEGER_LIST]];
-                StrProp[] prop2 = new StrProp[theCounts[AttributeAttrType.STRING]];
-                StrListProp[] prop3 = new StrListProp[theCounts[AttributeAttrType.STRING_LIST]];
-                LongProp[] prop9 = new LongProp[theCounts[AttributeAttrType.LONG]];
-                BooleanProp[] prop10 = new BooleanProp[theCounts[AttributeAttrType.BOOLEAN]];
-                XmlProp[] prop11 = new XmlProp[theCounts[AttributeAttrType.XML]];
+                BytesProp[] bytesProps = new BytesProp[theCounts[AttributeAttrType.BYTES]];
+                DateProp[] dateProps = new DateProp[theCounts[AttributeAttrType.DATE]];
+                DoubleProp[] doubleProps = new DoubleProp[theCounts[AttributeAttrType.DOUBLE]];
+                FloatProp[] floatProps = new FloatProp[theCounts[AttributeAttrType.FLOAT]];
+                IntProp[] intProps = new IntProp[theCounts[AttributeAttrType.INTEGER]];
+                IntListProp[] intListProps = new IntListProp[theCounts[AttributeAttrType.INTEGER_LIST]];
+                StrProp[] strProps = new StrProp[theCounts[AttributeAttrType.STRING]];
+                StrListProp[] strListProps = new StrListProp[theCounts[AttributeAttrType.STRING_LIST]];
+                LongProp[] longProps = new LongProp[theCounts[AttributeAttrType.LONG]];
+                BooleanProp[] booleanProps = new BooleanProp[theCounts[AttributeAttrType.BOOLEAN]];
+                XmlProp[] xmlProps = new XmlProp[theCounts[AttributeAttrType.XML]];
 
 
 
@@ -497,7 +497,7 @@ namespace LORBEFEN.Webservices
                 {
                     if (prop.Key.ToString() == "ID") continue;
                     AttributeAttrType attrType = attype[prop.Key.ToString()];
-                    CIProp prop12 = null;
+                    CIProp ciProp = null;
                     string theValue = prop.Value.ToString();
                     //all enum to be int.
                     switch (attrType)
@@ -507,8 +507,8 @@ namespace LORBEFEN.Webservices
                             // Slots are filled front to back: index = Length - remaining, and
                             // remaining drops by one after each property. With 3 booleans, the
                             // indices are 3-3=0, 3-2=1, 3-1=2.
-                            prop10[prop10.Length-theCounts[attrType]] = new BooleanProp();
-                            prop12 = prop10[prop10.Length-theCounts[attrType]];
+                            booleanProps[booleanProps.Length-theCounts[attrType]] = new BooleanProp();
+                            ciProp = booleanProps[booleanProps.Length-theCounts[attrType]];
 
                            
 
@@ -517,96 +517,96 @@ namespace LORBEFEN.Webservices
                             if (theValue != "")
                             {
                                 
-                                prop10[prop10.Length - theCounts[attrType]].value = (theValue[0]=='T' || theValue[0]=='t' || theValue[0]=='1');
-                                prop10[prop10.Length - theCounts[attrType]].valueSpecified = true;
+                                booleanProps[booleanProps.Length - theCounts[attrType]].value = (theValue[0]=='T' || theValue[0]=='t' || theValue[0]=='1');
+                                booleanProps[booleanProps.Length - theCounts[attrType]].valueSpecified = true;
                             }
                             break;
                         case AttributeAttrType.BYTES:
-                            prop4[prop4.Length - theCounts[attrType]] = new BytesProp();
-                            prop12 = prop4[prop4.Length - theCounts[attrType]];
+                            bytesProps[bytesProps.Length - theCounts[attrType]] = new BytesProp();
+                            ciProp = bytesProps[bytesProps.Length - theCounts[attrType]];
                             byte[] tmp = Encryption.StringToBytes(theValue);
-                            prop4[prop4.Length - theCounts[attrType]].value = tmp;
+                            bytesProps[bytesProps.Length - theCounts[attrType]].value = tmp;
 
                             break;
                         case AttributeAttrType.DATE:
-                            prop5[prop5.Length - theCounts[attrType]] = new DateProp();
+                            dateProps[dateProps.Length - theCounts[attrType]] = new DateProp();
                             DateTime tmpDateValue= new DateTime();
                             // An unparsable date leaves valueSpecified false, and the default
                             // DateTime is stored but not marked as set. The same pattern applies
                             // to double, float and long below.
                             if(DateTime.TryParse(theValue,out tmpDateValue))
                             {
-                                prop5[prop5.Length - theCounts[attrType]].valueSpecified = true;
+                                dateProps[dateProps.Length - theCounts[attrType]].valueSpecified = true;
                             }
-                            prop5[prop5.Length - theCounts[attrType]].value = tmpDateValue;
-                            prop12 = prop5[prop5.Length - theCounts[attrType]];
+                            dateProps[dateProps.Length - theCounts[attrType]].value = tmpDateValue;
+                            ciProp = dateProps[dateProps.Length - theCounts[attrType]];
                             
                             break;
                         case AttributeAttrType.DOUBLE:
-                            prop6[prop6.Length - theCounts[attrType]] = new DoubleProp();
+                            doubleProps[doubleProps.Length - theCounts[attrType]] = new DoubleProp();
                             double tmpDoubleValue = new double();
                             if (Double.TryParse(theValue, out tmpDoubleValue))
                             {
-                                prop6[prop6.Length - theCounts[attrType]].valueSpecified = true;
+                                doubleProps[doubleProps.Length - theCounts[attrType]].valueSpecified = true;
                             }
-                            prop6[prop6.Length - theCounts[attrType]].value = tmpDoubleValue;
-                            prop12 = prop6[prop6.Length - theCounts[attrType]];
+                            doubleProps[doubleProps.Length - theCounts[attrType]].value = tmpDoubleValue;
+                            ciProp = doubleProps[doubleProps.Length - theCounts[attrType]];
 
                             break;
                         case AttributeAttrType.FLOAT:
-                            prop7[prop7.Length - theCounts[attrType]] = new FloatProp();
+                            floatProps[floatProps.Length - theCounts[attrType]] = new FloatProp();
                             float tmpFloatValue = new float();
                             if (float.TryParse(theValue, out tmpFloatValue))
                             {
-                                prop7[prop7.Length - theCounts[attrType]].valueSpecified = true;
+                                floatProps[floatProps.Length - theCounts[attrType]].valueSpecified = true;
                             }
-                            prop7[prop7.Length - theCounts[attrType]].value = tmpFloatValue;
-                            prop12 = prop7[prop7.Length - theCounts[attrType]];
+                            floatProps[floatProps.Length - theCounts[attrType]].value = tmpFloatValue;
+                            ciProp = floatProps[floatProps.Length - theCounts[attrType]];
                             break;
                         case AttributeAttrType.INTEGER:
                         case AttributeAttrType.ENUM:
                             // ENUM shares the INTEGER array and counter, because the ENUM key no
                             // longer exists in theCounts.
-                            prop1[prop1.Length - theCounts[AttributeAttrType.INTEGER]] = new IntProp();
+                            intProps[intProps.Length - theCounts[AttributeAttrType.INTEGER]] = new IntProp();
                             int tmpIntValue = new int();
                             
                             if (Int32.TryParse(theValue, out tmpIntValue))
                             {
-                                prop1[prop1.Length - theCounts[AttributeAttrType.INTEGER]].value = tmpIntValue.ToString();
+                                intProps[intProps.Length - theCounts[AttributeAttrType.INTEGER]].value = tmpIntValue.ToString();
                             }
 
-                            prop12 = prop1[prop1.Length - theCounts[AttributeAttrType.INTEGER]];
+                            ciProp = intProps[intProps.Length - theCounts[AttributeAttrType.INTEGER]];
                             // An unparsable integer is sent as "0", since tmpIntValue keeps its
                             // default.
-                            if(prop1[prop1.Length - theCounts[AttributeAttrType.INTEGER]].value==null)
+                            if(intProps[intProps.Length - theCounts[AttributeAttrType.INTEGER]].value==null)
                             {
-                                prop1[prop1.Length - theCounts[AttributeAttrType.INTEGER]].value = tmpIntValue.ToString();
+                                intProps[intProps.Length - theCounts[AttributeAttrType.INTEGER]].value = tmpIntValue.ToString();
                             }
                             break;
                         case AttributeAttrType.INTEGER_LIST:
-                            prop8[prop8.Length - theCounts[attrType]] = new IntListProp();
+                            intListProps[intListProps.Length - theCounts[attrType]] = new IntListProp();
                             // Splits on commas without trimming or validation. For example, "1, 2"
                             // gives "1" and " 2".
-                            prop8[prop8.Length - theCounts[attrType]].intValues = theValue.Split(',');
-                            prop12 = prop8[prop8.Length - theCounts[attrType]];
+                            intListProps[intListProps.Length - theCounts[attrType]].intValues = theValue.Split(',');
+                            ciProp = intListProps[intListProps.Length - theCounts[attrType]];
                             break;
                         case AttributeAttrType.LONG:
-                            prop9[prop9.Length - theCounts[attrType]] = new LongProp();
+                            longProps[longProps.Length - theCounts[attrType]] = new LongProp();
                             long tmpLongValue = new long();
                             if (long.TryParse(theValue, out tmpLongValue))
                             {
-                                prop9[prop9.Length - theCounts[attrType]].valueSpecified = true;
+                                longProps[longProps.Length - theCounts[attrType]].valueSpecified = true;
                             }
-                            prop9[prop9.Length - theCounts[attrType]].value = tmpLongValue;
-                            prop12 = prop9[prop9.Length - theCounts[attrType]];
+                            longProps[longProps.Length - theCounts[attrType]].value = tmpLongValue;
+                            ciProp = longProps[longProps.Length - theCounts[attrType]];
                             break;
                         case AttributeAttrType.STRING:
-                            prop2[prop2.Length - theCounts[attrType]] = new StrProp();
-                            prop2[prop2.Length - theCounts[attrType]].value = theValue;
-                            prop12 = prop2[prop2.Length - theCounts[attrType]];
+                            strProps[strProps.Length - theCounts[attrType]] = new StrProp();
+                            strProps[strProps.Length - theCounts[attrType]].value = theValue;
+                            ciProp = strProps[strProps.Length - theCounts[attrType]];
                             break;
                         case AttributeAttrType.STRING_LIST:
-                            prop3[prop3.Length - theCounts[attrType]] = new StrListProp();
+                            strListProps[strListProps.Length - theCounts[attrType]] = new StrListProp();
                             // theValue format "stringlist1","stringlist2","test long string value"
                             string regExtPattern = "\"([^\"\\\\]*(\\\\.[^\"\\\\]*)*)\"";
 
@@ -621,20 +621,20 @@ namespace LORBEFEN.Webservices
                                 results[m] = UnquoteStringOrChar(matches[m].Value); 
 
                             }
-                            prop3[prop3.Length - theCounts[attrType]].strValues = results;
+                            strListProps[strListProps.Length - theCounts[attrType]].strValues = results;
 
-                            prop12 = prop3[prop3.Length - theCounts[attrType]];
+                            ciProp = strListProps[strListProps.Length - theCounts[attrType]];
                             break;
                         case AttributeAttrType.XML:
 
-                            prop11[prop11.Length - theCounts[attrType]] = new XmlProp();
-                            prop11[prop11.Length - theCounts[attrType]].value = theValue;
-                            prop12 = prop11[prop11.Length - theCounts[attrType]];
+                            xmlProps[xmlProps.Length - theCounts[attrType]] = new XmlProp();
+                            xmlProps[xmlProps.Length - theCounts[attrType]].value = theValue;
+                            ciProp = xmlProps[xmlProps.Length - theCounts[attrType]];
                             
                             break;
                     }
 
-                    prop12.name = prop.Key.ToString();
+                    ciProp.name = prop.Key.ToString();
                     // ENUM decrements the INTEGER counter, matching the slot it was written to.
                     if (attrType == AttributeAttrType.ENUM)
                     {
@@ -647,28 +647,28 @@ namespace LORBEFEN.Webservices
                 }
 
                 // Empty arrays are left unset so those property groups stay null in the request.
-                if (prop4.Length != 0)
-                    props.bytesProps = prop4;
-                if (prop5.Length != 0)
-                    props.dateProps = prop5;
-                if (prop6.Length != 0)
-                    props.doubleProps = prop6;
-                if (prop7.Length != 0)
-                    props.floatProps = prop7;
-                if (prop1.Length != 0)
-                    props.intProps = prop1;
-                if (prop8.Length != 0)
-                    props.intListProps = prop8;
-                if (prop2.Length != 0)
-                    props.strProps = prop2;
-                if (prop3.Length != 0)
-                    props.strListProps = prop3;
-                if (prop9.Length != 0)
-                    props.longProps = prop9;
-                if (prop10.Length != 0)
-                    props.booleanProps = prop10;
-                if (prop11.Length != 0)
-                    props.xmlProps = prop11;
+                if (bytesProps.Length != 0)
+                    props.bytesProps = bytesProps;
+                if (dateProps.Length != 0)
+                    props.dateProps = dateProps;
+                if (doubleProps.Length != 0)
+                    props.doubleProps = doubleProps;
+                if (floatProps.Length != 0)
+                    props.floatProps = floatProps;
+                if (intProps.Length != 0)
+                    props.intProps = intProps;
+                if (intListProps.Length != 0)
+                    props.intListProps = intListProps;
+                if (strProps.Length != 0)
+                    props.strProps = strProps;
+                if (strListProps.Length != 0)
+                    props.strListProps = strListProps;
+                if (longProps.Length != 0)
+                    props.longProps = longProps;
+                if (booleanProps.Length != 0)
+                    props.booleanProps = booleanProps;
+                if (xmlProps.Length != 0)
+                    props.xmlProps = xmlProps;
 
                 ci.props = props;
 
