@@ -223,11 +223,10 @@ public class Versioning
 	/// </summary>
 	private void MakeLighter(ref int color)
 	{
-		int t = color;
 		// Example for the blue channel: 0 gives (0+255)/2 = 127, and 200 gives (200+255)/2 = 227.
-		uint blue = (uint)((((t & 255) + 255) / 2) & 255);
-		uint green = (uint)((((((t & 65280) >> 8) + 255) / 2)) & 255);
-		uint red = (uint)((((((t & 16711680) >> 16) + 255) / 2)) & 255);
+		uint blue = (uint)((((color & 255) + 255) / 2) & 255);
+		uint green = (uint)((((((color & 65280) >> 8) + 255) / 2)) & 255);
+		uint red = (uint)((((((color & 16711680) >> 16) + 255) / 2)) & 255);
 		// Alpha is set with unchecked because 0xff000000 does not fit in a positive int.
 		color = unchecked((int)0xff000000) + (int)blue + ((int)green << 8) + ((int)red << 16);
 	}
