@@ -16,12 +16,12 @@ namespace LORBEFEN.CodeLibrary
 
 		public int CompareTo(object obj)
 		{
-			Relation r2=obj as Relation;
+			Relation other=obj as Relation;
 
-			string t1=A+B;
-			string t2=r2.A+r2.B;
+			string thisKey=A+B;
+			string otherKey=other.A+other.B;
 
-			return t1.CompareTo(t2);
+			return thisKey.CompareTo(otherKey);
 		}
 	}
 
