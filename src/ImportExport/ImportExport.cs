@@ -323,8 +323,8 @@ order by 1,2
                     availDatasources = new Hashtable();
                     if (Connection.State != ConnectionState.Open)
                         Connection.Open();
-                    var ds1 = new SqlCommand("select RowID, Name from DataSource", Connection);
-                    var reader = ds1.ExecuteReader();
+                    var datasourcesCommand = new SqlCommand("select RowID, Name from DataSource", Connection);
+                    var reader = datasourcesCommand.ExecuteReader();
                     while (reader.Read())
                     {
                         var name = reader.GetString(1).ToLower();
@@ -608,10 +608,10 @@ order by 1,2
                             string key = recordTable + "###" + newID;
                             inserted.Add(key);
 
-                            ArrayList key2 = refUpdate[key] as ArrayList;
-                            if (key2 != null)
+                            ArrayList updaters = refUpdate[key] as ArrayList;
+                            if (updaters != null)
                             {
-                                foreach (Updater u in key2)
+                                foreach (Updater u in updaters)
                                 {
                                     ExportField field = u.Field;
                                     int p = u.RefRowID;
@@ -682,21 +682,21 @@ order by 1,2
                     if (Connection.State != ConnectionState.Open)
                         Connection.Open();
 
-                    var cmd3 =  new SqlCommand(sb.ToString(), Connection);
-                    cmd3.CommandTimeout = Settings.GetSqlTimeOut_ICM_DATA;
-                    SqlDataReader sdr3 = cmd3.ExecuteReader();
-                    while (sdr3.Read())
+                    var translationCommand =  new SqlCommand(sb.ToString(), Connection);
+                    translationCommand.CommandTimeout = Settings.GetSqlTimeOut_ICM_DATA;
+                    SqlDataReader translationReader = translationCommand.ExecuteReader();
+                    while (translationReader.Read())
                     {
-                        int oldID = sdr3.GetInt32(0);
-                        int newID = sdr3.GetInt32(1);
-                        int type = sdr3.GetInt32(2);
+                        int oldID = translationReader.GetInt32(0);
+                        int newID = translationReader.GetInt32(1);
+                        int type = translationReader.GetInt32(2);
 
                         if (type == 1)
                             mappingCategoryNodeIDs.Add(oldID, newID);
                         else if (type == 2)
                             mappingTaskIDs.Add(oldID, newID);
                     }
-                    sdr3.Close();
+                    translationReader.Close();
 
                     //Assets
                     OleDbConnection oconn = DataSourceEntity.ImportConnection(-1);
@@ -754,13 +754,13 @@ join Diagram d on f.DiagramID = d.RowID
 join Task t on t.RowID = d.TaskID
 where t.SolutionID = " + newSolutionID + " and f.ClassName = 'Unify' AND Literal IS NOT NULL\r\n";
 
-                    SqlCommand cmd4 = new SqlCommand(sqlUpdate2, Connection);
-                    SqlDataReader sdr4 = cmd4.ExecuteReader();
+                    SqlCommand literalCommand = new SqlCommand(sqlUpdate2, Connection);
+                    SqlDataReader literalReader = literalCommand.ExecuteReader();
                     sqlUpdate2 = "";
-                    while (sdr4.Read())
+                    while (literalReader.Read())
                     {
-                        int rowID = sdr4.GetInt32(0);
-                        string literal = sdr4.GetString(1);
+                        int rowID = literalReader.GetInt32(0);
+                        string literal = literalReader.GetString(1);
                         int index = literal.IndexOf(";");
 
                         try
@@ -782,7 +782,7 @@ where t.SolutionID = " + newSolutionID + " and f.ClassName = 'Unify' AND Literal
                         {
                         }
                     }
-                    sdr4.Close();
+                    literalReader.Close();
 
                     if (sqlUpdate2 != "")
                         new SqlCommand(sqlUpdate2, Connection).ExecuteNonQuery();
@@ -889,8 +889,8 @@ where t.SolutionID = " + newSolutionID + " and f.ClassName = 'Unify' AND Literal
                 //export data sources
                 allDatasources = new Hashtable();
                 if (Connection.State != ConnectionState.Open) Connection.Open();
-                var cmd4 = new SqlCommand("select distinct d.RowID, d.Name \r\nfrom Solution s \r\njoin Task t on s.RowID = t.SolutionID \r\njoin DataSource d on d.RowID = t.DataSourceID \r\nwhere s.RowID = " + rowID, Connection);
-                var reader = cmd4.ExecuteReader();
+                var datasourcesCommand = new SqlCommand("select distinct d.RowID, d.Name \r\nfrom Solution s \r\njoin Task t on s.RowID = t.SolutionID \r\njoin DataSource d on d.RowID = t.DataSourceID \r\nwhere s.RowID = " + rowID, Connection);
+                var reader = datasourcesCommand.ExecuteReader();
                 while (reader.Read())
                 {
                     allDatasources.Add(reader.GetInt32(0), reader.GetString(1).ToLower());
