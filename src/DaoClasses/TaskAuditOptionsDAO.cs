@@ -170,16 +170,16 @@ namespace LORBEFEN.DaoClasses
 		{
 			// A blank fields object supplies the column list and the field indexes used by the
 			// foreign-key filter. None of its values are used.
-			IEntityFields dummy = EntityFieldsFactory.CreateEntityFieldsObject(EntityType.TaskAuditOptionsEntity);
+			IEntityFields fieldsToReturn = EntityFieldsFactory.CreateEntityFieldsObject(EntityType.TaskAuditOptionsEntity);
 			// The parent filter is built first and the caller's filter is ANDed onto it. A null
 			// filter leaves only the parent condition, or no condition at all when taskInstance is
 			// null too.
-			IPredicateExpression selectFilter = CreateFilterUsingForeignKeys(taskInstance, dummy);
+			IPredicateExpression selectFilter = CreateFilterUsingForeignKeys(taskInstance, fieldsToReturn);
 			if(filter!=null)
 			{
 				selectFilter.AddWithAnd(filter);
 			}
-			CreateAndRunMultiInstanceRetrievalQuery(dummy, containingTransaction, collectionToFill, maxNumberOfItemsToReturn, sortClauses, entityFactoryToUse, selectFilter, validatorToUse);
+			CreateAndRunMultiInstanceRetrievalQuery(fieldsToReturn, containingTransaction, collectionToFill, maxNumberOfItemsToReturn, sortClauses, entityFactoryToUse, selectFilter, validatorToUse);
 			// Returns true whatever the number of rows found. Callers must inspect
 			// collectionToFill to learn whether anything matched.
 			return true;
@@ -198,8 +198,8 @@ namespace LORBEFEN.DaoClasses
 		{
 			// The fields object only describes the entity's columns. The selection comes entirely
 			// from selectFilter.
-			IEntityFields dummy = EntityFieldsFactory.CreateEntityFieldsObject(EntityType.TaskAuditOptionsEntity);
-			CreateAndRunMultiInstanceRetrievalQuery(dummy, containingTransaction, collectionToFill, maxNumberOfItemsToReturn, sortClauses, entityFactoryToUse, selectFilter, validatorToUse);
+			IEntityFields fieldsToReturn = EntityFieldsFactory.CreateEntityFieldsObject(EntityType.TaskAuditOptionsEntity);
+			CreateAndRunMultiInstanceRetrievalQuery(fieldsToReturn, containingTransaction, collectionToFill, maxNumberOfItemsToReturn, sortClauses, entityFactoryToUse, selectFilter, validatorToUse);
 			// Returns true even when no rows are found.
 			return true;
 		}
@@ -219,8 +219,8 @@ namespace LORBEFEN.DaoClasses
 		/// <returns>Always true</returns>
 		public bool GetMulti(ITransaction containingTransaction, IEntityCollection collectionToFill, long maxNumberOfItemsToReturn, ISortExpression sortClauses, IEntityFactory entityFactoryToUse, IValidator validatorToUse, IPredicate selectFilter, IRelationCollection relations)
 		{
-			IEntityFields dummy = EntityFieldsFactory.CreateEntityFieldsObject(EntityType.TaskAuditOptionsEntity);
-			CreateAndRunMultiInstanceRetrievalQuery(dummy, containingTransaction, collectionToFill, maxNumberOfItemsToReturn, sortClauses, entityFactoryToUse, selectFilter, validatorToUse, relations);
+			IEntityFields fieldsToReturn = EntityFieldsFactory.CreateEntityFieldsObject(EntityType.TaskAuditOptionsEntity);
+			CreateAndRunMultiInstanceRetrievalQuery(fieldsToReturn, containingTransaction, collectionToFill, maxNumberOfItemsToReturn, sortClauses, entityFactoryToUse, selectFilter, validatorToUse, relations);
 			// Returns true even when no rows are found.
 			return true;
 		}
@@ -234,8 +234,8 @@ namespace LORBEFEN.DaoClasses
 		{
 			// The table's columns follow the entity's fields, and the rows are limited by
 			// selectFilter and maxNumberOfItemsToReturn.
-			IEntityFields dummy = EntityFieldsFactory.CreateEntityFieldsObject(EntityType.TaskAuditOptionsEntity);
-			return CreateAndRunMultiRowRetrievalQuery(dummy, maxNumberOfItemsToReturn, sortClauses, selectFilter);
+			IEntityFields fieldsToReturn = EntityFieldsFactory.CreateEntityFieldsObject(EntityType.TaskAuditOptionsEntity);
+			return CreateAndRunMultiRowRetrievalQuery(fieldsToReturn, maxNumberOfItemsToReturn, sortClauses, selectFilter);
 		}
 
 		/// <summary>Function to get a DataTable with entities, using the selectfilter and the relations supplied</summary>
@@ -246,8 +246,8 @@ namespace LORBEFEN.DaoClasses
 		/// <returns>Filled DataTable</returns>
 		public DataTable GetMultiAsDataTable(long maxNumberOfItemsToReturn, ISortExpression sortClauses, IPredicate selectFilter, IRelationCollection relations)
 		{
-			IEntityFields dummy = EntityFieldsFactory.CreateEntityFieldsObject(EntityType.TaskAuditOptionsEntity);
-			return CreateAndRunMultiRowRetrievalQuery(dummy, maxNumberOfItemsToReturn, sortClauses, selectFilter, relations);
+			IEntityFields fieldsToReturn = EntityFieldsFactory.CreateEntityFieldsObject(EntityType.TaskAuditOptionsEntity);
+			return CreateAndRunMultiRowRetrievalQuery(fieldsToReturn, maxNumberOfItemsToReturn, sortClauses, selectFilter, relations);
 		}
 
 		/// <summary>Deletes from the persistent storage using the the filter created out of the passed entity instance.</summary>
@@ -255,13 +255,13 @@ namespace LORBEFEN.DaoClasses
 		/// <param name="taskInstance">Task instance (parent).</param>
 		public int DeleteMulti(ITransaction containingTransaction, TaskEntityBase taskInstance)
 		{
-			IEntityFields dummy = EntityFieldsFactory.CreateEntityFieldsObject(EntityType.TaskAuditOptionsEntity);
+			IEntityFields fieldsToReturn = EntityFieldsFactory.CreateEntityFieldsObject(EntityType.TaskAuditOptionsEntity);
 			// With a null taskInstance the restriction built here is empty, so nothing limits the
 			// delete to one parent's rows.
-			IPredicateExpression deleteRestriction = CreateFilterUsingForeignKeys(taskInstance, dummy);
-			// dummy[0] only identifies the target table. The number returned is the count of rows
+			IPredicateExpression deleteRestriction = CreateFilterUsingForeignKeys(taskInstance, fieldsToReturn);
+			// fieldsToReturn[0] only identifies the target table. The number returned is the count of rows
 			// deleted, and it may be 0.
-			return CreateAndRunDeleteQuery(dummy[0], containingTransaction, deleteRestriction);
+			return CreateAndRunDeleteQuery(fieldsToReturn[0], containingTransaction, deleteRestriction);
 		}
 
 		/// <summary>Function to delete from persistent storage with the filter supplied.</summary>
@@ -269,10 +269,10 @@ namespace LORBEFEN.DaoClasses
 		/// <param name="deleteFilter">Delete filter to use</param>
 		public int DeleteMulti(ITransaction containingTransaction, IPredicate deleteFilter)
 		{
-			IEntityFields dummy = EntityFieldsFactory.CreateEntityFieldsObject(EntityType.TaskAuditOptionsEntity);
-			// The target table comes from dummy[0] and the rows from deleteFilter. The result is
+			IEntityFields fieldsToReturn = EntityFieldsFactory.CreateEntityFieldsObject(EntityType.TaskAuditOptionsEntity);
+			// The target table comes from fieldsToReturn[0] and the rows from deleteFilter. The result is
 			// the number of rows deleted.
-			return CreateAndRunDeleteQuery(dummy[0], containingTransaction, deleteFilter);
+			return CreateAndRunDeleteQuery(fieldsToReturn[0], containingTransaction, deleteFilter);
 		}
 
 		/// <summary>Function to delete from the persistent storage with the delete-filter supplied. Uses the relations supplied for the predicates.</summary>
@@ -281,10 +281,10 @@ namespace LORBEFEN.DaoClasses
 		/// <param name="relations">The predicates in the relationcollection and the relations to use in addition to the retrieval</param>
 		public int DeleteMulti(ITransaction containingTransaction, IPredicate deleteFilter, IRelationCollection relations)
 		{
-			IEntityFields dummy = EntityFieldsFactory.CreateEntityFieldsObject(EntityType.TaskAuditOptionsEntity);
+			IEntityFields fieldsToReturn = EntityFieldsFactory.CreateEntityFieldsObject(EntityType.TaskAuditOptionsEntity);
 			// The relations let deleteFilter refer to fields of related tables, while the delete
 			// still targets only this entity's table.
-			return CreateAndRunDeleteQuery(dummy[0], containingTransaction, deleteFilter, relations);
+			return CreateAndRunDeleteQuery(fieldsToReturn[0], containingTransaction, deleteFilter, relations);
 		}
 
 		/// <summary>Executes an update action in the persistent storage based supplied fields with the filter as supplied. </summary>
@@ -301,10 +301,10 @@ namespace LORBEFEN.DaoClasses
 				// A return of 0 here cannot be told apart from an update that matched no rows.
 				return 0;
 			}
-			IEntityFields dummy = EntityFieldsFactory.CreateEntityFieldsObject(EntityType.TaskAuditOptionsEntity);
+			IEntityFields fieldsToReturn = EntityFieldsFactory.CreateEntityFieldsObject(EntityType.TaskAuditOptionsEntity);
 			// With a null taskInstance the filter is empty, so the update is not limited to one
 			// parent's rows.
-			IPredicateExpression updateFilter = CreateFilterUsingForeignKeys(taskInstance, dummy);
+			IPredicateExpression updateFilter = CreateFilterUsingForeignKeys(taskInstance, fieldsToReturn);
 			// Returns the number of rows updated. The same new values are applied to every row the
 			// filter matches.
 			return CreateAndRunUpdateQuery(fieldsWithNewValues, containingTransaction, updateFilter);
