@@ -17,7 +17,7 @@ using qx.license;
 
 namespace LORBEFEN.Datasource {
     [ModuleRequireLicense(ModuleType.Datasource_SyllabusPlus, LicenseType.Datasaving)]
-    [DSCatalogInfo("SyllabusPlus", "Application - Syllabus Plus", typeof(SyllabusPlus), typeof(SyllabusPlusConsolidation), 75)]
+    [DSCatalogInfo("SyllabusPlus", "Application - Syllabus Plus", typeof(SyllabusPlus), typeof(SyllabusPlusConsolidation), (int)DataSourceType.SyllabusPlus)]
     public class SyllabusPlus : DatasourceBase, ISQLExecuter {
 
         /// <summary>
