@@ -167,7 +167,7 @@ namespace LORBEFEN.CollectionClasses
 		}
 		#endregion
 
-		#region Custom Rattlesnake Collection fetch methods
+		#region Custom Collection fetch methods
         /// <summary>
         /// Custom collection fetch method for filtering the selection set.
         /// </summary>        
@@ -265,7 +265,7 @@ namespace LORBEFEN.CollectionClasses
 			return DAOFactory.CreateUnionSourceDAO().GetMultiAsDataTable(maxNumberOfItemsToReturn, sortClauses, selectFilter, relations);
 		}		
 #endregion
-        #region Custom Rattlesnake Deletion methods
+        #region Custom Deletion methods
         /// <summary>
         /// Custom Deletion method for a deletion based on the specified filter.
         /// </summary>
@@ -290,7 +290,7 @@ namespace LORBEFEN.CollectionClasses
 			return DAOFactory.CreateUnionSourceDAO().DeleteMulti(this.Transaction, deleteFilter, relations);
 		}		
 #endregion
-        #region Custom Rattlesnake Update methods
+        #region Custom Update methods
         /// <summary>
         /// Updates all entities matching the supplied predicate with the given values.
         /// </summary>
