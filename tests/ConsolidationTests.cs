@@ -315,6 +315,21 @@ namespace ICM.Tests
 		}
 
 		[Fact]
+		public void OracleConsolidationWritesOnlyAWholeTimestampAsADate()
+		{
+			// K is the key, V a column; formatValue writes V's new value (S1) into the SQL of the regular Oracle path.
+			MappingEntity mapping = Mapping("K:TK:3", "V:TV:0");
+			var oracle = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(TableConsolidationOracle));
+			MethodInfo format = typeof(TableConsolidationOracle).GetMethod("formatValue", BindingFlags.Instance | BindingFlags.NonPublic);
+			Func<object, object, string> value = (source, target) => (string)format.Invoke(oracle, new object[] {
+				new Pivot(new[] { "S0", "T0", "S1", "T1" }, new object[] { "1", "1", source, target }, mapping.MappingLink, false, false), 1 });
+			Assert.Equal("to_timestamp('2020-01-31 10:00:00.000', 'YYYY.MM.DD HH24:MI:SS.FF3')", value("2020.01.31 10:00:00.000", "old"));
+			// Text around a timestamp stays quoted text; into a date column its quotes are doubled too.
+			Assert.Equal("'2020.01.31 10:00:00.000 o''clock'", value("2020.01.31 10:00:00.000 o'clock", "old"));
+			Assert.Equal("to_timestamp('2020-01-31 10:00:00.000 o''clock', 'YYYY.MM.DD HH24:MI:SS.FF3')", value("2020.01.31 10:00:00.000 o'clock", new DateTime(2020, 1, 1)));
+		}
+
+		[Fact]
 		public void TOPdeskCustomUrlTemplateNamesTheSourceColumnsItIsFilledFrom()
 		{
 			// The service, made without its (licence-checking) constructor; a custom URL fills $(SRC_<source column>).

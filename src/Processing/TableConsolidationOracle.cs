@@ -1558,7 +1558,7 @@ NOLOGGING", tableName, nm, keyList, owner);
             }
             else
             {
-                Regex r = new Regex(@"[0-9]{4}.[0-1][0-9].[0-3][0-9]\s[0-2][0-9]:[0-5][0-9]:[0-5][0-9].[0-9]{3}");
+                Regex r = new Regex(@"^[0-9]{4}.[0-1][0-9].[0-3][0-9]\s[0-2][0-9]:[0-5][0-9]:[0-5][0-9].[0-9]{3}$");
                 if (r.IsMatch(rec.NewValues[j].ToString()))
                 {
                     val = formatValueDateTime(rec, j);
@@ -1575,7 +1575,7 @@ NOLOGGING", tableName, nm, keyList, owner);
         {
             char[] splitter = { ' ' };
             string[] date = rec.NewValues[j].Split(splitter, 2);
-            return "to_timestamp('" + date[0].Replace(".", "-") + " " + date[1] + "', 'YYYY.MM.DD HH24:MI:SS.FF3')";
+            return "to_timestamp('" + date[0].Replace(".", "-").Replace("'", "''") + " " + date[1].Replace("'", "''") + "', 'YYYY.MM.DD HH24:MI:SS.FF3')";
         }
         #endregion
         #endregion
