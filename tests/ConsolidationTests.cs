@@ -327,6 +327,8 @@ namespace ICM.Tests
 			// Text around a timestamp stays quoted text; into a date column its quotes are doubled too.
 			Assert.Equal("'2020.01.31 10:00:00.000 o''clock'", value("2020.01.31 10:00:00.000 o'clock", "old"));
 			Assert.Equal("to_timestamp('2020-01-31 10:00:00.000 o''clock', 'YYYY.MM.DD HH24:MI:SS.FF3')", value("2020.01.31 10:00:00.000 o'clock", new DateTime(2020, 1, 1)));
+			// An emptied date is written as empty text, which Oracle takes as NULL.
+			Assert.Equal("''", value(null, new DateTime(2020, 1, 1)));
 		}
 
 		[Fact]

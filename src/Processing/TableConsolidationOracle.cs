@@ -1552,20 +1552,20 @@ NOLOGGING", tableName, nm, keyList, owner);
             {
                 o = rec.ColumnTypes[S];
             }
-            if (o.ToString() == "System.DateTime")
+            if (o.ToString() == "System.DateTime" && !string.IsNullOrEmpty(rec.NewValues[j]))
             {
                 val = formatValueDateTime(rec, j);
             }
             else
             {
                 Regex r = new Regex(@"^[0-9]{4}.[0-1][0-9].[0-3][0-9]\s[0-2][0-9]:[0-5][0-9]:[0-5][0-9].[0-9]{3}$");
-                if (r.IsMatch(rec.NewValues[j].ToString()))
+                if (r.IsMatch(rec.NewValues[j] ?? ""))
                 {
                     val = formatValueDateTime(rec, j);
                 }
                 else
                 {
-                    val = string.Format("'{0}'", rec.NewValues[j].Replace("'", "''"));
+                    val = string.Format("'{0}'", (rec.NewValues[j] ?? "").Replace("'", "''"));
                 }
             }
             return val;
