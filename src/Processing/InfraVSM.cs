@@ -105,7 +105,7 @@ namespace LORBEFEN.Processing
       else
       {
         port = string.IsNullOrWhiteSpace(port) ? "" : ":" + port.Trim();
-        url = string.Format("http://{0}{1}/{2}/ServiceManager.svc", server, port, systemName);
+        url = string.Format("{3}://{0}{1}/{2}/ServiceManager.svc", server, port, systemName, port == ":443" ? "https" : "http");
       }
       EndpointAddress endPoint = new EndpointAddress(url);
 
