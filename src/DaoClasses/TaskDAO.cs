@@ -300,10 +300,9 @@ namespace LORBEFEN.DaoClasses
 		{
 			SD.LLBLGen.Pro.ORMSupportClasses.IEntityFields fieldsToReturn = LORBEFEN.FactoryClasses.EntityFieldsFactory.CreateEntityFieldsObject(EntityType.TaskEntity);
 			SD.LLBLGen.Pro.ORMSupportClasses.IRelationCollection relations = new SD.LLBLGen.Pro.ORMSupportClasses.RelationCollection();
-			// A single join from Task to Email. The filter then compares dataSourceInstance's
-			// first field with its RowID, so the result depends on that field being reachable
-			// through this join.
+			// Joins Task to DataSource through Email, in this order.
 			relations.Add(LORBEFEN.EntityClasses.TaskEntityBase.Relations.EmailEntityUsingTaskID);
+			relations.Add(new LORBEFEN.RelationClasses.EmailRelations().DataSourceEntityUsingDataSourceID);
 			SD.LLBLGen.Pro.ORMSupportClasses.IPredicateExpression selectFilter = new SD.LLBLGen.Pro.ORMSupportClasses.PredicateExpression();
 			// A null dataSourceInstance throws NullReferenceException.
 			selectFilter.Add(new SD.LLBLGen.Pro.ORMSupportClasses.FieldCompareValuePredicate(dataSourceInstance.Fields[0], SD.LLBLGen.Pro.ORMSupportClasses.ComparisonOperator.Equal, dataSourceInstance.RowID));
