@@ -336,7 +336,7 @@ namespace ICM.Tests
 			{
 				Sql.Add(query);
 				var table = new DataTable();
-				if (!query.Contains("COL_NAME")) return table;
+				if (!query.Contains("COL_NAME") || !query.Contains("_lng")) return table;   // no subtype columns
 				table.Columns.Add("TAB_NAME");
 				table.Columns.Add("COL_NAME");
 				table.Rows.Add("rep_labels_locale", "lal_lng_oid");
@@ -366,6 +366,33 @@ namespace ICM.Tests
 			// The entity's attributes, with labels of the language pack (a4 is the label table).
 			Assert.Contains("WHERE  (  a0.[rea_ree_oid] = '42' AND a0.[rea_name] IS NOT NULL AND ", sql);
 			Assert.Contains("AND  upper(a4.[lal_lngpack_na]) like upper('%EN%')) \r\n", sql);
+		}
+
+		/// <summary>Attributes in a table that has no relation from the entity's table are left out, and leave no join behind.</summary>
+		[Fact]
+		public void ServiceDeskQueryLeavesNoJoinWithoutARelation()
+		{
+			var sd = (SDDataSource)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(SDDataSource));
+			Record.Exception(() => typeof(SDDataSource).GetConstructor(Type.EmptyTypes).Invoke(sd, null));
+			sd.SetConnectionOption("DependsOn", "1");
+			var db = (RepositoryDatabase)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(RepositoryDatabase));
+			db.Sql = new List<string>();
+			sd.DependsOn = db;
+			// The entity's key is in persons; two of its attributes are in person_ext, which the repository relates to nothing.
+			var person = new cEntity(sd, "Person", "7", null);
+			var persons = new cTable("persons", "1", "7");
+			var ext = new cTable("person_ext", "2", "7");
+			new cColumnAttribute(person, person, "21", "id") { Column = persons.addColumn("per_oid", "Id", "11", null) };
+			new cColumnAttribute(person, person, "30", "phone") { Column = ext.addColumn("pex_phone", "Phone", "21", null) };
+			new cColumnAttribute(person, person, "31", "mail") { Column = ext.addColumn("pex_mail", "Mail", "22", null) };
+
+			// As CollectQuery gathers it, short of the names' correction by the catalog (none here); the repository relates no tables.
+			var collector = new cSqlCollector { Relations = new System.Collections.Hashtable() };
+			foreach (cAttributeBase a in person.AttributesList) a.SelectedAttribute = true;
+			person.CollectSql(collector, new System.Collections.ArrayList { "21", "30", "31" }, true);
+			Query query = collector.Query;
+			Assert.Empty(query.From.Joins);
+			Assert.Equal(new[] { "per_oid" }, query.Select.Fields.ConvertAll(f => ((Field)f).Column).ToArray());
 		}
 
 		// ---- XML consolidation's writer ----

@@ -297,19 +297,18 @@ namespace LORBEFEN.Datasource
 
         /// <summary>
         /// Adds a left join from the query's FROM source to tableFK and registers it in
-        /// collector.RegisteredSources before any relation lookup. Relations are keyed as "&lt;main
-        /// source name&gt;###&lt;tableFK&gt;". If that key is missing, this returns null, but the
-        /// join has already been registered.
+        /// collector.RegisteredSources. Relations are keyed as "&lt;main source
+        /// name&gt;###&lt;tableFK&gt;". If that key is missing, this returns null and adds no join.
         /// </summary>
         public Source CreateInnerJoin(cSqlCollector collector, string tableFK)
         {
-            Join join = new Join(collector.Query, collector.Query.From, JoinType.Left, new Table(collector.Query, tableFK));
-            collector.RegisteredSources.Add(join);
             string key = collector.MainSource.Name + "###" + tableFK;
             if (!collector.Relations.ContainsKey(key))
             {
                 return null;
             }
+            Join join = new Join(collector.Query, collector.Query.From, JoinType.Left, new Table(collector.Query, tableFK));
+            collector.RegisteredSources.Add(join);
 
             Hashtable relations = (Hashtable)collector.Relations[key];
             // Only the first link object in the relation table is used, because the loop returns
