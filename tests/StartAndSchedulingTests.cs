@@ -45,7 +45,7 @@ namespace ICM.Tests
 
 		/// <summary>A transaction whose open connection only hands out SqlCommands (the last one is kept): a query is
 		/// built as against the repository, and its run ends in InvalidOperationException (no server).</summary>
-		class CommandCapture : DbConnection, ITransaction
+		internal class CommandCapture : DbConnection, ITransaction
 		{
 			public SqlCommand Last;
 			protected override DbCommand CreateDbCommand() { return Last = new SqlCommand(); }

@@ -263,32 +263,11 @@ namespace ICM.Tests
 				() => new Performer(Context.Empty).Perform_email(ImportFixture.Step("<none>"), mail)));
 		}
 
-		/// <summary>A transaction whose open connection only hands out SqlCommands (the last one is kept); running one fails (no server).</summary>
-		private class CommandCapture : System.Data.Common.DbConnection, SD.LLBLGen.Pro.ORMSupportClasses.ITransaction
-		{
-			public System.Data.SqlClient.SqlCommand Last;
-			protected override System.Data.Common.DbCommand CreateDbCommand() { return Last = new System.Data.SqlClient.SqlCommand(); }
-			public override System.Data.ConnectionState State { get { return System.Data.ConnectionState.Open; } }
-			public override string ConnectionString { get; set; }
-			public override string Database { get { return null; } }
-			public override string DataSource { get { return null; } }
-			public override string ServerVersion { get { return null; } }
-			public override void ChangeDatabase(string databaseName) { }
-			public override void Open() { }
-			public override void Close() { }
-			protected override System.Data.Common.DbTransaction BeginDbTransaction(System.Data.IsolationLevel isolationLevel) { return null; }
-			public System.Data.IDbConnection ConnectionToUse { get { return this; } }
-			public System.Data.IDbTransaction PhysicalTransaction { get { return null; } }
-			public void Add(SD.LLBLGen.Pro.ORMSupportClasses.ITransactionalElement elementToAdd) { }
-			public void Commit() { }
-			public void Rollback() { }
-		}
-
 		/// <summary>The tasks of a data source's mails join DataSource through Email, so its RowID can filter them.</summary>
 		[Fact]
 		public void TasksOfADataSourcesMailsJoinTheDataSourceThroughEmail()
 		{
-			var capture = new CommandCapture();
+			var capture = new StartAndSchedulingTests.CommandCapture();
 			var tasks = new LORBEFEN.CollectionClasses.TaskCollection { Transaction = capture };
 			Assert.Throws<InvalidOperationException>(() => tasks.GetMultiManyToManyUsingDataSourceCollectionViaEmail(new DataSourceEntity { RowID = 11 }));
 			Assert.Contains("INNER JOIN [dbo].[Email] ON [dbo].[Task].[RowID] = [dbo].[Email].[TaskID] INNER JOIN [dbo].[DataSource] ON [dbo].[DataSource].[RowID] = [dbo].[Email].[DataSourceID]", capture.Last.CommandText);
