@@ -366,17 +366,24 @@ namespace ICM.Tests
 			public override Owners GetOwners() { return null; }
 		}
 
-		[Fact]
-		public void ServiceDeskMappingFieldsAreReadForTheEntityInTheLanguagePack()
+		/// <summary>The ServiceDesk data source made without its licence (its constructor runs on it and is refused), over the repository database.</summary>
+		private static SDDataSource ServiceDesk(out RepositoryDatabase db)
 		{
-			// The ServiceDesk data source made without its licence (its constructor runs on it and is refused).
 			var sd = (SDDataSource)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(SDDataSource));
 			Record.Exception(() => typeof(SDDataSource).GetConstructor(Type.EmptyTypes).Invoke(sd, null));
 			sd.SetConnectionOption("DependsOn", "1");
-			sd.SetConnectionOption("LanguagePack", "EN");
-			var db = (RepositoryDatabase)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(RepositoryDatabase));
+			db = (RepositoryDatabase)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(RepositoryDatabase));
 			db.Sql = new List<string>();
 			sd.DependsOn = db;
+			return sd;
+		}
+
+		[Fact]
+		public void ServiceDeskMappingFieldsAreReadForTheEntityInTheLanguagePack()
+		{
+			RepositoryDatabase db;
+			SDDataSource sd = ServiceDesk(out db);
+			sd.SetConnectionOption("LanguagePack", "EN");
 
 			Assert.Empty(new SDMapping("Persons", "Person", "42", "7", sd).GetSDMappingFields());
 			string sql = db.Sql[db.Sql.Count - 1];
@@ -389,12 +396,7 @@ namespace ICM.Tests
 		[Fact]
 		public void ServiceDeskQueryLeavesNoJoinWithoutARelation()
 		{
-			var sd = (SDDataSource)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(SDDataSource));
-			Record.Exception(() => typeof(SDDataSource).GetConstructor(Type.EmptyTypes).Invoke(sd, null));
-			sd.SetConnectionOption("DependsOn", "1");
-			var db = (RepositoryDatabase)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(RepositoryDatabase));
-			db.Sql = new List<string>();
-			sd.DependsOn = db;
+			SDDataSource sd = ServiceDesk(out _);
 			// The entity's key is in persons; two of its attributes are in person_ext, which the repository relates to nothing.
 			var person = new cEntity(sd, "Person", "7", null);
 			var persons = new cTable("persons", "1", "7");
