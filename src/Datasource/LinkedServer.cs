@@ -221,7 +221,7 @@ namespace LORBEFEN.Datasource
 
                                 // Takes the first four characters after the product name in
                                 // @@VERSION as the version number, as in "2019".
-                                IDataReader o = ExecuteReader("select CAST(substring(LTRIM(replace(@@VERSION, 'Microsoft SQL Server', '')), 1, 4) as int) Version");
+                                using IDataReader o = ExecuteReader("select CAST(substring(LTRIM(replace(@@VERSION, 'Microsoft SQL Server', '')), 1, 4) as int) Version");
                                 o.Read();
                                 versionA = o.GetInt32(0);
 
@@ -233,6 +233,7 @@ namespace LORBEFEN.Datasource
                             IDataReader externalReaderA = ExecuteReader("select CAST(substring(LTRIM(replace(@@VERSION, 'Microsoft SQL Server', '')), 1, 4) as int) Version");
                             externalReaderA.Read();
                             int versionAA = externalReaderA.GetInt32(0);
+                            externalReaderA.Close();
                             _localizedSql = new LocalizedSQLServer(Options["Initial Catalog"].ToString(), versionAA);
                             break;
                         case "MSDASQL":

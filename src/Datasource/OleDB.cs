@@ -62,7 +62,7 @@ namespace LORBEFEN.Datasource
 			        // The version is the first four characters after "Microsoft SQL Server" is
 			        // stripped from @@VERSION and the rest trimmed, so "Microsoft SQL Server 2019
 			        // (RTM)..." gives 2019; any other text there makes the CAST fail.
-			        IDataReader r = ExecuteReader("select CAST(substring(LTRIM(replace(@@VERSION, 'Microsoft SQL Server', '')), 1, 4) as int) Version");
+			        using IDataReader r = ExecuteReader("select CAST(substring(LTRIM(replace(@@VERSION, 'Microsoft SQL Server', '')), 1, 4) as int) Version");
 				    r.Read();
 					int version = r.GetInt32(0);
 

@@ -194,14 +194,12 @@ namespace LORBEFEN.Datasource
 				{
 			        // This uses the single-argument ExecuteReader, so the version query also goes
 			        // through OPENROWSET outside ICM_DATA.
-			        using (SqlDataReader r = ExecuteReader("select CAST(substring(LTRIM(replace(@@VERSION, 'Microsoft SQL Server', '')), 1, 4) as int) Version"))
-			        {
-					    r.Read();
+			        using SqlDataReader r = ExecuteReader("select CAST(substring(LTRIM(replace(@@VERSION, 'Microsoft SQL Server', '')), 1, 4) as int) Version");
+				    r.Read();
 
-						int version = r.GetInt32(0);
+					int version = r.GetInt32(0);
 
-						_localizedSqlServer = new LocalizedSQLServer(GetConnectionOption("Initial Catalog"), version);
-			        }
+					_localizedSqlServer = new LocalizedSQLServer(GetConnectionOption("Initial Catalog"), version);
 				}
 
 				return _localizedSqlServer;
