@@ -102,6 +102,11 @@ namespace ICM.Tests
 			// Numbering per row: start 1, step 2, wrap after 5.
 			Assert.Equal("1 3 5 1", Aggregate("GroupAutoNumber", new[] { "g", "1", "2", "5" }, new[] { "g", "1", "2", "5" },
 				new[] { "g", "1", "2", "5" }, new[] { "g", "1", "2", "5" }));
+			// Week pattern: one char per week of 7 days from the start (a Wednesday); Monday to Thursday covers weeks 0 and 1,
+			// and two dates in one week mark that week once.
+			Assert.Equal("110", Aggregate("WeekPatternDates", new[] { "2020.01.01", "2020.01.06|2020.01.09", "3", "yyyy.MM.dd" }));
+			Assert.Equal("010 010", Aggregate("WeekPatternDates", new[] { "2020.01.01", "2020.01.09", "3", "yyyy.MM.dd" },
+				new[] { "2020.01.01", "2020.01.10", "3", "yyyy.MM.dd" }));
 		}
 	}
 }

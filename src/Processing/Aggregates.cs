@@ -626,16 +626,14 @@ namespace LORBEFEN.Processing
 			}
 			private void AddRangeToResult(DateTime from, DateTime to)
 			{
-				TimeSpan span = to - from;
-				// Inclusive week count. Example: from and to 13 days apart gives 13/7 + 1 = 2
-				// weeks.
-				int days = (int)span.TotalDays / 7 + 1;
-				span = from - start;
-				int leftPadding = (int)span.TotalDays / 7;
-				// Zeros fill the gap up to the range's week offset. Ranges are sorted by start, so
-				// each offset is expected at or past the current length.
-				result.Append(new string('0', leftPadding - result.Length));
-				result.Append(new string('1', days));
+				// Weeks on the grid of 7 days from start that hold from and to. Example: start on a
+				// Wednesday and a range from Monday to Thursday covers weeks 0 and 1.
+				int firstWeek = (int)Math.Floor((from - start).TotalDays / 7);
+				int lastWeek = (int)Math.Floor((to - start).TotalDays / 7);
+				// Zeros fill the gap up to the range's first week. Ranges are sorted by start, so
+				// weeks below the current length are already '1' where this range overlaps them.
+				result.Append('0', Math.Max(0, firstWeek - result.Length));
+				result.Append('1', Math.Max(0, lastWeek + 1 - result.Length));
 			}
 			public void AddRange(DateTime from, DateTime to)
 			{
