@@ -233,11 +233,12 @@ namespace LORBEFEN.Datasource
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
                 // The bulk write runs in finally, so whatever rows were read before a failure are
-                // still staged.
+                // still staged; the failure is passed on, so the UPDATE below does not run on them.
                 loader.DestinationTableName = string.Format("[{0}]", tableNameNewValues);
                 loader.WriteToServer(localTable);
                 dataReaderSource.Close();
