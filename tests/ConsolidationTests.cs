@@ -179,6 +179,12 @@ namespace ICM.Tests
 			Assert.Equal("S I I Ia Ub=b", Merge(source(), target(), 2, asNull, NullKeyHandling.MoveIfAll));
 			// Don't move: null keys sort first and are compared like values.
 			Assert.Equal("D I I Ia Ub=b", Merge(source(), target(), 2, asNull, NullKeyHandling.DontMove));
+
+			// The SQL compare's script for null keys asks once for a source column that two key mappings name.
+			MappingEntity mapping = Mapping("K:TK:3", "K:TK2:3");
+			mapping.Task.Add(ImportFixture.Task(ImportFixture.Solution(), "T1", "consolidation"));
+			string sql = new SQLDiff((IConsolidationService)new ServiceProxy(mapping).GetTransparentProxy()).FetchNullsInKeyTable();
+			Assert.Contains("from [_0$IMPORTED_Src] where  [K] is null " + Environment.NewLine, sql);
 		}
 
 		[Fact]

@@ -140,9 +140,8 @@ namespace LORBEFEN.Processing
                 MappingLinkEntity mapping = _mappings.MappingLink[i];
                 if (!mapping.DisplayOnly && mapping.IsKey)
                 {
-                    // Dictionary.Add throws ArgumentException when the same source column is
-                    // mapped as a key twice.
-                    keyFields.Add(mapping.SourceColumn, null);
+                    // A source column mapped as a key more than once is listed only once.
+                    keyFields[mapping.SourceColumn] = null;
                 }
             }
             string tableName = GetNullsTableName;
