@@ -260,6 +260,9 @@ namespace ICM.Tests
 			Assert.Contains("SELECT A.[TK] T0, A.[TV] T1,  IDENTITY (int) AS ICM_RowID \r\nINTO [DEL]\r\nFROM [_0$IMPORTED_TB_Tgt] A\r\nLEFT JOIN [_0$IMPORTED_Src] B ON A.ICM_KEY0 = B.ICM_KEY0 \r\n", delete);
 			Assert.Contains("WHERE B.ICM_KEY0 IS NULL AND T.[K] IS NULL \r\n", delete);
 			foreach (string sql in new[] { update, insert, delete }) Assert.DoesNotContain("[D]", sql);
+			// A batch adds each key combination once to the key table, though several rows share it.
+			Assert.Contains("SELECT DISTINCT TOP 100  S.[K] from [_0$IMPORTED_Src] S", diff.FillkeyTableSQLWithSource("KEYS", 100));
+			Assert.Contains("SELECT DISTINCT TOP 100  S.[TK] from [_0$IMPORTED_TB_Tgt] S", diff.FillkeyTableSQLWithTarget("KEYS", 100));
 
 			// Compared as is (no ICM_KEY column): the key columns join directly.
 			service = (IConsolidationService)new ServiceProxy(Mapping("K:TK:3:HandleAsIs=True")).GetTransparentProxy();

@@ -497,7 +497,7 @@ namespace LORBEFEN.Processing
             StringBuilder sql;
             sql = new StringBuilder("INSERT ");
             sql.AppendFormat(" INTO {0}\r\n", keyTableName);
-            sql.AppendFormat(" SELECT TOP {0} ", topCount);
+            sql.AppendFormat(" SELECT DISTINCT TOP {0} ", topCount);
             for (int i = 0; i < distinctKeys.Count; i++)
             {
                 sql.AppendFormat(" S.[{0}], ", distinctKeys[i].ToString());
@@ -525,7 +525,7 @@ namespace LORBEFEN.Processing
             sql.Append(" ORDER BY ");
             for (int i = 0; i < distinctKeys.Count; i++)
             {
-                sql.AppendFormat("K.[{0}] ASC , ", distinctKeys[i].ToString());
+                sql.AppendFormat("S.[{0}] ASC , ", distinctKeys[i].ToString());
             }
             sql.Length -= 2;
             return sql.ToString();
@@ -548,7 +548,7 @@ namespace LORBEFEN.Processing
             StringBuilder sql;
             sql = new StringBuilder("INSERT ");
             sql.AppendFormat(" INTO {0}\r\n", keyTableName);
-            sql.AppendFormat(" SELECT TOP {0} ", topCount);
+            sql.AppendFormat(" SELECT DISTINCT TOP {0} ", topCount);
             for (int i = 0; i < distinctKeys.Count; i++)
             {
                 sql.AppendFormat(" S.[{0}], ", distinctKeys[i].ToString());
@@ -573,7 +573,7 @@ namespace LORBEFEN.Processing
             sql.Append(" ORDER BY ");
             for (int i = 0; i < distinctKeys.Count; i++)
             {
-                sql.AppendFormat("K.[{0}] ASC , ", distinctKeys[i].ToString());
+                sql.AppendFormat("S.[{0}] ASC , ", distinctKeys[i].ToString());
             }
             sql.Length -= 2;
             return sql.ToString();
