@@ -752,6 +752,8 @@ namespace LORBEFEN.Processing
                 using (SqlConnection data = new SqlConnection(DataSourceEntity.SqlClientImportConnectionString(ds.OLEDBConnectionString)))
                 {
                     string sql = string.Format(@"SELECT TOP 0 Field = [{2}] FROM [{0}].[{1}]", si.Source.Owner, si.Source.Name, si.Name);
+                    if (si.Source.Owner == null || si.Source.Owner == "")
+                        sql = string.Format(@"SELECT TOP 0 Field = [{1}] FROM [{0}]", si.Source.Name, si.Name);
 
                     data.Open();
                     using (IDbCommand cmd = new SqlCommand(sql, data))
