@@ -212,7 +212,7 @@ namespace LORBEFEN.Processing
                         for (int j = 0; j < MappingLinks.Count; j++)
                         {
                             MappingLinkEntity mappingLinkEntity = MappingLinks[j];
-                            if (!mappingLinkEntity.DisplayOnly && mappingLinkEntity.IsKey)
+                            if (!mappingLinkEntity.Auxiliary && mappingLinkEntity.IsKey)
                             {
                                 string column = ((SourceItemEntity)_sourceItemMappings[mappingLinkEntity.TargetColumn]).Name;
 
@@ -696,7 +696,7 @@ namespace LORBEFEN.Processing
                             for (int j = 0; j < MappingLinks.Count; j++)
                             {
                                 MappingLinkEntity mappingLinkEntity = MappingLinks[j];
-                                if (mappingLinkEntity.IsKey)
+                                if (!mappingLinkEntity.Auxiliary && mappingLinkEntity.IsKey)
                                 {
                                     string column = ((SourceItemEntity)_sourceItemMappings[mappingLinkEntity.TargetColumn]).Name;
                                     Type columnType = GetColumnType(clrTypes, column);
@@ -704,6 +704,10 @@ namespace LORBEFEN.Processing
                                     if (!string.IsNullOrEmpty(value))
                                     {
                                         updateCommand.Parameters[parameterIndex].Value = Convert.ChangeType(value, columnType);
+                                    }
+                                    else
+                                    {
+                                        updateCommand.Parameters[parameterIndex].Value = null;
                                     }
                                     parameterIndex++;
                                 }
