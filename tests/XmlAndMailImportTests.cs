@@ -429,5 +429,35 @@ namespace ICM.Tests
 			// A document of another root is not this source's: no rows.
 			Assert.Empty(ReadXmlRows("<orders><call id=\"1\"/></orders>"));
 		}
+
+		/// <summary>Statistics that keep the values set on them.</summary>
+		private class KeptStatistics : IStatistics
+		{
+			public readonly Dictionary<StatisticsKey, object> Values = new Dictionary<StatisticsKey, object>();
+			public object this[StatisticsKey key] { set { Values[key] = value; } }
+			public void Clear() { }
+			public void WriteAudit() { }
+			public void Start(StatisticsKey name) { }
+			public void Stop(StatisticsKey name) { }
+			public void Commit() { }
+			public bool Contains(StatisticsKey name) { return Values.ContainsKey(name); }
+			public void Push(StatisticsFactory.EntityType type) { }
+			public void Pop(StatisticsKey name) { }
+			public bool IsRecursive { get; set; }
+		}
+
+		[Fact]
+		public void FailedRecursiveImportIsRecordedAsFailed()
+		{
+			var solution = ImportFixture.Solution();
+			ImportFixture.New<CustomImportSourceEntity>().Task = ImportFixture.Task(solution, "Users", "TextFile");
+			var report = DiagramTask(solution, "Report", null, "_7$IMPORTED_Users");
+			var statistics = new KeptStatistics();
+
+			// Users is refused at its import licence, so the import of Report fails.
+			Assert.IsType<NotLicensedException>(ImportFixture.Run(solution,
+				() => new Imports(report, new Context(false) { Statistics = statistics }).RecursiveImport(report, true, RecurseFlags.ForceRecurse)));
+			Assert.StartsWith("FAIL: ", (string)statistics.Values[StatisticsKey.ImportSourceResult]);
+		}
 	}
 }

@@ -275,7 +275,7 @@ namespace LORBEFEN.Processing
 				{
 					if (the_context.Statistics != null)
 					{
-						the_context[StatisticsKey.SourceImportResult] = "FAIL: " + Procedures.ExceptionInfo(exc);
+						the_context[StatisticsKey.ImportSourceResult] = "FAIL: " + Procedures.ExceptionInfo(exc);
 					}
 					throw exc;
 				}
