@@ -1167,8 +1167,8 @@ namespace LORBEFEN.Processing
 
 							string instance = idr.GetString(0);
 
-							// Each stored XML instance is encoded as ASCII before it is parsed.
-							using (Stream xmlStream = new MemoryStream(Encoding.ASCII.GetBytes(instance)))
+							// Each stored XML instance is encoded as UTF-8 (the XML writer's encoding) before it is parsed.
+							using (Stream xmlStream = new MemoryStream(Encoding.UTF8.GetBytes(instance)))
 							{
 								if (xmlStream.Length == 0)
 								{
