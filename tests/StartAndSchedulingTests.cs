@@ -350,5 +350,26 @@ namespace ICM.Tests
 				File.Delete(marker);
 			}
 		}
+
+		[Fact]
+		public void ParallelGroupExitsOnceWhenItsItemsEndTogether()
+		{
+			for (int round = 0; round < 2000; round++)
+			{
+				// Two empty subgroups of a parallel group end at the same time on two threads.
+				var root = new ProcessGroup(null, true);
+				var a = new ProcessGroup(root, false);
+				var b = new ProcessGroup(root, false);
+				int exits = 0;
+				root.Exited += (s, e) => Interlocked.Increment(ref exits);
+				var together = new Barrier(2);
+				var other = new Thread(() => { together.SignalAndWait(); b.Start(); });
+				other.Start();
+				together.SignalAndWait();
+				a.Start();
+				other.Join();
+				Assert.Equal(1, exits);
+			}
+		}
 	}
 }

@@ -224,10 +224,16 @@ namespace LORBEFEN.Processing
         /// </summary>
         private void item_Exited(object sender, EventArgs e)
         {
-            _items.Remove(sender);
+            int left;
+            // Items of a parallel group exit on separate pool threads: only one of them may see the group empty.
+            lock (_items)
+            {
+                _items.Remove(sender);
+                left = _items.Count;
+            }
             if (IsParallel)
             {
-                if (_items.Count == 0)
+                if (left == 0)
                 {
                     running = false;
                     OnExited();
