@@ -316,7 +316,7 @@ namespace LORBEFEN.Processing
         {
           if (run.ResultFields[fldIdx].FieldType != typeof(DataSet))
           {
-            run.ExtendedInsertCmd.Parameters[fldIdx].Value =
+            run.ExtendedInsertCmd.Parameters[run.ResultFields[fldIdx].Name].Value =
               run.ResultFields[fldIdx].GetValue(run.Result);
           }
           else if (run.DataTable != null)
@@ -368,7 +368,7 @@ namespace LORBEFEN.Processing
       {
         if (run.ResultFields[fldIdx].FieldType != typeof(DataSet))
         {
-          run.BasicInsertCmd.Parameters[fldIdx].Value =
+          run.BasicInsertCmd.Parameters[run.ResultFields[fldIdx].Name].Value =
             run.ResultFields[fldIdx].GetValue(run.Result);
         }
       }
