@@ -148,6 +148,26 @@ namespace ICM.Tests
 			Assert.Equal("line1\r\nline2\tend", System.Xml.Linq.XElement.Parse(log.Data).Element("x").Attribute("p0").Value);
 		}
 
+		[Fact]
+		public void TextFileTargetIsReadPastABlankLine()
+		{
+			string dir = ImportFixture.TempDir();
+			try
+			{
+				string csv = Path.Combine(dir, "users.csv");
+				File.WriteAllText(csv, "Name,Mail\r\nAnn,ann@x.org\r\n\r\nBob,bob@x.org\r\n");
+				var task = ImportFixture.Task(ImportFixture.Solution(), "Users", "TextFile");
+				var cis = TextSource(task, csv, new Dictionary<string, string>(), "Name", "Name", "Mail", "Mail");
+
+				// As TextFileConsolidation reads the target file it compares with.
+				string[] extra = new string[0];
+				var table = new Imports(task, Context.Empty).ImportCurrentTextFile(cis, ref extra, "");
+				Assert.Equal(2, table.Rows.Count);
+				Assert.Equal("Bob", table.Rows[1]["Name"]);
+			}
+			finally { Directory.Delete(dir, true); }
+		}
+
 		private static List<object[]> ReadAll(CustomImportSourceEntity cis)
 		{
 			var rows = new List<object[]>();

@@ -385,10 +385,11 @@ namespace LORBEFEN.CodeLibrary
                 try
                 {
                     string line;
-                    // An empty line ends the import, so a blank line in the middle stops reading
-                    // early.
-                    while (!string.IsNullOrEmpty(line = ReadLine()))
+                    // The end of the file ends the import; a blank line is skipped.
+                    while ((line = ReadLine()) != null)
                     {
+                        if (line.Length == 0)
+                            continue;
                         // An odd number of literal chars means an open quoted field; following
                         // lines are appended until the count is even or the file ends.
                         while (!isRecordComplete(line))
