@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Reflection;
 using LORBEFEN;
 using LORBEFEN.Datasource;
 using LORBEFEN.Datasource.Connector;
@@ -331,13 +332,22 @@ namespace ICM.Tests
 		}
 
 		[Fact]
-		public void CategoryNodeImportAsksStagingForTheCollationFirst()
+		public void CategoryNodeImportAsksStagingForTheCollationFirstAndRecyclesNothingWhenTheValuesCannotBeRead()
 		{
 			var category = ImportFixture.New<CategoryEntity>();
 			var start = ImportFixture.New<CategoryNodeEntity>(CategoryNodeFieldIndex.Caption, "Start");
 			var recycle = ImportFixture.New<CategoryNodeEntity>(CategoryNodeFieldIndex.Caption, "Recycle");
+			var sales = ImportFixture.New<CategoryNodeEntity>(CategoryNodeFieldIndex.Caption, "Sales");
+			sales.Parent = start;
+			start.Childs.Add(sales);
 			var imports = new Imports(ImportFixture.Task(ImportFixture.Solution(), "Users", "Diagram"), Context.Empty);
 			ImportFixture.AssertStoppedAtStaging(Record.Exception(() => imports.ImportCategoryNodes(category, "_7$IMPORTED_Users", "Dept", start, recycle)));
+
+			// With the collation known, the failed read of the distinct values is passed on and the existing node stays.
+			typeof(CategoryEntity).GetField("_isCaseSensitive", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(category, (bool?)false);
+			ImportFixture.AssertStoppedAtStaging(Record.Exception(() => imports.ImportCategoryNodes(category, "_7$IMPORTED_Users", "Dept", start, recycle)));
+			Assert.Same(start, sales.Parent);
+			Assert.Empty(recycle.Childs);
 		}
 
 		/// <summary>A loopback port nothing listens on: a directory server that is not there, refused at once.</summary>

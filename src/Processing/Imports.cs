@@ -2644,6 +2644,8 @@ namespace LORBEFEN.Processing
 				{
 					while (ids.Read())
 					{
+						if (ids.IsDBNull(0))
+							continue;
 						string val = ids.GetString(0);
 
 						// A value that is found removes its node from the unchecked set. Nodes
@@ -2672,7 +2674,7 @@ namespace LORBEFEN.Processing
 			}
 			catch
 			{
-				// Proceed.
+				throw;
 			}
 
 			// Recylce the Nodes within the dictionary
