@@ -1690,8 +1690,8 @@ namespace LORBEFEN.Processing
 				Exception e2 = exc.InnerException;
 				DatasourceBase.WriteLog(63, exc.StackTrace + "", "", "ImportMDMappingData");
 
-				// Errors are logged together with every inner exception and then swallowed, so the
-				// caller is not told of the failure.
+				// Errors are logged together with every inner exception and then passed on to the
+				// caller.
 				while (e2 != null)
 				{
 					DatasourceBase.WriteLog(64, e2.Message + "", "", "ImportMDMappingData");
@@ -1699,6 +1699,7 @@ namespace LORBEFEN.Processing
 
 					e2 = e2.InnerException;
 				}
+				throw;
 			}
 		}
 
